@@ -1,0 +1,135 @@
+using EvveVex.SmartDeployment.Engine.Model;
+using EvveVex.SmartDeployment.Engine.Workflow;
+using EvveVex.SmartDeployment.Templates.GuestOs;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace EvveVex.SmartDeployment.Extensions.Controllers
+{
+	/// <summary>
+	/// Shared Hyper-V guest-OS wizard logic: step names, per-step validation fields and the
+	/// commands that run them.
+	/// </summary>
+	public abstract class HypervGuestOsTemplateController<TTemplate, TConfiguration> : TemplateController<TTemplate, TConfiguration>, IHypervGuestOsTemplateController
+		where TTemplate : HypervGuestOsTemplate<TConfiguration>
+		where TConfiguration : HypervGuestOsConfiguration<TConfiguration>, new()
+	{
+		protected const string QueryDataStepName = "QueryData";
+		protected const string LoadXmlConfigurationStepName = "LoadXmlConfiguration";
+		protected const string BuildWorkflowStepName = "BuildWorkflow";
+		protected const string DeployStepName = "Deploy";
+		protected const string ConfigureHvsanStepName = "ConfigureHvsan";
+
+		protected HypervGuestOsTemplateController(EngineController engine) : base(engine)
+		{
+			// Keys are step names and values are the configuration property names validated before
+			// that step. DataSourceType is checked here but not in the Proxmox list.
+			ValidationTags = new Dictionary<string, string[]>
+			{
+				{
+					QueryDataStepName,
+					new[]
+					{
+						nameof(Configuration.DataSourceType),
+						nameof(Configuration.ClusterConnectionHost),
+						nameof(Configuration.ClusterConnectionUserName),
+						nameof(Configuration.InitialHypervisors)
+					}
+				},
+				{
+					BuildWorkflowStepName,
+					new[]
+					{
+						nameof(Configuration.SysprepIsoPath),
+						nameof(Configuration.LicenseKey),
+						nameof(Configuration.CpuCount),
+						nameof(Configuration.RamSizeMb),
+						nameof(Configuration.DiskMaxSizeBytes),
+						nameof(Configuration.TimeZoneId),
+						nameof(Configuration.LanguagePackTag),
+						nameof(Configuration.AdministratorPassword),
+						nameof(Configuration.RalnezoAdminPassword),
+
+						nameof(Configuration.Hypervisors),
+						nameof(Configuration.SmpInstallerPath),
+						nameof(Configuration.WikInstallerPath),
+						nameof(Configuration.AvailableStorage),
+						nameof(Configuration.NetworkSettingsTag),
+						nameof(Configuration.ComputerName)
+					}
+				}
+			};
+		}
+
+		public bool CanEditConfiguration()
+		{
+			// Editing is allowed only while the engine still permits the BuildWorkflow step.
+			return EngineController.IsStepEnabled(GetStep(BuildWorkflowStepName));
+		}
+
+		public bool CanEditVmResources()
+		{
+			// When tasks exist, VM resources stay editable only if at least one task has no VM id
+			// yet.
+			if (Configuration.Tasks != null && Configuration.Tasks.Length > 0)
+			{
+				return Configuration.Tasks.Any(t => string.IsNullOrWhiteSpace(t.VirtualMachineId));
+			}
+			// A null or empty task list means nothing has been created, so editing is allowed.
+			return true;
+		}
+
+		public async Task<StepRunResult> QueryData()
+		{
+			string[] stepsInSequence = new[]
+			{
+				QueryDataStepName,
+				LoadXmlConfigurationStepName
+			};
+
+			// Querying also reloads the XML configuration, so the two steps run together and in
+			// this order.
+			OnCommandStarting(QueryDataStepName, stepsInSequence);
+			StepRunResult result = await RunStepSequence(stepsInSequence);
+			OnCommandCompleted();
+			return result;
+		}
+
+		public async Task<StepRunResult> LoadXmlConfiguration()
+		{
+			string[] stepsInSequence = new[] { LoadXmlConfigurationStepName };
+
+			OnCommandStarting(LoadXmlConfigurationStepName, stepsInSequence);
+			StepRunResult result = await RunStepSequence(stepsInSequence);
+			OnCommandCompleted();
+			return result;
+		}
+
+		public async Task<StepRunResult> BuildWorkflow()
+		{
+			string[] stepsInSequence = new[] { BuildWorkflowStepName };
+
+			OnCommandStarting(BuildWorkflowStepName, stepsInSequence);
+			StepRunResult result = await RunStepSequence(stepsInSequence);
+			OnCommandCompleted();
+			return result;
+		}
+
+		public async Task<StepRunResult> Deploy()
+		{
+			string[] stepsInSequence = new[]
+			{
+				DeployStepName,
+				ConfigureHvsanStepName
+			};
+
+			// Deploy covers two steps here, with no Miscellaneous step as on Proxmox.
+			OnCommandStarting(DeployStepName, stepsInSequence);
+			StepRunResult result = await RunStepSequence(stepsInSequence);
+			OnCommandCompleted();
+			return result;
+		}
+	}
+}

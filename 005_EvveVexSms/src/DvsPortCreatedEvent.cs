@@ -1,0 +1,21 @@
+namespace EvveVex.Sms {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public partial class DvsPortCreatedEvent : DvsEvent {
+        
+        private string[] portKeyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("portKey", Order=0)]
+        public string[] portKey {
+            get {
+                return this.portKeyField;
+            }
+            set {
+                this.portKeyField = value;
+            }
+        }
+    }
+}

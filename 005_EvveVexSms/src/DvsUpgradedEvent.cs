@@ -1,0 +1,21 @@
+namespace EvveVex.Sms {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public partial class DvsUpgradedEvent : DvsEvent {
+        
+        private DistributedVirtualSwitchProductSpec productInfoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public DistributedVirtualSwitchProductSpec productInfo {
+            get {
+                return this.productInfoField;
+            }
+            set {
+                this.productInfoField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace EvveVex.Sms {
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.33440")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:vim25")]
+    public partial class OutOfSyncDvsHost : DvsEvent {
+        
+        private DvsOutOfSyncHostArgument[] hostOutOfSyncField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("hostOutOfSync", Order=0)]
+        public DvsOutOfSyncHostArgument[] hostOutOfSync {
+            get {
+                return this.hostOutOfSyncField;
+            }
+            set {
+                this.hostOutOfSyncField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace vSphereVirtualSANWizard
+{
+    using System;
+    using System.Collections.ObjectModel;
+    using System.Collections.Specialized;
+    using System.Windows.Threading;
+
+    /// <summary>
+    /// Raises change notifications on each subscriber's own dispatcher so worker threads can modify
+    /// a collection bound to the UI.
+    /// </summary>
+    public class ObservableCollectionThreadSafe<T> : ObservableCollection<T>
+    {
+        //  Replace CollectionChangedEvent with this delegate
+        public override event NotifyCollectionChangedEventHandler CollectionChanged;
+
+        /// <summary>
+        /// Handlers whose target is not a dispatcher object are invoked directly on the calling
+        /// thread.
+        /// </summary>
+        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        {
+            if (CollectionChanged != null)
+                foreach (NotifyCollectionChangedEventHandler nh in CollectionChanged.GetInvocationList())
+                {
+                    DispatcherObject dispObj = nh.Target as DispatcherObject;
+                    if (dispObj != null)
+                    {
+                        Dispatcher dispatcher = dispObj.Dispatcher;
+                        if (dispatcher != null && !dispatcher.CheckAccess())
+                        {
+                            // A Reset is posted instead of the original args, because by the time
+                            // the UI runs the handler the indices in e may no longer match the
+                            // collection.
+                            dispatcher.BeginInvoke(
+                                (Action)(() => nh.Invoke(this,
+                                    new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset))),
+                                DispatcherPriority.DataBind);
+                            continue;
+                        }
+                    }
+                    nh.Invoke(this, e);
+                }
+        }
+    }
+}

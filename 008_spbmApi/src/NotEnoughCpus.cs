@@ -1,0 +1,34 @@
+namespace spbmApi {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:vim25")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(NotEnoughLogicalCpus))]
+    public class NotEnoughCpus : VirtualHardwareCompatibilityIssue {
+        private int numCpuDestField;
+        private int numCpuVmField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int numCpuDest {
+            get {
+                return this.numCpuDestField;
+            }
+            set {
+                this.numCpuDestField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public int numCpuVm {
+            get {
+                return this.numCpuVmField;
+            }
+            set {
+                this.numCpuVmField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace spbmApi {
+    #region
+
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    #endregion
+
+    [XmlType(Namespace = "urn:vim25")]
+    [Serializable]
+    [GeneratedCode("svcutil", "4.6.1055.0")]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    public class VirtualMachineSriovNetworkDevicePoolInfo : VirtualMachineSriovDevicePoolInfo {
+        private string switchKeyField;
+
+        private string switchUuidField;
+
+        [XmlElement(Order = 0)]
+        public string switchKey {
+            get { return switchKeyField; }
+            set { switchKeyField = value; }
+        }
+
+        [XmlElement(Order = 1)]
+        public string switchUuid {
+            get { return switchUuidField; }
+            set { switchUuidField = value; }
+        }
+    }
+}
