@@ -197,9 +197,8 @@ namespace EvveVex.SmartDeployment.Telemetry.Common
             if (File.Exists(Path))
             {
                 var dataList = this.Read().ToList();
-                // Remove uses reference equality, and the list was freshly deserialized, so a
-                // passed-in instance will not match any element.
-                var removed = dataList.Remove(data);
+                // The list was freshly deserialized, so the stored event is matched by its JSON form.
+                var removed = dataList.Remove(dataList.FirstOrDefault(d => JsonConvert.SerializeObject(d) == JsonConvert.SerializeObject(data)));
                 if (removed)
                 {
                     this.AcquireMutex();
