@@ -12,9 +12,6 @@ using Action = EvveVex.SmartDeployment.Engine.Model.Action;
 
 namespace EvveVex.SmartDeployment.Extensions.Controllers
 {
-    public delegate void CommandStartingEventHandler(string name, string[] keys);
-    public delegate void CommandCompletedEventHandler();
-
     /// <summary>
     /// Base for controllers that run named template steps one at a time on an EngineController,
     /// checking configuration first.

@@ -8,8 +8,6 @@ using Action = EvveVex.SmartDeployment.Engine.Model.Action;
 
 namespace EvveVex.SmartDeployment.Extensions.Controllers
 {
-    public delegate void CommandProgressChangedEventHandler(double progress);
-
     /// <summary>
     /// Turns the engine's step and action events into one progress value from 0 to ProgressMax,
     /// summed over CommandCount commands.

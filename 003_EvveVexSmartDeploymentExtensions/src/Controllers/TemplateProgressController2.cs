@@ -8,8 +8,6 @@ using Action = EvveVex.SmartDeployment.Engine.Model.Action;
 
 namespace EvveVex.SmartDeployment.Extensions.Controllers
 {
-    public delegate void CommandTaskChangedEventHandler(string name);
-
     /// <summary>
     /// Progress built from a base of finished step shares plus the successful fraction of the
     /// current step's actions, with task names for display.

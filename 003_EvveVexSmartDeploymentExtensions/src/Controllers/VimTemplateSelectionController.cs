@@ -1,7 +1,6 @@
 using EvveVex.SmartDeployment.Engine.Common.Collections;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Templates;
-using EvveVex.SmartDeployment.Templates.VasaProvider;
 
 namespace EvveVex.SmartDeployment.Extensions.Controllers
 {

@@ -278,7 +278,7 @@ namespace EvveVex.SmartDeployment.Extensions.Downloader
         {
             try
             {
-                string? checkSum = result.State ? await Integrations.Management.IOService.GetMd5CheksumAsync(_localPath, HashCalcCancelToken!.Token) : result.MD5;
+                string? checkSum = result.State ? await Integrations::Management.IOService.GetMd5CheksumAsync(_localPath, HashCalcCancelToken!.Token) : result.MD5;
 
                 _fileSize = result.Size;
 

@@ -201,6 +201,15 @@ namespace EvveVex.SmartDeployment.Extensions.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Select one of the available templates..
+        /// </summary>
+        public static string InvalidTemplateMessage {
+            get {
+                return ResourceManager.GetString("InvalidTemplateMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to The engine update command is not supported by this type of deployment package..
         /// </summary>
         public static string LocalUpdateNotSupported {

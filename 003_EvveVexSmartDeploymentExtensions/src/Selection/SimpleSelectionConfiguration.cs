@@ -4,6 +4,7 @@ using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Engine.Model.Choices;
 using EvveVex.SmartDeployment.Engine.Workflow.Choices;
+using EvveVex.SmartDeployment.Extensions.Properties;
 using EvveVex.SmartDeployment.Templates;
 using EvveVex.SmartDeployment.Templates.Config;
 
