@@ -61,7 +61,7 @@ namespace EvveVex.Executive.RuntimeSupport
                 {
                     if (mCollectionTokenizer.mCollection == null) return null;
 
-                    if (mCurrentPosition <= 0 || mCurrentPosition >= mCollectionTokenizer.mCollection.Count)
+                    if (mCurrentPosition <= 0 || mCurrentPosition > mCollectionTokenizer.mCollection.Count)
                         throw new InvalidOperationException("Enumeration has either not started or has already finished.");
 
                     return mCurrent;

@@ -234,6 +234,14 @@ namespace EvveVex.Executive.RuntimeSupport
     }
 
     /// <summary>
+    /// Gets the information of the given machines (none are kept here).
+    /// </summary>
+    protected override LoggerMachineInfo[] GetMachinesInfoInternal(string[] machineIds, bool includeEmptyMachineId)
+    {
+      return new LoggerMachineInfo[0];
+    }
+
+    /// <summary>
     /// Gets the first message for given id (or for all).
     /// </summary>
     /// <param name="forMachineId">The machine id to apply, or null for all/any.</param>

@@ -653,7 +653,7 @@ namespace EvveVex.Executive.RuntimeSupport
 
 			using (sLock.Lock())
 			{
-				sLogger.mPrefiltersConfiguration.AddIncludeFilters(prefilters.SourceCaptions, prefilters.SourceIds, prefilters.SourceTypes, prefilters.LogVisibilities, prefilters.LogLevels);
+				(sLogger.mPrefiltersConfiguration ??= new LogPrefiltersConfiguration()).AddIncludeFilters(prefilters.SourceCaptions, prefilters.SourceIds, prefilters.SourceTypes, prefilters.LogVisibilities, prefilters.LogLevels);
 				currentPrefilters = sLogger.mPrefiltersConfiguration?.ToString() ?? "";
 			}
 
@@ -678,7 +678,7 @@ namespace EvveVex.Executive.RuntimeSupport
 
 			using (sLock.Lock())
 			{
-				sLogger.mPrefiltersConfiguration.AddExcludeFilters(prefilters.SourceCaptions, prefilters.SourceIds, prefilters.SourceTypes, prefilters.LogVisibilities, prefilters.LogLevels);
+				(sLogger.mPrefiltersConfiguration ??= new LogPrefiltersConfiguration()).AddExcludeFilters(prefilters.SourceCaptions, prefilters.SourceIds, prefilters.SourceTypes, prefilters.LogVisibilities, prefilters.LogLevels);
 			currentPrefilters = sLogger.mPrefiltersConfiguration?.ToString() ?? "";
 			}
 
@@ -2884,9 +2884,11 @@ namespace EvveVex.Executive.RuntimeSupport
 				case LogDataStoreType.Stub:
 					ret = new LogDataStoreStub();
 					break;
+#if !NO_SQLCE
 				case LogDataStoreType.DbSqlCompact:
 					ret = new LogDataStoreSqlCompact();
 					break;
+#endif
 			}
 
 			return ret;

@@ -31,7 +31,7 @@ namespace EvveVex.Executive.RuntimeSupport
             TheThread = theThread;
             // The OS id of the calling thread. It matches TheThread only because the constructor
             // is reached only through GetThreadStaticInstance on that same thread.
-            WindowsThreadId = GetCurrentThreadId();
+            WindowsThreadId = Environment.OSVersion.Platform == PlatformID.Win32NT ? GetCurrentThreadId() : (uint)theThread.ManagedThreadId;
             // Ids start at 1, so -1 is never a thread id.
             Id = Interlocked.Increment(ref sThreadCounter);
             mState = new ThreadEntryState();

@@ -26,7 +26,7 @@ namespace EvveVex.Executive.RuntimeSupport
                 4);
 
             // Create the 8-byte identifier
-            var mac = new MACTripleDES(Encoding.Unicode.GetBytes(HASH_SECRET_KEY));
+            var mac = new MACTripleDES(Encoding.Unicode.GetBytes(HASH_SECRET_KEY.PadRight(8)));
             byte[] hw = mac.ComputeHash(Encoding.Unicode.GetBytes(diskName));
             BlockCopy(
                 hw,

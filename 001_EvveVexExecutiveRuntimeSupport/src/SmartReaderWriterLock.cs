@@ -123,7 +123,7 @@ namespace EvveVex.Executive.RuntimeSupport
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool TryEnterReadLockImpl(int callDepth, string lockSource = null)
         {
-            if (mLock.TryEnterReadLock(-1) == false)
+            if (mLock.TryEnterReadLock(0) == false)
             {
                 return false;
             }
@@ -282,7 +282,7 @@ namespace EvveVex.Executive.RuntimeSupport
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool TryEnterWriteLockImpl(int callDepth, string lockSource = null)
         {
-            if (mLock.TryEnterWriteLock(-1) == false)
+            if (mLock.TryEnterWriteLock(0) == false)
             {
                 return false;
             }
