@@ -19,10 +19,11 @@ namespace spbmApi
 
     // Values as in the same generated type of part 005.
     [XmlType(Namespace="urn:vim25")] public enum DpmBehavior { manual, automated }
-    // Enum-like (each field has a ...Specified partner); no caller names a value.
-    [XmlType(Namespace="urn:vim25")] public enum HostInternetScsiHbaNetworkBindingSupportType { }
-    [XmlType(Namespace="urn:vim25")] public enum HostLockdownMode { }
-    [XmlType(Namespace="urn:vim25")] public enum ManagedEntityStatus { }
+    // Enum-like (each field has a ...Specified partner). No caller names a value: the one member only lets
+    // XmlSerializer map the type (it refuses an enum without members).
+    [XmlType(Namespace="urn:vim25")] public enum HostInternetScsiHbaNetworkBindingSupportType { unset }
+    [XmlType(Namespace="urn:vim25")] public enum HostLockdownMode { unset }
+    [XmlType(Namespace="urn:vim25")] public enum ManagedEntityStatus { unset }
 
     [XmlType(Namespace="urn:vim25")] public class AboutInfo : DynamicData { }
     [XmlType(Namespace="urn:vim25")] public class AutoStartPowerInfo : DynamicData { }
