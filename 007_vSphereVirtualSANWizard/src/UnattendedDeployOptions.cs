@@ -137,10 +137,10 @@ namespace vSphereVirtualSANWizard
 	public class UnattendedDownloadOptions
 	{
 		/// <summary>
-		/// The Default is an OperatingSystemType value, while the property is WinType; per the help
-		/// text, WinType also accepts All.
+		/// The Default is a WinType value, like the property (an OperatingSystemType value fails to
+		/// set); per the help text, WinType also accepts All.
 		/// </summary>
-		[Option('t', "wintype", Required = false, Default = OperatingSystemType.DesktopExperience, HelpText = "Windows type of the operating system. Supported values: DesktopExperience|Core|All.")]
+		[Option('t', "wintype", Required = false, Default = WinType.DesktopExperience, HelpText = "Windows type of the operating system. Supported values: DesktopExperience|Core|All.")]
 		public WinType WindowsType { get; set; }
 
 		[Option('w', "winver", Required = false, Default = WinVersion.Server2025, HelpText = "Download ISO images with the specified Windows version. Supported values: Server2016|Server2019|Server2022|Server2025|All. Note: EvveVex does not offer Windows Server 2016 Core ISO.")]
