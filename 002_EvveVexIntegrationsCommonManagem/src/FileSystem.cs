@@ -11,11 +11,10 @@ namespace EvveVex.Integrations.Common.Management
 	public enum FileSystem
 	{
 		/// <summary>
-		/// Unknown and NTFS share 0, so a default value reads as either name and cannot be told
-		/// apart.
+		/// A default value reads as Unknown; NTFS has a value of its own.
 		/// </summary>
 		[EnumMember] Unknown = 0,
-		[EnumMember] NTFS = 0,
+		[EnumMember] NTFS = 6,
 		[EnumMember] ExFAT = 1,
 		[EnumMember] FAT = 2,
 		[EnumMember] FAT32 = 3,

@@ -335,6 +335,15 @@ namespace EvveVex.Integrations.Common.Management {
 
 
     /// <summary>
+    /// Gets the instances associated through <paramref name="associationClass"/>, of class <paramref name="resultClass"/>,
+    /// optionally playing <paramref name="resultRole"/> in the association.
+    /// </summary>
+    public virtual IEnumerable<T> GetAssociators<T>(string entityPath, string associationClass, string resultClass, string resultRole = null) where T : ManagementEntity, new() {
+      return GetAssociators<T>( entityPath, associationClass, resultClass, resultRole, null );
+    }
+
+
+    /// <summary>
     /// Gets the instances associated with the WMI object with the specified path.
     /// </summary>
     /// <typeparam name="T">

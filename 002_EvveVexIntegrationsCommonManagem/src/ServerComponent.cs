@@ -106,7 +106,7 @@ namespace EvveVex.Integrations.Common.Management
         NET_WCF_Services45 = 420,
         NET_WCF_TCP_Activation45 = 424,
         NET_WCF_TCP_PortSharing45 = 425,
-        NFS_Client = 0x1ae,
+        NFS_Client = 0x1ac,
         NLB = 34,
         NPAS = 14,
         NPAS_Health = 210,
@@ -280,10 +280,10 @@ namespace EvveVex.Integrations.Common.Management
         XPS_Viewer = 338,
         Containers = 1018,
         /// <summary>
-        /// 0x409 equals 1033, the same number as Microsoft_Windows_Subsystem_Linux, so the two
-        /// names share one value and a reverse lookup returns only one of them.
+        /// Must not equal Microsoft_Windows_Subsystem_Linux (1033): ServerComponents keys its name
+        /// table by value, so a shared value throws at first use.
         /// </summary>
-        DeviceHealthAttestationService = 0x409,
+        DeviceHealthAttestationService = 0x40f,
         DiskIo_QoS = 1040,
         FabricShieldedTools = 1019,
         HostGuardianServiceRole = 1009,

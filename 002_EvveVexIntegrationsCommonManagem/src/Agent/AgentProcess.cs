@@ -123,6 +123,7 @@ namespace EvveVex.Integrations.Common.Management.Agent
 
         public void Kill()
         {
+            using (var process = Process.GetProcessById(Id)) process.Kill();
         }
 
         protected virtual void Dispose(bool disposing)

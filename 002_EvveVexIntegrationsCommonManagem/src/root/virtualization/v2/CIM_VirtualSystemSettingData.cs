@@ -4,7 +4,7 @@ namespace EvveVex.Integrations.Common.Management.root.virtualization.v2
     /// Maps to CIM_SettingData in the attribute while adding configuration, snapshot and swap file
     /// root paths.
     /// </summary>
-    [ManagementType(Namespace = "root\\virtualization\\v2", Class = "CIM_SettingData")]
+    [ManagementType(Namespace = "root\\virtualization\\v2", Class = "CIM_VirtualSystemSettingData")]
     public class CIM_VirtualSystemSettingData : CIM_SettingData
     {
         public string ConfigurationDataRoot

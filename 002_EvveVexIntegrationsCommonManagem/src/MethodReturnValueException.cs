@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace EvveVex.Integrations.Common.Management
+{
+  /// <summary>
+  /// A WMI method returned a code other than success (0) or job started (4096).
+  /// </summary>
+  [Serializable]
+  public class MethodReturnValueException : IntegrationException
+  {
+    /// <summary>
+    /// Creates a new <see cref="MethodReturnValueException"/>.
+    /// </summary>
+    /// <param name="returnValue">The method's ReturnValue.</param>
+    /// <param name="className">The WMI class of the object the method was invoked on.</param>
+    /// <param name="methodName">The WMI method name.</param>
+    public MethodReturnValueException(uint returnValue, string className, string methodName)
+      : base($"{className}.{methodName} returned {returnValue}.")
+    {
+      ReturnValue = returnValue;
+      ClassName = className;
+      MethodName = methodName;
+    }
+
+    /// <summary>
+    /// Deserialization constructor.
+    /// </summary>
+    protected MethodReturnValueException(SerializationInfo info, StreamingContext context) : base(info, context)
+    {
+      ReturnValue = info.GetUInt32(nameof(ReturnValue));
+      ClassName = info.GetString(nameof(ClassName));
+      MethodName = info.GetString(nameof(MethodName));
+    }
+
+    /// <summary>
+    /// The method's ReturnValue.
+    /// </summary>
+    public uint ReturnValue { get; }
+
+    /// <summary>
+    /// The WMI class name.
+    /// </summary>
+    public string ClassName { get; }
+
+    /// <summary>
+    /// The WMI method name.
+    /// </summary>
+    public string MethodName { get; }
+
+    /// <inheritdoc />
+    public override void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+      base.GetObjectData(info, context);
+      info.AddValue(nameof(ReturnValue), ReturnValue);
+      info.AddValue(nameof(ClassName), ClassName);
+      info.AddValue(nameof(MethodName), MethodName);
+    }
+  }
+}
