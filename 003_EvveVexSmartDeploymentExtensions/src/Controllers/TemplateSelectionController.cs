@@ -34,8 +34,8 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         }
 
         /// <summary>
-        /// Runs one step and waits at most 5 seconds for either the step to complete or a new
-        /// template to load. If neither happens in time, a TimeoutException comes out of the await
+        /// Runs one step and waits at most 5 seconds for the step to complete, which follows any new
+        /// template load. If it does not happen in time, a TimeoutException comes out of the await
         /// below.
         /// </summary>
         protected async Task<StepRunResult> RunSelectionStep( NTree<Step> step )
@@ -88,17 +88,16 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
 
                 var completed = Task.Run( () =>
                 {
-                    var handles = new[] { completedEvent, loadedEvent };
-                    var index = WaitHandle.WaitAny( handles, timeout );
+                    // The engine loads the new template before it completes the step, so the wait
+                    // is for the completion, and the load is read after it (F15).
+                    var index = completedEvent.WaitOne( timeout ) ? 0 : WaitHandle.WaitTimeout;
 
                     if( index == WaitHandle.WaitTimeout )
                     {
                         throw new TimeoutException();
                     }
 
-                    // WaitAny returns the lowest signalled index. If both events are set,
-                    // completion wins and the result is false.
-                    return loadedEvent == handles.ElementAt( index );
+                    return loadedEvent.WaitOne( 0 );
                 } );
 
                 EngineController.Next();

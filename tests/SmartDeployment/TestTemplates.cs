@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvveVex.SmartDeployment.Engine.Common.Validation;
+using EvveVex.SmartDeployment.Engine.Model;
+using EvveVex.SmartDeployment.Engine.Model.Config;
+using EvveVex.SmartDeployment.Engine.Model.Depot;
+using EvveVex.SmartDeployment.Engine.Workflow;
+using EvveVex.SmartDeployment.Extensions.Controllers;
+using EvveVex.SmartDeployment.Extensions.Selection;
+using EvveVex.SmartDeployment.Templates.Config;
+
+namespace EvveVex.Tests.SmartDeployment
+{
+    /// <summary>
+    /// Configuration of the test template: Input must be set before Prepare; Install fails when
+    /// FailInstall is set.
+    /// </summary>
+    public class TestConfiguration : ConfigurationBase, IWithValidation, IProductSpecificConfiguration
+    {
+        public string Input { get; set; }
+        public bool FailInstall { get; set; }
+        public string ProductType { get; set; }
+
+        public IEnumerable<ValidationResult> Validate()
+        {
+            if (string.IsNullOrEmpty(Input)) yield return new ValidationResult("Input", "Input is missing.");
+        }
+    }
+
+    /// <summary>
+    /// Two steps (TestTemplate.layout): Prepare with Check and Copy, Deploy with Install.
+    /// </summary>
+    public class TestTemplate : MetaConfigurationTemplate<TestConfiguration>
+    {
+        public readonly List<string> Ran = new List<string>();
+
+        public override void SetMethods()
+        {
+            SetMethod("Check", (parent, e) => { Ran.Add("Check:" + Configuration.Input); return OperationActionResult.Success; });
+            SetMethod("Copy", (parent, e) => { Ran.Add("Copy"); return OperationActionResult.Success; });
+            SetMethod("Install", (parent, e) =>
+            {
+                Ran.Add("Install");
+                if (!Configuration.FailInstall) return OperationActionResult.Success;
+                parent.Details = "disk full";
+                return OperationActionResult.Failed;
+            });
+        }
+    }
+
+    public class TestDepot : TemplateDepot
+    {
+        private readonly TemplateMetadata[] _templates = { new TemplateMetadata { Type = typeof(TestTemplate), Title = "Test" } };
+
+        public override TemplateMetadata[] Templates => _templates;
+
+        public override TemplateMetadata SelectionTemplate => new TemplateMetadata { Type = typeof(VimSelectionTemplate) };
+
+        public override void ResetAvailability()
+        {
+            foreach (var t in _templates) t.Enabled = true;
+        }
+    }
+
+    public class TestController : TemplateController<TestTemplate, TestConfiguration>
+    {
+        public TestController(EngineController engine) : base(engine)
+        {
+            ValidationTags = new Dictionary<string, string[]> { { "Prepare", new[] { "Input" } } };
+        }
+
+        public async Task<StepRunResult> Run(params string[] keys)
+        {
+            OnCommandStarting("Run", keys);
+            var result = await RunStepSequence(keys);
+            OnCommandCompleted();
+            return result;
+        }
+    }
+
+    internal static class Engines
+    {
+        /// <summary>
+        /// A started engine switched from the selection template to the test template, as 007 does.
+        /// </summary>
+        public static EngineController SelectTestTemplate()
+        {
+            var depot = new TestDepot();
+            var engine = new EngineController(new WinEngine(depot));
+            engine.Start();
+            var selection = new VimTemplateSelectionController(engine);
+            selection.Configuration.TemplateId = depot.Templates[0].Id;
+            var result = Task.Run(() => selection.Select()).Result;
+            if (result.IsFaulted) throw new System.Exception("Failed to select template.");
+            return engine;
+        }
+    }
+}
