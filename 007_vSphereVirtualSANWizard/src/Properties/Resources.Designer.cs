@@ -171,6 +171,18 @@ namespace vSphereVirtualSANWizard.Properties {
             }
         }
         
+        public static string Eula {
+            get {
+                return ResourceManager.GetString("Eula", resourceCulture);
+            }
+        }
+        
+        public static string EulaTitle {
+            get {
+                return ResourceManager.GetString("EulaTitle", resourceCulture);
+            }
+        }
+        
         public static string ErrorCancelingVasaProviderReconnection {
             get {
                 return ResourceManager.GetString("ErrorCancelingVasaProviderReconnection", resourceCulture);

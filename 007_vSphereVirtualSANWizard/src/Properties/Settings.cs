@@ -102,7 +102,7 @@ namespace vSphereVirtualSANWizard.Properties
         [ApplicationScopedSetting, DefaultSettingValue("100")]
         public long PreferedDiskSize => (long)this["PreferedDiskSize"];
 
-        [ApplicationScopedSetting, DefaultSettingValue("16384")]
+        [ApplicationScopedSetting, DefaultSettingValue("16")]
         public long PreferedRamSize => (long)this["PreferedRamSize"];
 
         [ApplicationScopedSetting, DefaultSettingValue("SSV")]
@@ -120,7 +120,7 @@ namespace vSphereVirtualSANWizard.Properties
         [ApplicationScopedSetting, DefaultSettingValue("10")]
         public int RalnezoConnectRetryCount => (int)this["RalnezoConnectRetryCount"];
 
-        [UserScopedSetting, DefaultSettingValue("16384")]
+        [UserScopedSetting, DefaultSettingValue("16")]
         public long RamSize { get => (long)this["RamSize"]; set => this["RamSize"] = value; }
 
         [ApplicationScopedSetting, DefaultSettingValue("Physical")]
