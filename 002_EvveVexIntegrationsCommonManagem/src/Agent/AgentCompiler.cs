@@ -7,7 +7,7 @@ namespace EvveVex.Integrations.Common.Management.Agent
     {
         private readonly string[] _referencedAssemblies =
         {
-            "System.dll", "System.Core.dll", "System.ServiceProcess.dll", "System.ServiceModel.dll", "System.Runtime.Serialization.dll"
+            "System.dll", "System.Core.dll", "System.ServiceProcess.dll", "System.ServiceModel.dll", "System.Runtime.Serialization.dll", "System.Management.dll"
         };
 
         private readonly string[] _sourceCode = {

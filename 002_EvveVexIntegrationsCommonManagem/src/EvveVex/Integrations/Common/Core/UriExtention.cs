@@ -37,7 +37,7 @@ namespace EvveVex.Integrations.Common.Core
       // Swaps the first colon in the path for '$': /C:/data becomes /C$/data, giving
       // \\host\C$\data.
       char[] requestPathChars = requestBuilder.Path.ToCharArray();
-      requestPathChars[requestBuilder.Path.IndexOf(Path.VolumeSeparatorChar)] = '$';
+      requestPathChars[requestBuilder.Path.IndexOf(':')] = '$';
 
       requestBuilder.Path = new string(requestPathChars);
 
