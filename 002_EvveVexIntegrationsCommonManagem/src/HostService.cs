@@ -384,7 +384,7 @@ namespace EvveVex.Integrations.Common.Management
           new Dictionary<string, object> { { "RequestGuid", parameters["RequestGuid"] } })[stateName]);
       }
       if (state.RequestState == ServerManagerRequestState.Failed)
-        throw new IntegrationException(state.Error.ErrorMessage);
+        throw new IntegrationException(state.Error.DataItem != null ? state.Error.ErrorMessage : $"Server manager request {startMethod} failed on '{Server}'.");
       return state;
     }
 

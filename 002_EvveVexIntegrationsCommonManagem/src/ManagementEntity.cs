@@ -59,8 +59,5 @@ namespace EvveVex.Integrations.Common.Management
       if (disposing)
         DataItem?.Dispose();
     }
-
-    /// <inheritdoc />
-    public override string ToString() => Path ?? Class ?? base.ToString();
   }
 }

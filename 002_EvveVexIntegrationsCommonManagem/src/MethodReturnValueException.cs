@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.Serialization;
 
 namespace EvveVex.Integrations.Common.Management
 {
@@ -24,16 +23,6 @@ namespace EvveVex.Integrations.Common.Management
     }
 
     /// <summary>
-    /// Deserialization constructor.
-    /// </summary>
-    protected MethodReturnValueException(SerializationInfo info, StreamingContext context) : base(info, context)
-    {
-      ReturnValue = info.GetUInt32(nameof(ReturnValue));
-      ClassName = info.GetString(nameof(ClassName));
-      MethodName = info.GetString(nameof(MethodName));
-    }
-
-    /// <summary>
     /// The method's ReturnValue.
     /// </summary>
     public uint ReturnValue { get; }
@@ -47,14 +36,5 @@ namespace EvveVex.Integrations.Common.Management
     /// The WMI method name.
     /// </summary>
     public string MethodName { get; }
-
-    /// <inheritdoc />
-    public override void GetObjectData(SerializationInfo info, StreamingContext context)
-    {
-      base.GetObjectData(info, context);
-      info.AddValue(nameof(ReturnValue), ReturnValue);
-      info.AddValue(nameof(ClassName), ClassName);
-      info.AddValue(nameof(MethodName), MethodName);
-    }
   }
 }

@@ -20,11 +20,6 @@ namespace EvveVex.Integrations.Common
     public IntegrationException(string message) : base(message) { }
 
     /// <summary>
-    /// Creates a new <see cref="IntegrationException"/> with a message and the error that caused it.
-    /// </summary>
-    public IntegrationException(string message, Exception innerException) : base(message, innerException) { }
-
-    /// <summary>
     /// Deserialization constructor.
     /// </summary>
     protected IntegrationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
