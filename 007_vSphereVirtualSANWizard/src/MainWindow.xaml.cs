@@ -1671,8 +1671,8 @@ namespace vSphereVirtualSANWizard
                     return;
                 }
 
-                if (_currentTemplate != TemplateOptions.VirtualSanUpdate &&
-                    _currentTemplate != TemplateOptions.VasaUpdate &&
+                // The update scenario installs the server too, so it needs the installer path.
+                if (_currentTemplate != TemplateOptions.VasaUpdate &&
                     _currentTemplate != TemplateOptions.InstallVCP &&
                     _currentTemplate != TemplateOptions.UpdateVCP)
                 {
@@ -1936,17 +1936,18 @@ namespace vSphereVirtualSANWizard
                 deploymentProgressWindow.OnDeployFinish += Dpw_OnDeployFinish;
                 deploymentProgressWindow.CloseWindowOnDone = !App.IsWizardMode;
 
-                if (deploymentProgressWindow.BeginDeployment())
+                var started = deploymentProgressWindow.BeginDeployment();
+                if (started)
                 {
                     await deploymentProgressWindow.ShowDialogAsync();
                 }
 
-                // In unattended mode the app quits with exit code 0 whether or not BeginDeployment
-                // started.
+                // In unattended mode the app quits with exit code 0, or -1 when BeginDeployment
+                // did not start.
                 if (!App.IsWizardMode)
                 {
                     Log.LogInfo("ShowDeploymentProgressWindow() AutoClose");
-                    QuitIfUnattended(0);
+                    QuitIfUnattended(started ? 0 : -1);
                 }
             }
             finally
@@ -2681,6 +2682,10 @@ namespace vSphereVirtualSANWizard
             // plugin install or update, or unattended VASA update. Wizard mode stays open.
             if (!(Wizard.GetInstance().WizardType != WizardType.UnattendedUpdate && Wizard.GetInstance().WizardType != WizardType.UnattendedInstallVCP && Wizard.GetInstance().WizardType != WizardType.UnattendedUpdateVCP) || Wizard.GetInstance().WizardType == WizardType.UnattendedVasaUpdate)
             {
+                // A failed update, plugin install or plugin update exits with -1, as other unattended failures do.
+                var status = (sender as UpdateTemplateViewModel)?.UpdateStatus ?? (sender as InstallVCPTemplateViewModel)?.InstallStatus ??
+                    (sender as UpdateVCPTemplateViewModel)?.UpdateStatus ?? (sender as VasaProviderUpdateTemplateViewModel)?.UpdateStatus;
+                Environment.ExitCode = status?.Status == StepStatus.Failed ? -1 : 0;
                 MainWindowDataContext.DeployInProgress = false;
                 Close();
             }

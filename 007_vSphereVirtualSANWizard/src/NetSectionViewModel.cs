@@ -4,7 +4,7 @@ using EvveVex.SmartDeployment.DiscUtilsManaged;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Telemetry.Common;
-using EvveVex.SmartDeployment.Telemetry.Common.Clients.Tools;
+using static EvveVex.SmartDeployment.Telemetry.Common.Clients.Tools;
 using vSphereVirtualSANWizard.Properties;
 
 namespace vSphereVirtualSANWizard

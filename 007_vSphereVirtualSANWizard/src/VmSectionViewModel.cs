@@ -3,7 +3,7 @@ using EvveVex.Integrations.Common.Core;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Common.Helpers;
 using EvveVex.SmartDeployment.Telemetry.Common;
-using EvveVex.SmartDeployment.Telemetry.Common.Clients.Tools;
+using static EvveVex.SmartDeployment.Telemetry.Common.Clients.Tools;
 using System;
 using System.Collections.Generic;
 using System.IO;
