@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
+using System.Runtime.InteropServices;
 using Microsoft.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -255,9 +256,10 @@ namespace System.Data.SqlServerCe
         private static bool sProviderSet;
 
         /// <summary>
-        /// Points SQLitePCLRaw at the e_sqlite3 native library, once. Mono looks for libe_sqlite3.so beside
-        /// the provider assembly; a host that shadow-copies assemblies (xunit) leaves it behind in the
-        /// build folder, so it is copied beside the shadow copy.
+        /// Points SQLitePCLRaw at the e_sqlite3 native library, once per AppDomain. Mono looks for
+        /// libe_sqlite3.so beside the provider assembly, which a shadow-copying host (xunit) or another
+        /// AppDomain's base folder lacks; it gets a link there to the file the process loaded first (kept in
+        /// a process-wide variable), since a second copy of SQLite in one process breaks.
         /// </summary>
         private static void EnsureProvider()
         {
@@ -265,14 +267,22 @@ namespace System.Data.SqlServerCe
             {
                 if (sProviderSet)
                     return;
-                string target = Path.Combine(Path.GetDirectoryName(typeof(SQLitePCL.SQLite3Provider_e_sqlite3).Assembly.Location), "libe_sqlite3.so");
-                string source = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SqlCeEngine).Assembly.CodeBase).LocalPath), "libe_sqlite3.so");
-                if (!File.Exists(target) && File.Exists(source))
+                string target = Path.Combine(Path.GetDirectoryName(typeof(SQLitePCL.SQLite3Provider_e_sqlite3).Assembly.Location), LibraryFile);
+                string source = Environment.GetEnvironmentVariable(LibraryVariable)
+                    ?? Path.Combine(Path.GetDirectoryName(new Uri(typeof(SqlCeEngine).Assembly.CodeBase).LocalPath), LibraryFile);
+                if (!File.Exists(target) && File.Exists(source) && symlink(source, target) != 0)
                     File.Copy(source, target);
                 SQLitePCL.raw.SetProvider(new SQLitePCL.SQLite3Provider_e_sqlite3());
+                if (Environment.GetEnvironmentVariable(LibraryVariable) == null)
+                    Environment.SetEnvironmentVariable(LibraryVariable, File.Exists(source) ? source : target);
                 sProviderSet = true;
             }
         }
+
+        private const string LibraryFile = "libe_sqlite3.so", LibraryVariable = "SQLCE_STANDIN_E_SQLITE3";
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int symlink(string path, string linkPath);
 
         private static object Scalar(SqliteConnection connection, string sql)
         {
