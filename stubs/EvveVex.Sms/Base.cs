@@ -19,7 +19,7 @@ namespace EvveVex.Sms
     [Serializable, XmlType(Namespace = "urn:vim25")]
     public class LocalizedMethodFault
     {
-        public object fault;
+        public VimFault fault;
         public string localizedMessage;
     }
 
