@@ -78,6 +78,7 @@ namespace EvveVex.Tests.SmartDeployment
 
         public DownloaderTests()
         {
+            Engines.LogToTemp();
             Directory.CreateDirectory(_dir);
         }
 
@@ -100,8 +101,9 @@ namespace EvveVex.Tests.SmartDeployment
         public async Task Download_WritesFileWithProgress_AndMd5TellsStaleness()
         {
             var service = Create("ok", out var completed);
-            double last = 0;
-            service.ProgressChanged += p => last = p.Progress;
+            // WebClient posts progress to the pool, so the last report may follow the completion.
+            var full = new TaskCompletionSource<long>();
+            service.ProgressChanged += p => { if (p.Progress == 100) full.TrySetResult(p.BytesReceived); };
             Assert.True(await service.IsNewFileAsync());
             Assert.Equal(LoopbackServer.Body.Length, await service.GetFileSizeAsync());
 
@@ -109,7 +111,8 @@ namespace EvveVex.Tests.SmartDeployment
             Assert.Null(await completed.Task);
             var local = Path.Combine(_dir, "EvveVexServer.exe");
             Assert.Equal(LoopbackServer.Body, File.ReadAllBytes(local));
-            Assert.Equal(100, last);
+            Assert.Same(full.Task, await Task.WhenAny(full.Task, Task.Delay(5000)));
+            Assert.Equal(LoopbackServer.Body.Length, await full.Task);
             Assert.Empty(Directory.GetFiles(Path.Combine(_dir, DownloadManager.TempDirName)));
 
             Assert.False(await Create("ok", out _).IsNewFileAsync());

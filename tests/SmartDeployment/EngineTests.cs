@@ -13,6 +13,11 @@ namespace EvveVex.Tests.SmartDeployment
 {
     public class EngineTests
     {
+        public EngineTests()
+        {
+            Engines.LogToTemp();
+        }
+
         [Fact]
         public void EngineController_StartsOnce_RelaysEvents_RunsNext_ExitsWithin5s()
         {

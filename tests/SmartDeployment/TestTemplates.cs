@@ -82,6 +82,14 @@ namespace EvveVex.Tests.SmartDeployment
     internal static class Engines
     {
         /// <summary>
+        /// Keeps the log these tests cause in the temp folder.
+        /// </summary>
+        public static void LogToTemp()
+        {
+            EvveVex.SmartDeployment.Engine.Common.Log.LogFileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "EvveVex.SmartDeployment.Tests.log");
+        }
+
+        /// <summary>
         /// A started engine switched from the selection template to the test template, as 007 does.
         /// </summary>
         public static EngineController SelectTestTemplate()
