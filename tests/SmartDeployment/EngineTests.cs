@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using EvveVex.SmartDeployment.Engine.Common;
+using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Engine.Workflow;
 using EvveVex.SmartDeployment.Engine.Workflow.Drivers;
 using EvveVex.SmartDeployment.Extensions.Controllers;
@@ -45,6 +46,31 @@ namespace EvveVex.Tests.SmartDeployment
             engine.Engine.OnEngineExited += () => exited = true;
             engine.Exit();
             Assert.True(exited);
+            engine.Engine.Dispose();
+        }
+
+        [Fact]
+        public void Engine_ExitRequestedDuringStep_CancelsRestOfStep_AndExits()
+        {
+            var engine = Engines.SelectTestTemplate();
+            var template = (TestTemplate)engine.Template;
+            var checking = new System.Threading.ManualResetEventSlim();
+            var exited = new System.Threading.ManualResetEventSlim();
+            var results = new List<ActionBlockRunResult>();
+            template.Gate = new System.Threading.ManualResetEventSlim();
+            engine.ActionStarting += a => checking.Set();
+            engine.StepCompleted += (s, r, e) => results.Add(r);
+            engine.Engine.OnEngineExited += () => exited.Set();
+
+            engine.Next();
+            Assert.True(checking.Wait(5000));
+            engine.Engine.RequestExit();
+            template.Gate.Set();
+
+            Assert.True(exited.Wait(5000));
+            Assert.Equal(ActionBlockRunResult.Aborted, Assert.Single(results));
+            var actions = template.StepActionMap.GetActions(engine.SelectedStep).Select(a => (OperationAction)a.Data);
+            Assert.Equal(new[] { "Success", "Cancelled" }, actions.Select(a => a.Result.ToString()));
             engine.Engine.Dispose();
         }
 

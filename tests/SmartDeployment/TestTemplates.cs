@@ -35,9 +35,14 @@ namespace EvveVex.Tests.SmartDeployment
     {
         public readonly List<string> Ran = new List<string>();
 
+        /// <summary>
+        /// When set, Check waits for it.
+        /// </summary>
+        public System.Threading.ManualResetEventSlim Gate;
+
         public override void SetMethods()
         {
-            SetMethod("Check", (parent, e) => { Ran.Add("Check:" + Configuration.Input); return OperationActionResult.Success; });
+            SetMethod("Check", (parent, e) => { Gate?.Wait(); Ran.Add("Check:" + Configuration.Input); return OperationActionResult.Success; });
             SetMethod("Copy", (parent, e) => { Ran.Add("Copy"); return OperationActionResult.Success; });
             SetMethod("Install", (parent, e) =>
             {

@@ -17,7 +17,11 @@ namespace EvveVex.SmartDeployment.Engine.Model
         Warning,
         Failed,
         Failure = Failed,
-        Error = Failed
+        Error = Failed,
+        /// <summary>
+        /// Not run, because the run was ended or aborted first.
+        /// </summary>
+        Cancelled
     }
 
     public enum OperationActionStatus

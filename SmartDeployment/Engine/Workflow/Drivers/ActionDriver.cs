@@ -32,13 +32,6 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
         internal ActionBlockRunResult Run(TemplateBase template, List<List<NTree<Action>>> branches, ActionResultArguments e)
         {
             var all = branches.SelectMany(b => b).ToList();
-            foreach (var action in all.Select(a => (OperationAction)a.Data))
-            {
-                action.Status = OperationActionStatus.Pending;
-                action.Result = OperationActionResult.None;
-                action.Started = action.Completed = null;
-                action.Details = null;
-            }
             OnActionBlockStarted?.Invoke(all);
             var results = branches.Count == 1
                 ? new[] { RunBranch(template, branches[0], e) }
@@ -52,11 +45,12 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
 
         private ActionBlockRunResult RunBranch(TemplateBase template, List<NTree<Action>> branch, ActionResultArguments e)
         {
-            foreach (var node in branch)
+            for (var i = 0; i < branch.Count; i++)
             {
+                var node = branch[i];
                 if (_engine.ExitRequested)
                 {
-                    return ActionBlockRunResult.Aborted;
+                    return Cancel(branch, i);
                 }
                 var action = (OperationAction)node.Data;
                 var aborting = false;
@@ -83,7 +77,7 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
                 OnActionCompleted?.Invoke(node, action.Result);
                 if (aborting)
                 {
-                    return ActionBlockRunResult.Aborted;
+                    return Cancel(branch, i + 1);
                 }
                 if (!action.IsSuccessful)
                 {
@@ -91,6 +85,18 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
                 }
             }
             return ActionBlockRunResult.Successful;
+        }
+
+        /// <summary>
+        /// Marks the actions of the branch from index on as cancelled.
+        /// </summary>
+        private static ActionBlockRunResult Cancel(List<NTree<Action>> branch, int index)
+        {
+            foreach (var node in branch.Skip(index))
+            {
+                ((OperationAction)node.Data).Result = OperationActionResult.Cancelled;
+            }
+            return ActionBlockRunResult.Aborted;
         }
     }
 }

@@ -52,6 +52,13 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
             var branches = step.Data.Parallel
                 ? actions.Where(a => !actions.Contains(a.Parent)).Select(a => a.AllNodes.Where(n => n.Data is OperationAction).ToList()).ToList()
                 : new List<List<NTree<Action>>> { actions.Where(a => a.Data is OperationAction).ToList() };
+            foreach (var action in actions.Select(a => a.Data).OfType<OperationAction>())
+            {
+                action.Status = OperationActionStatus.Pending;
+                action.Result = OperationActionResult.None;
+                action.Started = action.Completed = null;
+                action.Details = null;
+            }
             Log.LogInfo($"Step '{step.NameKey}' started.");
             OnStepStarted?.Invoke(step);
             OnStepsBlockStarted?.Invoke(steps);
