@@ -1,0 +1,78 @@
+namespace EvveVex.Tests.Wizard
+{
+    using System;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Text;
+    using System.Threading.Tasks;
+    using vSphereVirtualSANWizard;
+    using Xunit;
+
+    /// <summary>
+    /// The host's internal SOAP calls (SATP rules), against a fake host on loopback.
+    /// </summary>
+    public class VimSoapServiceTests
+    {
+        private static string Envelope(string body) =>
+            "<soap:Envelope xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'><soap:Body>" + body + "</soap:Body></soap:Envelope>";
+
+        [Fact]
+        public void SendsSessionCookieReadsReturnValueAndBothFaultForms()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var url = $"http://127.0.0.1:{port}/sdk/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            string cookie = null, action = null, request = null;
+            var replies = new (int, string)[]
+            {
+                (200, Envelope("<RetrieveManagedMethodExecuterResponse><returnval>ha-mme</returnval></RetrieveManagedMethodExecuterResponse>")),
+                (500, Envelope("<soap:Fault><faultstring>Session is not authenticated</faultstring></soap:Fault>")),
+                (200, Envelope("<ExecuteSoapResponse><returnval><faultDetail>&lt;d&gt;&lt;errMsg&gt;Duplicate rule&lt;/errMsg&gt;&lt;/d&gt;</faultDetail></returnval></ExecuteSoapResponse>")),
+            };
+            var server = Task.Run(() =>
+            {
+                foreach (var (status, body) in replies)
+                {
+                    var ctx = listener.GetContext();
+                    if (request == null)
+                    {
+                        cookie = ctx.Request.Cookies["vmware_soap_session"]?.Value;
+                        action = ctx.Request.Headers["SOAPAction"];
+                        request = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    }
+                    var bytes = Encoding.UTF8.GetBytes(body);
+                    ctx.Response.StatusCode = status;
+                    ctx.Response.ContentType = "text/xml";
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                }
+            });
+            try
+            {
+                var service = new VimSoapService("vmware_soap_session=\"abc\"", url);
+
+                Assert.Equal("ha-mme", service.RetrieveManagedMethodExecuter("host-12"));
+                Assert.Equal("abc", cookie);
+                Assert.Equal("\"urn:internalvim25/5.0\"", action);
+                Assert.Contains(">host-12</_this>", request);
+
+                var ex = Assert.Throws<Exception>(() => service.AddRoundRobinAluaRuleIops10("ha-mme"));
+                Assert.Equal("Session is not authenticated", ex.Message);
+                Assert.IsType<WebException>(ex.InnerException);
+
+                Assert.Equal("Duplicate rule", Assert.Throws<InvalidOperationException>(() => service.AddRoundRobinAluaRuleIops10("ha-mme")).Message);
+                Assert.True(server.Wait(10000));
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+    }
+}
