@@ -20,6 +20,10 @@ namespace EvveVex.Executive.RuntimeSupport
 
         internal static StackTrace GetStackTrace(Thread targetThread, GetStackTraceContext context)
         {
+            // Mono cannot read another thread's stack (and leaves a suspended thread behind).
+            if (Type.GetType("Mono.Runtime") != null && targetThread != Thread.CurrentThread)
+                return null;
+
             var localContext = new LocalContext()
             {
                 Context = context,
