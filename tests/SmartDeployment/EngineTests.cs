@@ -103,7 +103,7 @@ namespace EvveVex.Tests.SmartDeployment
         {
             var engine = Engines.SelectTestTemplate();
             var controller = new TestController(engine);
-            var template = controller.Template;
+            var template = (TestTemplate)controller.Template;
 
             var invalid = await Assert.ThrowsAsync<Exception>(() => controller.Run("Prepare"));
             Assert.Equal("Input is missing.", invalid.Message);
@@ -146,6 +146,23 @@ namespace EvveVex.Tests.SmartDeployment
             Assert.Equal(new[] { 0d, 25, 50, 50, 100 }, progress2);
             Assert.Equal(100, second.Progress);
             Assert.Equal(new[] { "Check input", "Copy files", "Install" }, tasks);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task ProgressController2_FollowsTheBranchesOfAParallelStep()
+        {
+            var engine = Engines.SelectTestTemplate(1);
+            var controller = new TestController(engine);
+            var progress = new TemplateProgressController2(controller);
+
+            Assert.False((await controller.Run("Execution", "Execution^Hosts")).IsFaulted);
+
+            Assert.Equal(new[] { "Host one", "Host two" }, progress.ParallelTasks.Select(t => t.Name));
+            Assert.All(progress.ParallelTasks, t => Assert.Equal(100, t.Progress));
+            Assert.Equal(100, progress.Progress);
+            Assert.Equal("Update hosts", progress.CurrentTaskName);
+            Assert.True(controller.TemplateCompleted);
             engine.Exit();
         }
 

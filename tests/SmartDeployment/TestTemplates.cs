@@ -54,9 +54,25 @@ namespace EvveVex.Tests.SmartDeployment
         }
     }
 
+    /// <summary>
+    /// One parallel step (ParallelTemplate.layout) whose two branches copy and run.
+    /// </summary>
+    public class ParallelTemplate : MetaConfigurationTemplate<TestConfiguration>
+    {
+        public override void SetMethods()
+        {
+            SetMethod("Copy", (parent, e) => OperationActionResult.Success);
+            SetMethod("Run", (parent, e) => OperationActionResult.Success);
+        }
+    }
+
     public class TestDepot : TemplateDepot
     {
-        private readonly TemplateMetadata[] _templates = { new TemplateMetadata { Type = typeof(TestTemplate), Title = "Test" } };
+        private readonly TemplateMetadata[] _templates =
+        {
+            new TemplateMetadata { Type = typeof(TestTemplate), Title = "Test" },
+            new TemplateMetadata { Type = typeof(ParallelTemplate), Title = "Parallel" }
+        };
 
         public override TemplateMetadata[] Templates => _templates;
 
@@ -68,7 +84,7 @@ namespace EvveVex.Tests.SmartDeployment
         }
     }
 
-    public class TestController : TemplateController<TestTemplate, TestConfiguration>
+    public class TestController : TemplateController<MetaConfigurationTemplate<TestConfiguration>, TestConfiguration>
     {
         public TestController(EngineController engine) : base(engine)
         {
@@ -97,13 +113,13 @@ namespace EvveVex.Tests.SmartDeployment
         /// <summary>
         /// A started engine switched from the selection template to the test template, as 007 does.
         /// </summary>
-        public static EngineController SelectTestTemplate()
+        public static EngineController SelectTestTemplate(int index = 0)
         {
             var depot = new TestDepot();
             var engine = new EngineController(new WinEngine(depot));
             engine.Start();
             var selection = new VimTemplateSelectionController(engine);
-            selection.Configuration.TemplateId = depot.Templates[0].Id;
+            selection.Configuration.TemplateId = depot.Templates[index].Id;
             var result = Task.Run(() => selection.Select()).Result;
             if (result.IsFaulted) throw new System.Exception("Failed to select template.");
             return engine;

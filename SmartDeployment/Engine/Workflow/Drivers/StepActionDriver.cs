@@ -62,13 +62,10 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
             Log.LogInfo($"Step '{step.NameKey}' started.");
             OnStepStarted?.Invoke(step);
             OnStepsBlockStarted?.Invoke(steps);
+            OnStepInBlockStarted?.Invoke(step, branches.SelectMany(b => b).ToList());
             if (step.Data.Parallel)
             {
                 OnStepInBlockParallelStarted?.Invoke(step, branches);
-            }
-            else
-            {
-                OnStepInBlockStarted?.Invoke(step, branches[0]);
             }
             var result = _engine.ActionDriver.Run(template, branches, e);
             if (result == ActionBlockRunResult.Successful && e.Request == ActionResultRequest.Reload && !_engine.Reload())
