@@ -13,7 +13,6 @@ namespace EvveVex.Executive.RuntimeSupport
         [Flags]
         public enum DhcpRequestFlags : uint
         {
-            DHCPCAPI_REQUEST_PERSISTENT = 0x01,
             DHCPCAPI_REQUEST_SYNCHRONOUS = 0x02
         }
 

@@ -9,8 +9,6 @@ namespace EvveVex.Executive.Host.Properties
     /// </summary>
     public sealed class Support : ApplicationSettingsBase
     {
-        public static Support Default { get; } = (Support)Synchronized(new Support());
-
         [ApplicationScopedSetting]
         [DefaultSettingValue(@"SOFTWARE\EvveVex\Executive")]
         public string BaseRegistryKey => (string)this[nameof(BaseRegistryKey)];
