@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using EvveVex.SmartDeployment.Engine.Common;
-using EvveVex.SmartDeployment.Engine.Common.Collections;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Engine.Model.Choices;
 using EvveVex.SmartDeployment.Engine.Model.Config;
@@ -95,19 +94,18 @@ namespace EvveVex.SmartDeployment.Engine.Workflow
         /// </summary>
         public void Next()
         {
-            NTree<Step> step;
             lock (Sync)
             {
-                step = StepDriver.SelectedStep;
+                var step = StepDriver.SelectedStep;
+                var template = Template;
                 if (!Sync.IsStarted || _exitRequested || StepActionDriver.IsStepRunning || step == null)
                 {
-                    Log.LogWarning("The engine has no step to run.");
+                    Log.LogWarning("Next ignored: no step can run now.");
                     return;
                 }
                 StepActionDriver.IsStepRunning = true;
+                _work.Add(() => StepActionDriver.Run(template, step));
             }
-            var template = Template;
-            _work.Add(() => StepActionDriver.Run(template, step));
         }
 
         /// <summary>
@@ -115,13 +113,16 @@ namespace EvveVex.SmartDeployment.Engine.Workflow
         /// </summary>
         public void RequestExit()
         {
-            _exitRequested = true;
-            if (_worker == null || !_worker.IsAlive)
+            lock (Sync)
             {
-                OnEngineExited?.Invoke();
-                return;
+                _exitRequested = true;
+                if (_worker != null && _worker.IsAlive)
+                {
+                    _work.CompleteAdding();
+                    return;
+                }
             }
-            _work.CompleteAdding();
+            OnEngineExited?.Invoke();
         }
 
         public void Dispose()
