@@ -75,7 +75,7 @@ namespace EvveVex.Tests.RuntimeSupport
         /// </summary>
         public static void RunProgram(string dir, MethodInfo main)
         {
-            foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Append(typeof(TestSupport).Assembly.Location))
                 File.Copy(dll, Path.Combine(dir, Path.GetFileName(dll)), true);
 
             var name = new AssemblyName("Program" + Guid.NewGuid().ToString("N"));
