@@ -2884,11 +2884,9 @@ namespace EvveVex.Executive.RuntimeSupport
 				case LogDataStoreType.Stub:
 					ret = new LogDataStoreStub();
 					break;
-#if !NO_SQLCE
 				case LogDataStoreType.DbSqlCompact:
 					ret = new LogDataStoreSqlCompact();
 					break;
-#endif
 			}
 
 			return ret;
