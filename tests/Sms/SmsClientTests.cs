@@ -14,46 +14,11 @@ namespace EvveVex.Tests.Sms
 
     public class SmsClientTests
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/", Sms = "urn:sms";
+        static readonly XNamespace Sms = "urn:sms";
         static readonly ManagedObjectReference StorageManager = new ManagedObjectReference { type = "SmsStorageManager", Value = "StorageManager" };
 
-        /// <summary>One call through SmsPortTypeClient to a one-shot listener on 127.0.0.1 answering with the given
-        /// SOAP body; returns the result, the request's SOAPAction and its body element.</summary>
-        static (T result, string action, XElement body) Call<T>(string replyBody, Func<SmsPortTypeClient, T> call)
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/sms/sdk/";
-            probe.Stop();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            try
-            {
-                string action = null;
-                XElement body = null;
-                var served = Task.Run(() =>
-                {
-                    var ctx = listener.GetContext();
-                    action = ctx.Request.Headers["SOAPAction"];
-                    using (var r = new StreamReader(ctx.Request.InputStream))
-                        body = XDocument.Parse(r.ReadToEnd()).Root.Element(Soap + "Body").Elements().Single();
-                    var reply = Encoding.UTF8.GetBytes($"<s:Envelope xmlns:s=\"{Soap}\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:v=\"urn:vim25\"><s:Body>{replyBody}</s:Body></s:Envelope>");
-                    ctx.Response.ContentType = "text/xml; charset=utf-8";
-                    ctx.Response.OutputStream.Write(reply, 0, reply.Length);
-                    ctx.Response.Close();
-                });
-                var client = new SmsPortTypeClient(new BasicHttpBinding { SendTimeout = TimeSpan.FromSeconds(20) }, new EndpointAddress(url));
-                try
-                {
-                    var result = call(client);
-                    Assert.True(served.Wait(5000));
-                    return (result, action, body);
-                }
-                finally { client.Abort(); }
-            }
-            finally { listener.Close(); }
-        }
+        static (T result, string action, System.Xml.Linq.XElement body) Call<T>(string replyBody, Func<SmsPortTypeClient, T> call) =>
+            SoapListener.Call(replyBody, (binding, address) => new SmsPortTypeClient(binding, address), call);
 
         [Fact]
         public void QuerySmsTaskInfoSendsThisAndReadsStateAndFault()
