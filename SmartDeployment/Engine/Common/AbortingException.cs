@@ -7,10 +7,6 @@ namespace EvveVex.SmartDeployment.Engine.Common
     /// </summary>
     public class AbortingException : Exception
     {
-        public AbortingException()
-        {
-        }
-
         public AbortingException(string message)
             : base(message)
         {

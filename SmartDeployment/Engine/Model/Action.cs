@@ -96,11 +96,6 @@ namespace EvveVex.SmartDeployment.Engine.Model
         {
             return new ActionDetails { Text = text, Type = ActionDetailsType.Text };
         }
-
-        public static implicit operator string(ActionDetails details)
-        {
-            return details?.Text;
-        }
     }
 
     /// <summary>
