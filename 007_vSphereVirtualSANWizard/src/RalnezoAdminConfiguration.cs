@@ -31,7 +31,7 @@ namespace vSphereVirtualSANWizard
         {
             if ((!SkipRalnezoAdminConfiguration || !CanSkipRalnezoAdminConfiguration) && string.IsNullOrEmpty(RalnezoAdminPassword))
             {
-                yield return new ValidationResult(nameof(RalnezoAdminPassword), "The RalnezoAdmin password is required.");
+                yield return new ValidationResult(nameof(RalnezoAdminPassword), Properties.Resources.RalnezoAdminEmptyPassword);
             }
         }
     }
