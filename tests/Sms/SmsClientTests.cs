@@ -1,13 +1,7 @@
 namespace EvveVex.Tests.Sms
 {
     using System;
-    using System.IO;
     using System.Linq;
-    using System.Net;
-    using System.Net.Sockets;
-    using System.ServiceModel;
-    using System.Text;
-    using System.Threading.Tasks;
     using System.Xml.Linq;
     using EvveVex.Sms;
     using Xunit;

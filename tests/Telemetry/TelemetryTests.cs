@@ -3,7 +3,6 @@ namespace EvveVex.Tests.Telemetry
     using System;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using EvveVex.SmartDeployment.Telemetry.Common;
     using EvveVex.SmartDeployment.Telemetry.Common.Clients;
     using Xunit;
