@@ -39,9 +39,9 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>Compiles the statement, so SQL errors show here.</summary>
-        public override void Prepare() => Run(Sync(), c => { c.Prepare(); return 0; });
+        public override void Prepare() => SqlCeException.Guard(() => { Sync().Prepare(); return 0; });
 
-        public override int ExecuteNonQuery() => Run(Sync(), c => c.ExecuteNonQuery());
+        public override int ExecuteNonQuery() => SqlCeException.Guard(() => Sync().ExecuteNonQuery());
 
         /// <summary>The first column of the first row (as SQL Compact types it), or null when there is no row.</summary>
         public override object ExecuteScalar()
@@ -54,7 +54,7 @@ namespace System.Data.SqlServerCe
 
         public new SqlCeDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return new SqlCeDataReader(Run(Sync(), c => c.ExecuteReader(behavior)), mCountColumns, null);
+            return new SqlCeDataReader(SqlCeException.Guard(() => Sync().ExecuteReader(behavior)), mCountColumns, null);
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
@@ -66,7 +66,7 @@ namespace System.Data.SqlServerCe
             SqliteCommand own = Connection.Inner.CreateCommand();
             own.CommandText = mInner.CommandText;
             Bind(own);
-            return new SqlCeResultSet(Run(own, c => c.ExecuteReader()), mCountColumns, own);
+            return new SqlCeResultSet(SqlCeException.Guard(() => own.ExecuteReader()), mCountColumns, own);
         }
 
         private SqliteCommand Sync()
@@ -95,18 +95,6 @@ namespace System.Data.SqlServerCe
             command.Parameters.Clear();
             foreach (SqlCeParameter p in Parameters)
                 command.Parameters.AddWithValue(p.ParameterName, SqlCeDialect.ToDb(p.Value, p.SqlDbType, p.Size));
-        }
-
-        private static T Run<T>(SqliteCommand command, Func<SqliteCommand, T> action)
-        {
-            try
-            {
-                return action(command);
-            }
-            catch (SqliteException ex)
-            {
-                throw SqlCeException.From(ex);
-            }
         }
 
         protected override void Dispose(bool disposing)

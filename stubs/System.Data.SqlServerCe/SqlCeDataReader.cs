@@ -28,11 +28,11 @@ namespace System.Data.SqlServerCe
         public override object this[int ordinal] => GetValue(ordinal);
         public override object this[string name] => GetValue(GetOrdinal(name));
 
-        public override bool Read() => Guard(() => mInner.Read());
+        public override bool Read() => SqlCeException.Guard(() => mInner.Read());
 
-        public override bool NextResult() => Guard(() => mInner.NextResult());
+        public override bool NextResult() => SqlCeException.Guard(() => mInner.NextResult());
 
-        public override object GetValue(int ordinal) => Guard(() => SqlCeDialect.FromDb(mInner.GetValue(ordinal), GetFieldType(ordinal)));
+        public override object GetValue(int ordinal) => SqlCeException.Guard(() => SqlCeDialect.FromDb(mInner.GetValue(ordinal), GetFieldType(ordinal)));
 
         public override int GetValues(object[] values)
         {
@@ -96,18 +96,6 @@ namespace System.Data.SqlServerCe
             if (disposing)
                 Close();
             base.Dispose(disposing);
-        }
-
-        private static T Guard<T>(Func<T> action)
-        {
-            try
-            {
-                return action();
-            }
-            catch (SqliteException ex)
-            {
-                throw SqlCeException.From(ex);
-            }
         }
     }
 

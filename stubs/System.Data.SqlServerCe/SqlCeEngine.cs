@@ -295,18 +295,11 @@ namespace System.Data.SqlServerCe
 
         internal static void Exec(SqliteConnection connection, string sql, params SqliteParameter[] parameters)
         {
-            try
+            using (SqliteCommand cmd = connection.CreateCommand())
             {
-                using (SqliteCommand cmd = connection.CreateCommand())
-                {
-                    cmd.CommandText = sql;
-                    cmd.Parameters.AddRange(parameters);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            catch (SqliteException ex)
-            {
-                throw SqlCeException.From(ex);
+                cmd.CommandText = sql;
+                cmd.Parameters.AddRange(parameters);
+                SqlCeException.Guard(cmd.ExecuteNonQuery);
             }
         }
 

@@ -74,6 +74,19 @@ namespace System.Data.SqlServerCe
             }
             return new SqlCeException(native, ex.Message, ex);
         }
+
+        /// <summary>Runs the action, turning a SQLite error into a SqlCeException.</summary>
+        internal static T Guard<T>(Func<T> action)
+        {
+            try
+            {
+                return action();
+            }
+            catch (SqliteException ex)
+            {
+                throw From(ex);
+            }
+        }
     }
 
     /// <summary>The file is not in a format this engine opens; SqlCeEngine.Upgrade may bring it up to date.</summary>
