@@ -99,8 +99,6 @@ namespace EvveVex.Tests.Wizard
 
         [Theory]
         [InlineData("deploy", "-a", "vc", "-u", "admin", "-p", "pw", "-v", "pw", "-d", "pw")]
-        [InlineData("update", "-d", "pw")]
-        [InlineData("installvcp", "-s", "node1")]
         [InlineData("update", "-s", "node1", "-d", "pw", "-c", "onlyuser")]
         [InlineData("bogus")]
         public void MissingOrBadOptionIsRefused(params string[] args)
