@@ -90,9 +90,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
                 {
                     // The engine loads the new template before it completes the step, so the wait
                     // is for the completion, and the load is read after it (F15).
-                    var index = completedEvent.WaitOne( timeout ) ? 0 : WaitHandle.WaitTimeout;
-
-                    if( index == WaitHandle.WaitTimeout )
+                    if( !completedEvent.WaitOne( timeout ) )
                     {
                         throw new TimeoutException();
                     }
