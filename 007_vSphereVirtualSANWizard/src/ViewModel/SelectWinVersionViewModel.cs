@@ -21,6 +21,7 @@ namespace vSphereVirtualSANWizard.ViewModel
             OStype =
                 Enum.GetValues(typeof(OperatingSystemType))
                     .Cast<OperatingSystemType>()
+                    .Distinct() // the aliases repeat values
                     .Select(v => new SelectionOptionViewModel((int)v, v.GetDescription()))
                     .OrderByDescending(v => v.DisplayName)
                     .ToArray();
@@ -30,6 +31,7 @@ namespace vSphereVirtualSANWizard.ViewModel
             Options =
                 Enum.GetValues(typeof(KnownWindowsVersion))
                     .Cast<KnownWindowsVersion>()
+                    .Distinct() // the aliases repeat values
                     .Select(v => new SelectionOptionViewModel((int)v, v.GetDescription()))
                     .OrderByDescending(v => v.DisplayName)
                     .ToArray();
