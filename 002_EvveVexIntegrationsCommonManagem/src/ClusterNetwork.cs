@@ -12,14 +12,6 @@ namespace EvveVex.Integrations.Common.Management
     /// </summary>
     public MSCluster_Network Network { get; set; }
     /// <summary>
-    /// Network name.
-    /// </summary>
-    public string Name => Network?.Name;
-    /// <summary>
-    /// Network role (cluster traffic, client traffic, both, none).
-    /// </summary>
-    public ClusterNetworkRole Role => Network?.Role ?? default(ClusterNetworkRole);
-    /// <summary>
     /// The node interfaces on this network.
     /// </summary>
     public MSCluster_NetworkInterface[] Interfaces { get; set; }

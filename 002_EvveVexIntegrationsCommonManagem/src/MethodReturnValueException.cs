@@ -17,24 +17,6 @@ namespace EvveVex.Integrations.Common.Management
     public MethodReturnValueException(uint returnValue, string className, string methodName)
       : base($"{className}.{methodName} returned {returnValue}.")
     {
-      ReturnValue = returnValue;
-      ClassName = className;
-      MethodName = methodName;
     }
-
-    /// <summary>
-    /// The method's ReturnValue.
-    /// </summary>
-    public uint ReturnValue { get; }
-
-    /// <summary>
-    /// The WMI class name.
-    /// </summary>
-    public string ClassName { get; }
-
-    /// <summary>
-    /// The WMI method name.
-    /// </summary>
-    public string MethodName { get; }
   }
 }

@@ -15,7 +15,10 @@ namespace EvveVex.Integrations.Common.Management.Agent
             Resources.__AgentHost_CodeRef,
             Resources.__AgentService_CodeRef,
             Resources.__AgentProcess_CodeRef,
-            Resources.__AgentProcessSet_CodeRef, Resources.__IAgentService_CodeRef, Resources.__AgentProcessData_CodeRef, Resources.__AgentProcessStartInfoData_CodeRef
+            Resources.__AgentProcessSet_CodeRef,
+            Resources.__IAgentService_CodeRef,
+            Resources.__AgentProcessData_CodeRef,
+            Resources.__AgentProcessStartInfoData_CodeRef
         };
 
         public string GetAgentService()
