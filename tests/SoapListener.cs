@@ -17,18 +17,25 @@ namespace EvveVex.Tests
     {
         public static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
+        /// <summary>Starts an HTTP listener on a free 127.0.0.1 port; url is its /sdk/ address.</summary>
+        public static HttpListener Listen(out string url)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/sdk/";
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            return listener;
+        }
+
         /// <summary>Makes one call through a client built for the listener's address, answering with the given
         /// SOAP body; returns the result, the request's SOAPAction and its body element.</summary>
         public static (T result, string action, XElement body) Call<TClient, T>(string replyBody,
             Func<Binding, EndpointAddress, TClient> makeClient, Func<TClient, T> call) where TClient : ICommunicationObject
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/sdk/";
-            probe.Stop();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
+            var listener = Listen(out var url);
             try
             {
                 string action = null;

@@ -3,7 +3,6 @@ namespace EvveVex.Tests.Wizard
     using System;
     using System.IO;
     using System.Net;
-    using System.Net.Sockets;
     using System.Text;
     using System.Threading.Tasks;
     using vSphereVirtualSANWizard;
@@ -20,14 +19,7 @@ namespace EvveVex.Tests.Wizard
         [Fact]
         public void SendsSessionCookieReadsReturnValueAndBothFaultForms()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var url = $"http://127.0.0.1:{port}/sdk/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
+            var listener = SoapListener.Listen(out var url);
             string cookie = null, action = null, request = null;
             var replies = new (int, string)[]
             {
