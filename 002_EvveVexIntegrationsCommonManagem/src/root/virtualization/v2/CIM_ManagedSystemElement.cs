@@ -1,7 +1,7 @@
 namespace EvveVex.Integrations.Common.Management.root.virtualization.v2
 {
     /// <summary>
-    /// Mapped to CIM_ManagedElement in the attribute while adding Name.
+    /// Mapped to CIM_ManagedSystemElement in the attribute, adding Name to CIM_ManagedElement.
     /// </summary>
     [ManagementType(Namespace = "root\\virtualization\\v2", Class = "CIM_ManagedSystemElement")]
     public class CIM_ManagedSystemElement : CIM_ManagedElement

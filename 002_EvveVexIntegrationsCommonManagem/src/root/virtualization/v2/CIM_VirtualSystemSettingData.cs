@@ -1,8 +1,8 @@
 namespace EvveVex.Integrations.Common.Management.root.virtualization.v2
 {
     /// <summary>
-    /// Maps to CIM_SettingData in the attribute while adding configuration, snapshot and swap file
-    /// root paths.
+    /// Maps to CIM_VirtualSystemSettingData in the attribute, adding configuration, snapshot and swap
+    /// file root paths to CIM_SettingData.
     /// </summary>
     [ManagementType(Namespace = "root\\virtualization\\v2", Class = "CIM_VirtualSystemSettingData")]
     public class CIM_VirtualSystemSettingData : CIM_SettingData
