@@ -193,24 +193,16 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// Rewrites the file without free pages. A different destination gets a compacted copy and the
-        /// source stays; the same (or a null) destination compacts in place.
+        /// Rewrites the file in place without free pages; the callers compact a file onto itself (the same
+        /// or a null destination).
         /// </summary>
         public void Compact(string destConnectionString)
         {
             Settings settings = Settings.Parse(LocalConnectionString);
-            string dest = destConnectionString == null ? settings.Path : Settings.Parse(destConnectionString).Path;
+            if (destConnectionString != null && Path.GetFullPath(Settings.Parse(destConnectionString).Path) != Path.GetFullPath(settings.Path))
+                throw new NotSupportedException("Compacting into another file is not supported.");
             using (SqliteConnection connection = OpenSqlite(settings, SqliteOpenMode.ReadWrite))
-            {
-                if (string.Equals(Path.GetFullPath(dest), Path.GetFullPath(settings.Path), StringComparison.Ordinal))
-                {
-                    Exec(connection, "VACUUM");
-                    return;
-                }
-                if (File.Exists(dest))
-                    throw new SqlCeException(SqlCeException.FileExists, "The database file already exists: " + dest);
-                Exec(connection, "VACUUM INTO @dest", new SqliteParameter("@dest", dest));
-            }
+                Exec(connection, "VACUUM");
         }
 
         /// <summary>Rewrites the file in this engine's current format; a file that is no database fails as corrupted.</summary>
@@ -293,12 +285,11 @@ namespace System.Data.SqlServerCe
             }
         }
 
-        internal static void Exec(SqliteConnection connection, string sql, params SqliteParameter[] parameters)
+        internal static void Exec(SqliteConnection connection, string sql)
         {
             using (SqliteCommand cmd = connection.CreateCommand())
             {
                 cmd.CommandText = sql;
-                cmd.Parameters.AddRange(parameters);
                 SqlCeException.Guard(cmd.ExecuteNonQuery);
             }
         }
