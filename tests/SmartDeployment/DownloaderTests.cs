@@ -71,6 +71,8 @@ namespace EvveVex.Tests.SmartDeployment
         }
     }
 
+    // Both classes point the static Log at their own file, so they run one after the other.
+    [Collection("Log")]
     public class DownloaderTests : IDisposable
     {
         private readonly LoopbackServer _server = new LoopbackServer();

@@ -12,6 +12,8 @@ using Xunit;
 
 namespace EvveVex.Tests.SmartDeployment
 {
+    // Both classes point the static Log at their own file, so they run one after the other.
+    [Collection("Log")]
     public class EngineTests
     {
         public EngineTests()
