@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Vim25Api;
 using EvveVex.SmartDeployment;
-using EvveVex.Sms;
+using SmsPortTypeClient = EvveVex.Sms.SmsPortTypeClient;
 using System.Collections.ObjectModel;
 using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common;
@@ -129,7 +129,7 @@ namespace vSphereVirtualSANWizard {
 				Log.LogInfo("QueryMasterDatacenterData get info for" + dc.Value.Name);
 				try {
 					var hostQuery = mVimSupportLib.getEntitiesInContainerByType(dc.Key, "HostSystem", new string[] { "name", "datastore" });
-					var dsQuery = mVimSupportLib.getEntitiesInContainerByType(dc.Key, "Datastore", new string[] { });
+					var dsQuery = mVimSupportLib.getEntitiesInContainerByType(dc.Key, "Datastore", new string[] { "info", "summary" });
 
 					var vmQuery = mVimSupportLib.getEntitiesInContainerByType(dc.Key, "VirtualMachine", new string[] { "name", "config" });
 					// ignore any templates
@@ -299,7 +299,7 @@ namespace vSphereVirtualSANWizard {
 				try {
 					HostStorageManager storageManager;
 					switch (storageType) {
-						case HostStorageType.RDM:
+						case HostStorageType.Rdm:
 							var rdmMode = Properties.Settings.Default.RdmMode;
 							storageManager = new HostRdmStorageManager(mVimService, mVimSupportLib, host.Datacenter.Reference, host.Reference, rdmMode, mSMSService);
 

@@ -38,8 +38,6 @@ using vSphereVirtualSANWizard.Telemetry;
 using Constants = EvveVex.SmartDeployment.Telemetry.Common.Clients.Constants;
 using PBMProxy = vSphereVirtualSANWizard.PBM.PBMProxy;
 using App = OblaVio.App;
-using Vim;
-using Vim25Service;
 using EvveVex.SmartDeployment.Common.Entity;
 
 namespace vSphereVirtualSANWizard

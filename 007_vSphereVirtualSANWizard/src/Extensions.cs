@@ -8,5 +8,10 @@ namespace vSphereVirtualSANWizard
         {
             return Array.ConvertAll(array, converter);
         }
+
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
     }
 }

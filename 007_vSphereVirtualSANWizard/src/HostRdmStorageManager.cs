@@ -5,7 +5,7 @@ namespace vSphereVirtualSANWizard
     using System.Collections.Generic;
     using System.Linq;
     using Vim25Api;
-    using EvveVex.Sms;
+    using SmsPortTypeClient = EvveVex.Sms.SmsPortTypeClient;
 
     /// <summary>
     /// This class is responsible for performing LUNs discovery and creating RDMP virtual disks.

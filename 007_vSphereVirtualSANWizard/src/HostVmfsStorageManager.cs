@@ -4,7 +4,7 @@ namespace vSphereVirtualSANWizard
     using System;
     using System.Threading;
     using Vim25Api;
-    using EvveVex.Sms;
+    using SmsPortTypeClient = EvveVex.Sms.SmsPortTypeClient;
     using System.Linq;
     using System.Collections.Generic;
 

@@ -40,12 +40,8 @@ using EvveVex.SmartDeployment.Telemetry.Common;
 using EvveVex.SmartDeployment.Telemetry.Common.Clients;
 using EvveVex.SmartDeployment.Telemetry.Common.Extensions;
 using OblaVio;
-using OblaVio.servicecall;
-using OblaVio.ViewModel;
 using Microsoft.Win32;
 using Vim25Api;
-using VimServiceCall.Model;
-using VimServiceCall.Service;
 using vSphereVirtualSANWizard.Controls;
 using vSphereVirtualSANWizard.Model;
 using vSphereVirtualSANWizard.Properties;
@@ -58,7 +54,6 @@ using ExtensionResources = EvveVex.SmartDeployment.Extensions.Properties.Resourc
 using Event = EvveVex.SmartDeployment.Telemetry.Common.Event;
 using Action = System.Action;
 using System.Threading;
-using VimServiceCall;
 
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvveVex.Sms;
-using EvveVex.Sms.Common.Net;
 using System.Net;
 using System.Net.Sockets;
 using System.Xml.Serialization;

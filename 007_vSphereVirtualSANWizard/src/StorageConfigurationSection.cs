@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Vim25Api;
 
-using EvveVex.SmartDeployment.Configuration;
+using EvveVex.Executive;
 using EvveVex.SmartDeployment.Templates.Helpers;
 
 namespace vSphereVirtualSANWizard

@@ -7,7 +7,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
 using EvveVex.SmartDeployment.Engine.Common;
 using Vim25Api;
-using EvveVex.Sms;
+using SmsPortTypeClient = EvveVex.Sms.SmsPortTypeClient;
 using System.Security;
 
 namespace vSphereVirtualSANWizard

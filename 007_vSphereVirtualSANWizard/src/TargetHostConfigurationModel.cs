@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using EvveVex.Integrations.Common.Core;
-using EvveVex.SmartDeployment.Configuration;
-using EvveVex.SmartDeployment.Extensions.ModPools;
-using EvveVex.SmartDeployment.Integrations;
+using EvveVex.Executive;
 using EvveVex.SmartDeployment.Templates.Helpers;
 
 using Vim25Api;

@@ -22,7 +22,6 @@ using EvveVex.SmartDeployment.Extensions.Controllers;
 using EvveVex.SmartDeployment.Telemetry.Common;
 using EvveVex.SmartDeployment.Templates.Config;
 using EvveVex.SmartDeployment.Templates.Update;
-using VimApi;
 using vSphereVirtualSANWizard.Model;
 using vSphereVirtualSANWizard.Telemetry;
 using vSphereVirtualSANWizard.ViewModel;

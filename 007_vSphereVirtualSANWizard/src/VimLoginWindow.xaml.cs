@@ -1,6 +1,3 @@
-using EvveVex.Executive;
-using EvveVex.SmartDeployment.Common;
-using EvveVex.SmartDeployment.Common.Providers;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Telemetry.Common.Clients;
 using EvveVex.Sms;
@@ -10,7 +7,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using Telemetry = vSphereVirtualSANWizard.Telemetry;
-using EvveVex.SmartDeployment.Engine.Model.Vim;
 using vSphereVirtualSANWizard;
 using OblaVio;
 
