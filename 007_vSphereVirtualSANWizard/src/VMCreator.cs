@@ -12,7 +12,6 @@ using EvveVex.SmartDeployment.Engine.Workflow;
 using vSphereVirtualSANWizard.Properties;
 using Vim25Api;
 using File = System.IO.File;
-using Task = EvveVex.SmartDeployment.Engine.Workflow.Task;
 
 namespace vSphereVirtualSANWizard
 {
@@ -326,7 +325,10 @@ namespace vSphereVirtualSANWizard
                 if ( datastoreDatastore1 != null )
 		        {
                     if (datastoreDatastore1.accessible)
+                    {
+                        this.mDatastoreReference = datastoreDatastore1.datastore;
                         break;
+                    }
                     if ( (++countAttempts) < MAXCOUNTATTEMPTS )
                     {
                         Log.LogInfo( $"Datastore {this.mDeploymentJob.VmDatastoreName} is not accessible, retry {countAttempts} out of {MAXCOUNTATTEMPTS}" );
@@ -869,8 +871,8 @@ namespace vSphereVirtualSANWizard
             SafeRunner.Run(() => host.SettingsManager.SetDiskMaxIoSize(), SafeRunnerLogLevel.Warning);
 
             Log.LogInfo("Removing obsolete SATP rule for Fabrikam vDisks - ALUA - RoundRobin on host " + host.Name);
-            SafeRunner.Run(() => host.SettingsManager.RemoveRoundRobinRuleNoIops(), SafeRunnerLogLevel.Information);
-            SafeRunner.Run(() => host.SettingsManager.RemoveRoundRobinRuleIops10(), SafeRunnerLogLevel.Information);
+            SafeRunner.Run(() => host.SettingsManager.RemoveRoundRobinRuleNoIops(), SafeRunnerLogLevel.Info);
+            SafeRunner.Run(() => host.SettingsManager.RemoveRoundRobinRuleIops10(), SafeRunnerLogLevel.Info);
 
             Log.LogInfo("Adding SATP rule for Fabrikam vDisks - ALUA - RoundRobin on host " + host.Name);
             SafeRunner.Run(() => host.SettingsManager.SetRoundRobinRuleOnRetryErrors(), SafeRunnerLogLevel.Warning);
