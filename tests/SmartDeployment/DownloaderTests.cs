@@ -138,6 +138,30 @@ namespace EvveVex.Tests.SmartDeployment
         }
 
         [Fact]
+        public void DroppedService_ReportsNoResultFromItsFinalizer()
+        {
+            var reports = 0;
+            WeakReference dropped = null;
+            // Made on another thread, so that no stack slot of this one keeps it alive.
+            var maker = new Thread(() =>
+            {
+                var service = DownloadManager.Create("http://127.0.0.1:1/none.exe", Path.Combine(_dir, "none.exe"));
+                service.DownloadFileCompleted += e => Interlocked.Increment(ref reports);
+                dropped = new WeakReference(service);
+            });
+            maker.Start();
+            maker.Join();
+            for (var i = 0; i < 3 && dropped.IsAlive; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+
+            Assert.False(dropped.IsAlive);
+            Assert.Equal(0, reports);
+        }
+
+        [Fact]
         public async Task Download_StalledTransfer_TimesOut()
         {
             var service = Create("stall", out var completed);

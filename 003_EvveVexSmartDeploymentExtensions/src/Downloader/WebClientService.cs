@@ -327,6 +327,8 @@ namespace EvveVex.SmartDeployment.Extensions.Downloader
 
         ~WebClientService()
         {
+            // Only cleans up: a finalizer reports no download's result.
+            DownloadFileCompleted = null;
             Cancel();
         }
     }
