@@ -29,7 +29,8 @@ namespace EvveVex.Tests.RuntimeSupport
                     });
                 }
                 Assert.True(done.Wait(5000));
-                Assert.InRange(maxRunning, 1, 2);
+                // Four items queued at once use both threads.
+                Assert.Equal(2, maxRunning);
 
                 var clock = Stopwatch.StartNew();
                 long startedAfter = 0;

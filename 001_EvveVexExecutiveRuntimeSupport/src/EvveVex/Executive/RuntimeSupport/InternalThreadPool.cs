@@ -116,7 +116,8 @@ namespace EvveVex.Executive.RuntimeSupport
                 // Items stay ordered by due time; equal times keep their queueing order.
                 int index = mItems.FindLastIndex(i => i.DueTime <= item.DueTime) + 1;
                 mItems.Insert(index, item);
-                if (mThreads.Count - mActiveThreads == 0 && mThreads.Count < mMaxThreads)
+                // A thread just started is idle until it takes an item.
+                while (mItems.Count > mThreads.Count - mActiveThreads && mThreads.Count < mMaxThreads)
                     StartThread();
                 Monitor.PulseAll(mSync);
             }
