@@ -101,9 +101,12 @@ namespace EvveVex.Tests.Wizard
         [InlineData("deploy", "-a", "vc", "-u", "admin", "-p", "pw", "-v", "pw", "-d", "pw")]
         [InlineData("update", "-s", "node1", "-d", "pw", "-c", "onlyuser")]
         [InlineData("bogus")]
+        [InlineData("help", "update")]
         public void MissingOrBadOptionIsRefused(params string[] args)
         {
             Assert.Throws<ArgumentException>(() => Parse(args));
+            // App shows its message box only to the interactive wizard.
+            Assert.NotEqual(WizardType.DefaultUI, W.GetInstance().WizardType);
         }
     }
 }

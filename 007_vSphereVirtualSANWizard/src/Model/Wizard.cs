@@ -32,7 +32,7 @@ namespace vSphereVirtualSANWizard.Model
 
         /// <summary>
         /// Parses the verb and its options. No verb gives the interactive wizard; any other
-        /// parse error throws.
+        /// parse error throws, and the run is then no interactive wizard.
         /// </summary>
         public void ParseArgumets(string[] args)
         {
@@ -52,6 +52,7 @@ namespace vSphereVirtualSANWizard.Model
                     var list = errors.ToList();
                     if (list.All(e => e.Tag == ErrorType.NoVerbSelectedError))
                         return;
+                    WizardType = WizardType.InvalidCommandLine;
                     throw new ArgumentException(
                         $"Invalid command line: {string.Join(", ", list.Select(e => e.Tag))}");
                 });

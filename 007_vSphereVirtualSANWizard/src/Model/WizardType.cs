@@ -12,6 +12,10 @@ namespace vSphereVirtualSANWizard.Model
         UnattendedInstallVCP,
         UnattendedUpdateVCP,
         UnattendedDownload,
-        UnattendedVasaUpdate
+        UnattendedVasaUpdate,
+        /// <summary>
+        /// A command line that failed to parse (help included): the run reports it and exits.
+        /// </summary>
+        InvalidCommandLine
     }
 }
