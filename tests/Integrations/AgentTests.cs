@@ -1,8 +1,11 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.Xml.Linq;
 using EvveVex.Integrations.Common.Management;
 using EvveVex.Integrations.Common.Management.Agent;
 using Xunit;
@@ -54,6 +57,24 @@ namespace EvveVex.Tests.Integrations
                 new StartedProcess(process.Id).Kill();
                 Assert.True(process.WaitForExit(10000));
             }
+        }
+
+        /// <summary>
+        /// The program's App.config registers the Roslyn CodeDom provider for "cs", which AgentCompiler asks
+        /// for, so the agent's C# 7 sources compile on .NET Framework. The provider needs Windows (kernel32)
+        /// once created, so here the registration is read from the program's configuration and resolved.
+        /// </summary>
+        [Fact]
+        public void ProgramConfigurationCompilesCSharpWithRoslyn()
+        {
+            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vSphereVirtualSANWizard.exe.config"));
+            var compiler = config.Root.Element("system.codedom").Element("compilers").Elements("compiler")
+                .Single(c => c.Attribute("language").Value.Split(';').Contains("cs"));
+
+            var provider = Type.GetType(compiler.Attribute("type").Value, true);
+            Assert.Equal("Microsoft.CodeDom.Providers.DotNetCompilerPlatform.CSharpCodeProvider", provider.FullName);
+            Assert.True(typeof(CodeDomProvider).IsAssignableFrom(provider));
+            Assert.Contains("/langversion:7", compiler.Attribute("compilerOptions").Value);
         }
 
         private class StartedProcess : AgentProcess
