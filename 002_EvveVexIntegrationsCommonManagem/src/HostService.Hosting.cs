@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Management;
 using System.Net;
+using EvveVex.Integrations.Common.Authentication;
 using EvveVex.Integrations.Common.Core;
 using EvveVex.Integrations.Common.Management.Agent;
 using EvveVex.Integrations.Common.Management.root.CIMV2;
@@ -45,7 +46,7 @@ namespace EvveVex.Integrations.Common.Management
         {
           if (!StartWinService(serviceName, TimeSpan.FromMinutes(1)))
             throw new IntegrationException($"The agent did not start on '{Server}'.");
-          using (var agent = ManagementAgent.Create(Server, sessionId, null, startInfo.Impersonate))
+          using (var agent = ManagementAgent.Create(Server, sessionId, Credential, startInfo.Impersonate))
             return agent.RunProcess(startInfo);
         }
         finally
@@ -83,10 +84,10 @@ namespace EvveVex.Integrations.Common.Management
     #region File transfer
 
     /// <inheritdoc />
-    public void UploadFile(string source, string destination, bool overwrite = false) => File.Copy(source, ToAdminShare(destination), overwrite);
+    public void UploadFile(string source, string destination, bool overwrite = false) => AsCredentialUser(() => File.Copy(source, ToAdminShare(destination), overwrite));
 
     /// <inheritdoc />
-    public void DownloadFile(string source, string destination, bool overwrite = false) => File.Copy(ToAdminShare(source), destination, overwrite);
+    public void DownloadFile(string source, string destination, bool overwrite = false) => AsCredentialUser(() => File.Copy(ToAdminShare(source), destination, overwrite));
 
     /// <inheritdoc />
     public void DeleteFile(string path)
@@ -97,10 +98,26 @@ namespace EvveVex.Integrations.Common.Management
     }
 
     /// <inheritdoc />
-    public void CreateDirectory(string path) => Directory.CreateDirectory(ToAdminShare(path));
+    public void CreateDirectory(string path) => AsCredentialUser(() => Directory.CreateDirectory(ToAdminShare(path)));
 
     /// <inheritdoc />
-    public void DeleteDirectory(string path, bool recursive = false) => Directory.Delete(ToAdminShare(path), recursive);
+    public void DeleteDirectory(string path, bool recursive = false) => AsCredentialUser(() => Directory.Delete(ToAdminShare(path), recursive));
+
+    /// <summary>
+    /// Runs a file operation on the admin share as the service's user (a new-credentials logon, which
+    /// uses the credential for the network only), or as the current user when the service has none.
+    /// </summary>
+    private void AsCredentialUser(Action operation)
+    {
+      if (Credential == null)
+      {
+        operation();
+        return;
+      }
+      var user = Credential.ToDomainCredential();
+      using (new ImpersonationContext(user.UserName, user.Domain, user.Password))
+        operation();
+    }
 
     /// <summary>
     /// Turns a local path on the host into its administrative share path, e.g. C:\x into \\host\C$\x.
@@ -199,7 +216,14 @@ namespace EvveVex.Integrations.Common.Management
     public void InstallMsiPackage(string packageLocation, string options, bool allUsers)
     {
       using (var product = GetType<Win32_Product>())
-        InvokeMethod(product, "Install", new Dictionary<string, object> { { "PackageLocation", packageLocation }, { "Options", options }, { "AllUsers", allUsers } });
+        try
+        {
+          InvokeMethod(product, "Install", new Dictionary<string, object> { { "PackageLocation", packageLocation }, { "Options", options }, { "AllUsers", allUsers } });
+        }
+        catch (MethodReturnValueException e) when (e.ReturnValue == 3010 || e.ReturnValue == 1641)
+        {
+          // Installed; a restart is required (3010) or was started (1641).
+        }
     }
 
     private IEnumerable<UninstallProduct> ReadUninstallProducts(ProviderArchitecture architecture)

@@ -31,6 +31,27 @@ namespace EvveVex.Integrations.Common.Management
     /// <param name="connectionOptions">Connection options, or <see langword="null"/> for the defaults.</param>
     public HostService(string server, ConnectionOptions connectionOptions) : base(server, connectionOptions) { }
 
+    /// <summary>
+    /// Creates a new <see cref="HostService"/> instance that reaches the host as the given user: WMI, the
+    /// admin share and the agent all use the credential.
+    /// </summary>
+    /// <param name="server">The host name or address.</param>
+    /// <param name="credential">The user, or <see langword="null"/> for the current user.</param>
+    public HostService(string server, NetworkCredential credential)
+      : base(server, credential == null ? null : new ConnectionOptions
+      {
+        Username = string.IsNullOrEmpty(credential.Domain) ? credential.UserName : $@"{credential.Domain}\{credential.UserName}",
+        Password = credential.Password
+      })
+    {
+      Credential = credential;
+    }
+
+    /// <summary>
+    /// The user the host is reached as, or <see langword="null"/> for the current user.
+    /// </summary>
+    public NetworkCredential Credential { get; }
+
     #region Host facts and users
 
     /// <inheritdoc />

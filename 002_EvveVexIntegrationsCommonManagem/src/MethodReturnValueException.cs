@@ -17,6 +17,12 @@ namespace EvveVex.Integrations.Common.Management
     public MethodReturnValueException(uint returnValue, string className, string methodName)
       : base($"{className}.{methodName} returned {returnValue}.")
     {
+      ReturnValue = returnValue;
     }
+
+    /// <summary>
+    /// The method's ReturnValue.
+    /// </summary>
+    public uint ReturnValue { get; }
   }
 }

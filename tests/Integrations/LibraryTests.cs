@@ -111,3 +111,40 @@ namespace EvveVex.Tests.Integrations
         }
     }
 }
+
+namespace EvveVex.Tests.Integrations
+{
+    using System.Collections.Generic;
+    using EvveVex.Integrations.Common.Management;
+    using Xunit;
+
+    public class HostServiceTests
+    {
+        /// <summary>
+        /// Win32_Product.Install answers through InvokeMethod's return-code check; WMI itself does not run
+        /// under Mono, so the host's answer is given here.
+        /// </summary>
+        private class InstallingHost : HostService
+        {
+            private readonly uint _returnValue;
+
+            public InstallingHost(uint returnValue) : base("host1", (System.Net.NetworkCredential)null) { _returnValue = returnValue; }
+
+            public override T GetType<T>() => new T();
+
+            protected override IDictionary<string, object> InvokeMethod(ManagementEntity entity, string methodName, IDictionary<string, object> parameters)
+            {
+                Assert.Equal("Install", methodName);
+                throw new MethodReturnValueException(_returnValue, "Win32_Product", methodName);
+            }
+        }
+
+        [Fact]
+        public void MsiInstallNeedingARestartSucceeds()
+        {
+            new InstallingHost(3010).InstallMsiPackage(@"C:\x.msi", "", true);
+            new InstallingHost(1641).InstallMsiPackage(@"C:\x.msi", "", true);
+            Assert.Equal(1603u, Assert.Throws<MethodReturnValueException>(() => new InstallingHost(1603).InstallMsiPackage(@"C:\x.msi", "", true)).ReturnValue);
+        }
+    }
+}
