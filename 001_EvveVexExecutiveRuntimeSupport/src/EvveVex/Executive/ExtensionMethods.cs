@@ -36,6 +36,21 @@ namespace EvveVex.Executive
         }
 
         /// <summary>
+        /// The exception's message for display, followed by those of the exceptions inside it
+        /// (such as the socket error under a failed connection).
+        /// </summary>
+        public static string TranslateMessage(this Exception exception)
+        {
+            var messages = new List<string>();
+            for (var e = exception; e != null; e = e.InnerException)
+            {
+                if (!messages.Contains(e.Message))
+                    messages.Add(e.Message);
+            }
+            return string.Join(" ", messages);
+        }
+
+        /// <summary>
         /// Raises an event; does nothing when it has no handlers.
         /// </summary>
         public static void Raise<T>(this Action<T> handler, T args)
