@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using EvveVex.Executive;
-using EvveVex.SmartDeployment.Common.Credentials;
 using EvveVex.SmartDeployment.Engine.Workflow.UniversalServices;
 
 

@@ -1,6 +1,5 @@
 using System.Net;
 using EvveVex.Executive;
-using EvveVex.SmartDeployment.Common.Credentials;
 using EvveVex.SmartDeployment.Engine.Workflow.UniversalServices;
 
 

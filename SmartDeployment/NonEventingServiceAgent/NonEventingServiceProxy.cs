@@ -1,7 +1,6 @@
 using System;
 using EvveVex.Executive;
 using EvveVex.SmartDeployment.Engine.Workflow.UniversalServices;
-using EvveVex.SmartDeployment.ServiceInterop;
 
 
 namespace EvveVex.NonEventingServiceAgent
