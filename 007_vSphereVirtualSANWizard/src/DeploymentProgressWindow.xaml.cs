@@ -1327,7 +1327,7 @@ namespace vSphereVirtualSANWizard
             if (_prevConfig != null)
             {
                 var host = _prevConfig.TargetHosts[0];
-                EvveVexServiceConnector.ConnectWithRetry(ssvConnection, host.VmNameOrAddress, networkCredential, nofo: false);
+                EvveVexServiceConnector.ConnectWithRetry(ssvConnection, host.VmNameOrAddress, networkCredential, disconnectRalnezoIfSuccessful: false);
             }
             else
             {
@@ -1336,7 +1336,7 @@ namespace vSphereVirtualSANWizard
                 var guestOps = new GuestOps(task, task.DeploymentJob.FullPathToVm, mVCenterLoginData,
                             _config, _svcConnection.VimService, mVimSupportLib, InstallSessionName);
 
-                EvveVexServiceConnector.ConnectWithRecoveryActions(ssvConnection, task.DeploymentJob.HostNameOrAddress, networkCredential, guestOps, restart: true, nofo: false);
+                EvveVexServiceConnector.ConnectWithRecoveryActions(ssvConnection, task.DeploymentJob.HostNameOrAddress, networkCredential, guestOps, connectToGuestOs: true, disconnectRalnezoIfSuccessful: false);
             }
         }
 
@@ -1353,7 +1353,7 @@ namespace vSphereVirtualSANWizard
                                 _config, _svcConnection.VimService, mVimSupportLib, InstallSessionName);
 
                     var serviceToJoin = new NonEventingServiceAgent();
-                    EvveVexServiceConnector.ConnectWithRecoveryActions(serviceToJoin, task.DeploymentJob.HostNameOrAddress, networkCredential, guestOps, restart: true, nofo: true);
+                    EvveVexServiceConnector.ConnectWithRecoveryActions(serviceToJoin, task.DeploymentJob.HostNameOrAddress, networkCredential, guestOps, connectToGuestOs: true, disconnectRalnezoIfSuccessful: true);
 
                     ssvConnection.Service.AddServer(task.DeploymentJob.HostNameOrAddress, nofo: true);
                 }

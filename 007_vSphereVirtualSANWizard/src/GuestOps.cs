@@ -1498,7 +1498,7 @@ namespace vSphereVirtualSANWizard
             }
 
             var ralnezoService = new NonEventingServiceAgent();
-            ralnezoService.ConnectWithRetry(mDeploymentJob.HostNameOrAddress, new NetworkCredential(vmConfigurationSection.RalnezoUserName, vmConfigurationSection.RalnezoAdminPassword), true);
+            EvveVexServiceConnector.ConnectWithRetry(ralnezoService, mDeploymentJob.HostNameOrAddress, new NetworkCredential(vmConfigurationSection.RalnezoUserName, vmConfigurationSection.RalnezoAdminPassword), true);
 
             Log.LogInfo("EvveVex server is configured on machine " + mDeploymentTask.Server);
         }
