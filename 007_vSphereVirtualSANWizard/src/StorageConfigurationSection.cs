@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Vim25Api;
 
-using EvveVex.Executive;
 using EvveVex.SmartDeployment.Templates.Helpers;
 
 namespace vSphereVirtualSANWizard

@@ -6,7 +6,6 @@ using System.Threading;
 using EvveVex.Executive;
 using EvveVex.NonEventingServiceAgent;
 using EvveVex.SmartDeployment.Actions;
-using EvveVex.SmartDeployment.Actions.Update;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Engine.Workflow;

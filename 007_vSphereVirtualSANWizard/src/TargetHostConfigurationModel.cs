@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using EvveVex.Integrations.Common.Core;
-using EvveVex.Executive;
 using EvveVex.SmartDeployment.Templates.Helpers;
 
 using Vim25Api;
