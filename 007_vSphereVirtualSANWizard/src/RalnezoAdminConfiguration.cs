@@ -1,20 +1,9 @@
 using System.Collections.Generic;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
+using EvveVex.SmartDeployment.Templates.Config;
 
 namespace vSphereVirtualSANWizard
 {
-    /// <summary>
-    /// The RalnezoAdmin password an update needs, or the choice to skip setting it.
-    /// </summary>
-    public interface IRalnezoAdminConfiguration : IWithValidation
-    {
-        string RalnezoAdminPassword { get; set; }
-
-        bool SkipRalnezoAdminConfiguration { get; set; }
-
-        bool CanSkipRalnezoAdminConfiguration { get; set; }
-    }
-
     public class RalnezoAdminConfiguration : IRalnezoAdminConfiguration
     {
         public string RalnezoAdminPassword { get; set; }

@@ -1,0 +1,14 @@
+using System.Net;
+
+namespace EvveVex.SmartDeployment.Templates.Config
+{
+    /// <summary>
+    /// A machine to connect to and the account to connect with.
+    /// </summary>
+    public class StorableConnectionData
+    {
+        public string Host { get; set; }
+
+        public NetworkCredential Credential { get; set; }
+    }
+}
