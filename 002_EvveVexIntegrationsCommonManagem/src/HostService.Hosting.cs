@@ -248,6 +248,7 @@ namespace EvveVex.Integrations.Common.Management
         Version = version,
         Publisher = ReadString("Publisher"),
         UninstallString = ReadString("UninstallString"),
+        InstallLocation = ReadString("InstallLocation"),
         IsMsi = windowsInstaller != null && Convert.ToUInt32(windowsInstaller) == 1
       };
     }

@@ -28,6 +28,10 @@ namespace EvveVex.Integrations.Common.Management
     /// </summary>
     public string UninstallString { get; set; }
     /// <summary>
+    /// InstallLocation value: the folder the product was installed to.
+    /// </summary>
+    public string InstallLocation { get; set; }
+    /// <summary>
     /// MSI upgrade code, when the product was installed by MSI and registered one.
     /// </summary>
     public Guid? UpgradeCode { get; set; }
