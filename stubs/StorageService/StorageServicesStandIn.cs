@@ -421,6 +421,16 @@ namespace StorageService
                 UserRoles.Add(new UserRoleRelationData { UserId = userId, RoleId = roleId });
         }
 
+        // ---- Called by the storage-server deployments (SmartDeployment/Templates/SSV). ----
+
+        public Dictionary<string, DataSize> CacheSizes { get; } = new Dictionary<string, DataSize>();
+
+        public void SetServerCacheSize(string serverId, DataSize cacheSize)
+        {
+            Authorize();
+            CacheSizes[FindServer(serverId).Id] = cacheSize;
+        }
+
         /// <summary>
         /// Lets a call through only with the administrator's credential: the one in the credential
         /// headers, or else the caller's Windows identity. Calls made in process have no operation

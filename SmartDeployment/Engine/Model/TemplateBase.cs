@@ -25,6 +25,7 @@ namespace EvveVex.SmartDeployment.Engine.Model
     public abstract class TemplateBase
     {
         private readonly Dictionary<string, ActionMethod> _methods = new Dictionary<string, ActionMethod>();
+        private NTree<Action> _actions;
 
         /// <summary>
         /// Meta entries; the first is the template's caption.
@@ -70,7 +71,7 @@ namespace EvveVex.SmartDeployment.Engine.Model
         internal void Load()
         {
             Steps = new NTree<Step>(GetType().Name, new Step { Caption = Caption });
-            var root = new NTree<Action>(GetType().Name, new Action { Name = GetType().Name, Title = Caption });
+            var root = _actions = new NTree<Action>(GetType().Name, new Action { Name = GetType().Name, Title = Caption });
             var steps = new List<Tuple<int, NTree<Step>, NTree<Action>>> { Tuple.Create(-1, Steps, root) };
             var actions = new List<Tuple<int, NTree<Action>>>();
             foreach (var line in ReadLayout())
@@ -106,6 +107,39 @@ namespace EvveVex.SmartDeployment.Engine.Model
                 node.Data = new Action { Name = node.Data.Name, Title = node.Data.Title };
             }
             SetMethods();
+        }
+
+        /// <summary>
+        /// Adds a step below parent while the template runs, or returns the one of that name there.
+        /// </summary>
+        protected NTree<Step> AddStep(NTree<Step> parent, string name, Step step)
+        {
+            var node = parent.Children.FirstOrDefault(c => c.Name == name);
+            if (node == null)
+            {
+                node = parent.Add(name, step);
+                ActionNode(parent).Add(name, new Action { Name = name, Title = step.Caption });
+            }
+            return node;
+        }
+
+        /// <summary>
+        /// Adds an action of the step, in the action tree below parent if given (else below the
+        /// step's node); an operation action runs the method registered under its name.
+        /// </summary>
+        protected NTree<Action> AddAction(NTree<Step> step, NTree<Action> parent, Action action)
+        {
+            var node = (parent ?? ActionNode(step)).Add(action.Name, action);
+            StepActionMap.Add(Tuple.Create(step, node));
+            return node;
+        }
+
+        /// <summary>
+        /// The action tree's node of a step: the step's actions are below it.
+        /// </summary>
+        private NTree<Action> ActionNode(NTree<Step> step)
+        {
+            return step.Parent == null ? _actions : _actions.TryFindByNameKey(step.NameKey);
         }
 
         private IEnumerable<string> ReadLayout()

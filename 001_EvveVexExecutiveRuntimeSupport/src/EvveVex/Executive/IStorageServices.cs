@@ -159,5 +159,13 @@ namespace EvveVex.Executive
 
         [OperationContract]
         void AssignRole(string userId, string roleId);
+
+        // ---- Called by the storage-server deployments (SmartDeployment/Templates/SSV). ----
+
+        /// <summary>
+        /// Gives the server's storage a cache of the size, taken from the server's memory.
+        /// </summary>
+        [OperationContract]
+        void SetServerCacheSize(string serverId, DataSize cacheSize);
     }
 }
