@@ -1,11 +1,7 @@
-using EvveVex.SmartDeployment.Engine.Common.Helpers.TemplateHandling;
-using EvveVex.SmartDeployment.Engine.Templates;
 using System;
 using System.Threading.Tasks;
-using EvveVex.SmartDeployment.Templates;
 using EvveVex.SmartDeployment.Templates.BaseOs;
 using EvveVex.SmartDeployment.Templates.Config;
-using EvveVex.SmartDeployment.Templates.SDC.SDCRemoteDesktop;
 using EvveVex.SmartDeployment.Templates.SSV.HAPairAdd;
 using EvveVex.SmartDeployment.Templates.SSV.HAPairAdd.XmlTemplate;
 using EvveVex.SmartDeployment.Templates.Helpers.XmlTemplate;

@@ -187,7 +187,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
                 var deferredResult = await RunStepUnattended(DeferredExecutionStepKey, nameof(DeferredExecutionStepKey));
                 repeat = false;
 
-                if (deferredResult.IsFaulted)
+                if (deferredResult != null && deferredResult.IsFaulted)
                 {
                     repeat = ValidateFailedActions(deferredResult);
 

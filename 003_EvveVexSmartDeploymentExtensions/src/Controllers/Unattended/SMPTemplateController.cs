@@ -1,6 +1,5 @@
 using EvveVex.SmartDeployment.Extensions.Controllers.Unattended;
 using EvveVex.SmartDeployment.Templates.Config;
-using EvveVex.SmartDeployment.Templates.Helpers.DataGenerator;
 using EvveVex.SmartDeployment.Templates.Helpers.XmlTemplate;
 using EvveVex.SmartDeployment.Templates.SMP;
 using System;

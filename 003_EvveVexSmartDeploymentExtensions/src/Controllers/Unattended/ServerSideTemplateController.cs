@@ -13,7 +13,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
     /// <summary>
     /// ServerSide Template Controller
     /// </summary>
-    public class ServerSideTemplateController : SsvBaseTemplateController<ServerSideTemplate, Configuration, HciNodeXmlConfigurationTemplate>
+    public class ServerSideTemplateController : SsvBaseTemplateController<ServerSideTemplate, EvveVex.SmartDeployment.Templates.SSV.ServerSide.Configuration, HciNodeXmlConfigurationTemplate>
     {
         /// <param name="engineController">The <see cref="EngineController" /> instance.</param>
         public ServerSideTemplateController(EngineController engineController)

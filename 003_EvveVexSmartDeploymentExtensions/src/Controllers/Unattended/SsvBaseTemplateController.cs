@@ -1,7 +1,5 @@
-using EvveVex.SmartDeployment.Engine.Common.Helpers.TemplateHandling;
 using System;
 using System.Threading.Tasks;
-using EvveVex.SmartDeployment.Templates;
 using EvveVex.SmartDeployment.Templates.BaseOs;
 using EvveVex.SmartDeployment.Templates.Config;
 using EvveVex.SmartDeployment.Templates.Helpers;
@@ -18,7 +16,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
     /// </summary>
     public abstract class SsvBaseTemplateController<TTemplate, TConfiguration, TXmlConfiguration> : UnattendedTemplateController<TTemplate, TConfiguration, TXmlConfiguration>
         where TTemplate : MetaConfigurationTemplate<TConfiguration>
-        where TConfiguration : Configuration, new()
+        where TConfiguration : EvveVex.SmartDeployment.Templates.BaseOs.Configuration, new()
         where TXmlConfiguration : XmlConfigurationTemplate, new()
     {
         #region "Step keys"

@@ -2,7 +2,6 @@ using EvveVex.SmartDeployment.Engine.Common.Collections;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Extensions.Controllers.Unattended;
 using EvveVex.SmartDeployment.Templates.Config;
-using EvveVex.SmartDeployment.Templates.Helpers.DataGenerator;
 using EvveVex.SmartDeployment.Templates.Helpers.XmlTemplate;
 using EvveVex.SmartDeployment.Templates.Update;
 using System;

@@ -1,5 +1,4 @@
 using EvveVex.SmartDeployment.Extensions.Controllers.Unattended;
-using EvveVex.SmartDeployment.Templates.Helpers.DataGenerator;
 using EvveVex.SmartDeployment.Templates.Helpers.XmlTemplate;
 using EvveVex.SmartDeployment.Templates.SSV.VDiskAdd;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
     /// <summary>
     /// VDisk Add Template Controller
     /// </summary>
-    public class VDiskAddTemplateController : UnattendedTemplateController<VDiskAddTemplate, Configuration, XmlConfigurationTemplate>
+    public class VDiskAddTemplateController : UnattendedTemplateController<VDiskAddTemplate, EvveVex.SmartDeployment.Templates.SSV.VDiskAdd.Configuration, XmlConfigurationTemplate>
     {
         #region consts
 
