@@ -15,7 +15,7 @@ namespace EvveVex.Tests.StorageService
     {
         private static readonly NetworkCredential Administrator = new NetworkCredential("administrator", "Secret1");
 
-        private static string FreeAddress()
+        internal static string FreeAddress()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

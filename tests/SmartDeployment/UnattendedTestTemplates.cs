@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using EvveVex.SmartDeployment.Engine.Model;
+using EvveVex.SmartDeployment.Engine.Model.Depot;
+using EvveVex.SmartDeployment.Extensions.Controllers;
+using EvveVex.SmartDeployment.Extensions.Selection;
+using EvveVex.SmartDeployment.Templates.BaseOs;
+using EvveVex.SmartDeployment.Templates.SSV.HAPairAdd;
+
+namespace EvveVex.Tests.SmartDeployment
+{
+    /// <summary>
+    /// A depot of one template, which the unattended tests select as the program selects its templates.
+    /// </summary>
+    public class UnattendedDepot : TemplateDepot
+    {
+        private readonly TemplateMetadata[] _templates;
+
+        public UnattendedDepot(Type type)
+        {
+            _templates = new[] { new TemplateMetadata { Type = type, Title = type.Name } };
+        }
+
+        public override TemplateMetadata[] Templates => _templates;
+
+        public override TemplateMetadata SelectionTemplate => new TemplateMetadata { Type = typeof(VimSelectionTemplate) };
+
+        public override void ResetAvailability()
+        {
+            foreach (var t in _templates) t.Enabled = true;
+        }
+
+        public static EngineController Select<TTemplate>()
+        {
+            return Engines.Select(new UnattendedDepot(typeof(TTemplate)), 0);
+        }
+
+        /// <summary>
+        /// The XML text in a file of its own.
+        /// </summary>
+        public static string File(string xml)
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            System.IO.File.WriteAllText(path, xml);
+            return path;
+        }
+
+        /// <summary>
+        /// A local program with a product version, standing for an installer.
+        /// </summary>
+        public static string Installer => Compiled.Value;
+
+        private static readonly Lazy<string> Compiled = new Lazy<string>(() =>
+        {
+            var installer = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "setup.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(installer));
+            new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = installer, GenerateExecutable = true },
+                "[assembly: System.Reflection.AssemblyInformationalVersion(\"10.0.7.2\")] class Setup { static void Main() { } }");
+            return installer;
+        });
+    }
+
+    /// <summary>
+    /// Records the methods that reach a host, by name and host, instead of running them.
+    /// </summary>
+    internal static class Recorder
+    {
+        public static void Replace(TemplateBase template, List<string> ran, Func<OperationAction, string> host, params string[] names)
+        {
+            foreach (var name in names)
+            {
+                template.SetMethod(name, (parent, e) =>
+                {
+                    lock (ran) ran.Add($"{name} {host(parent)}");
+                    return OperationActionResult.Success;
+                });
+            }
+        }
+    }
+
+    /// <summary>
+    /// A server added to a group, with the server's own work recorded: the group's part runs
+    /// against the storage service.
+    /// </summary>
+    public class HAPairAddTestTemplate : HAPairAddTemplate
+    {
+        public readonly List<string> Ran = new List<string>();
+
+        public override void SetMethods()
+        {
+            base.SetMethods();
+            Recorder.Replace(this, Ran, Host, "ValidateServer", "ConfigureNetwork", "Install", "SetPassword", "SetPortRoles");
+        }
+
+        protected override void ReadNetwork(int index)
+        {
+            Ran.Add("ReadNetwork " + Host(index));
+            Configuration.NicConfiguration[index] = new[] { new NicConfiguration { DeviceId = "7", PhysicalName = "Ethernet 2", AllowDhcpChange = true, DhcpEnabled = true } };
+        }
+    }
+}
