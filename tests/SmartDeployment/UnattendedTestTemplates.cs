@@ -7,6 +7,9 @@ using EvveVex.SmartDeployment.Engine.Model.Depot;
 using EvveVex.SmartDeployment.Extensions.Controllers;
 using EvveVex.SmartDeployment.Extensions.Selection;
 using EvveVex.SmartDeployment.Templates.BaseOs;
+using EvveVex.SmartDeployment.Templates.Config;
+using EvveVex.SmartDeployment.Templates.HostIntegration;
+using EvveVex.SmartDeployment.Templates.SMP;
 using EvveVex.SmartDeployment.Templates.SSV.HAPairAdd;
 
 namespace EvveVex.Tests.SmartDeployment
@@ -98,6 +101,52 @@ namespace EvveVex.Tests.SmartDeployment
         {
             Ran.Add("ReadNetwork " + Host(index));
             Configuration.NicConfiguration[index] = new[] { new NicConfiguration { DeviceId = "7", PhysicalName = "Ethernet 2", AllowDhcpChange = true, DhcpEnabled = true } };
+        }
+    }
+
+    /// <summary>
+    /// The host integration kit, with the hosts' own work recorded; the install of a host named
+    /// "localhost" fails at its first action. The server groups' part runs against the storage service.
+    /// </summary>
+    public class HostIntegrationTestTemplate : HostIntegrationTemplate
+    {
+        public readonly List<string> Ran = new List<string>();
+
+        public override void SetMethods()
+        {
+            base.SetMethods();
+            foreach (var name in new[] { "Certificate", "Distribute", "Run", "Hotfixes", "Reboot" })
+            {
+                SetHostWork(name, host =>
+                {
+                    lock (Ran) Ran.Add($"{name} {host.Host}");
+                    return name == "Certificate" && host.Host == "localhost" ? throw new InvalidOperationException("No answer.") : "Done.";
+                });
+            }
+        }
+
+        protected override string StartInitiator(StorableHostIntegrationData host)
+        {
+            return "iqn.1991-05.com.microsoft:" + host.Host;
+        }
+
+        protected override void ConnectTargets(StorableHostIntegrationData host, string[] portals)
+        {
+            lock (Ran) Ran.Add($"ConnectTargets {host.Host} {string.Join(" ", portals)}");
+        }
+    }
+
+    /// <summary>
+    /// A storage array registered with a provider, whose node's check is recorded.
+    /// </summary>
+    public class SmpStorageArrayTestTemplate : SmpStorageArrayTemplate
+    {
+        public readonly List<string> Ran = new List<string>();
+
+        public override void SetMethods()
+        {
+            base.SetMethods();
+            Recorder.Replace(this, Ran, action => Configuration.NodeConnection.Host, "ValidateNode");
         }
     }
 }

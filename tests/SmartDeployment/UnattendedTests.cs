@@ -3,7 +3,13 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Xml.Schema;
+using EvveVex.Executive;
+using EvveVex.Executive.iSCSI;
+using EvveVex.Executive.Scsi;
+using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Extensions.Controllers.Unattended;
+using EvveVex.SmartDeployment.Templates.HostIntegration;
+using EvveVex.SmartDeployment.Templates.SMP;
 using EvveVex.SmartDeployment.Templates.SSV.HAPair;
 using EvveVex.Tests.StorageService;
 using global::StorageService;
@@ -85,6 +91,110 @@ namespace EvveVex.Tests.SmartDeployment
             Assert.Equal(new[] { "ValidateServer localhost", "ReadNetwork localhost", "ConfigureNetwork localhost", "Install localhost", "SetPassword localhost", "SetPortRoles localhost" }, template.Ran);
             Assert.Equal(new[] { "ssv-group", "localhost" }, service.Servers.Select(s => s.HostName));
             Assert.True(controller.TemplateCompleted);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task HostIntegration_LoadsItsFile_RefusesABrokenOne_StopsAtTheFirstWindowsAction()
+        {
+            var engine = UnattendedDepot.Select<HostIntegrationTemplate>();
+            var controller = new HostIntegrationTemplateController(engine);
+            var credential = new NetworkCredential("administrator", Password);
+            var refused = Assert.Throws<XmlSchemaException>(() => controller.SetConfiguration(UnattendedDepot.File("<WIK><WIKHosts><WikHost MultipathIO=\"true\" /></WIKHosts></WIK>"), credential, credential));
+            Assert.Contains("The required attribute 'Name' is missing", refused.Message);
+
+            controller.SetConfiguration(UnattendedDepot.File($@"<WIK InstallerPath=""{UnattendedDepot.Installer}""><WIKHosts><WikHost Name=""localhost"" MultipathIO=""true"" /></WIKHosts></WIK>"), credential, credential);
+            var host = Assert.Single(controller.Configuration.Hosts);
+            Assert.Equal(new object[] { "localhost", true, false, true, credential }, new object[] { host.Host, host.InstallMpio, host.InstallProvider, host.SkipReboot, host.Credential });
+            Assert.False(controller.Configuration.Registration);
+
+            var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.StartsWith("Step Execution Failure\nDistribute (Installation on localhost): ", stopped.Message);
+            Assert.Equal("The installer is not signed.", engine.Template.StepActionMap.Select(p => p.Item2.Data).OfType<OperationAction>().Distinct().Single(a => a.Name == "Certificate").Details.Text);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task HostIntegration_SkipsAFailedHostThatMaySkip_RegistersTheOtherWithItsGroup_ResumingAtDeferredExecution()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var engine = UnattendedDepot.Select<HostIntegrationTestTemplate>();
+            var template = (HostIntegrationTestTemplate)engine.Template;
+            var controller = new HostIntegrationTemplateController(engine);
+            var group = new NetworkCredential("RalnezoAdmin", Password);
+            controller.SetConfiguration(UnattendedDepot.File($@"<WIK InstallerPath=""{UnattendedDepot.Installer}"">
+  <WIKHosts>
+    <WikHost Name=""localhost"" MultipathIO=""true"" SkipOnFail=""true""><SANsymphonyServers><WikSanServer Name=""{address}"" /></SANsymphonyServers></WikHost>
+    <WikHost Name=""127.0.0.1"" VssHardwareProvider=""true"" Reboot=""true""><SANsymphonyServers><WikSanServer Name=""{address}"" /></SANsymphonyServers></WikHost>
+  </WIKHosts>
+</WIK>"), new NetworkCredential("administrator", Password), group);
+
+            // The group is not up: the host that may skip is skipped, the other's registration fails.
+            var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.StartsWith($"Step Execution Failure\nDiscovery (Registration of 127.0.0.1 with the group of {address}): ", stopped.Message);
+            Assert.Equal(new[] { true, false }, controller.Configuration.Hosts.Select(h => h.Skip));
+
+            var service = new StorageServicesStandIn("ssv1", group);
+            service.Ports.Add(new ServeriScsiPortData
+            {
+                HostId = service.Servers[0].Id, PortName = "iqn.2000-08.com.evvevex:ssv1-fe", PortMode = ScsiMode.Target,
+                ServerPortProperties = new ServerPortPropertiesData { Role = PortRole.Target },
+                PortConfigInfo = new iScsiPortConfigInfo { PortalsConfig = new[] { new iScsiPortalConfig { Address = "10.0.0.9", TcpPort = 3260 } } }
+            });
+            var initiator = new ScsiPortData { Id = "{I1}", PortName = "iqn.1991-05.com.microsoft:127.0.0.1", PortMode = ScsiMode.Initiator };
+            service.Ports.Add(initiator);
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                controller.SetContinue();
+                await controller.Deploy();
+            }
+            Assert.Equal(new[] { "Certificate 127.0.0.1", "Certificate localhost", "ConnectTargets 127.0.0.1 10.0.0.9", "Distribute 127.0.0.1", "Hotfixes 127.0.0.1", "Reboot 127.0.0.1", "Run 127.0.0.1" }, template.Ran.OrderBy(r => r, StringComparer.Ordinal));
+            var client = Assert.Single(service.Clients);
+            Assert.Equal("127.0.0.1", client.HostName);
+            Assert.Equal(client.Id, initiator.HostId);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task SmpUpdate_LoadsItsFile_RefusesABrokenOne_StopsAtTheFirstWindowsCheck()
+        {
+            var engine = UnattendedDepot.Select<SmpProviderUpdateTemplate>();
+            var controller = new SMPUpdateTemplateController(engine);
+            var credential = new NetworkCredential("administrator", Password);
+            var refused = Assert.Throws<XmlSchemaException>(() => controller.SetConfiguration(UnattendedDepot.File("<SMPUpdate><SMPHosts /></SMPUpdate>"), credential));
+            Assert.Contains("The element 'SMPHosts' has incomplete content", refused.Message);
+
+            controller.SetConfiguration(UnattendedDepot.File($@"<SMPUpdate InstallerPath=""{UnattendedDepot.Installer}""><SMPHosts><SmpHost Name=""localhost"" /></SMPHosts></SMPUpdate>"), credential);
+            Assert.Equal(UnattendedDepot.Installer, controller.Configuration.InstallerPath);
+            Assert.Equal("localhost", Assert.Single(controller.Configuration.Providers).Host);
+
+            var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.StartsWith("Step Execution Failure\nCheck the provider nodes: ", stopped.Message);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task SmpStorageArray_RegistersTheNodeWithTheArray_ResumingAtTheStepThatFailed()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var engine = UnattendedDepot.Select<SmpStorageArrayTestTemplate>();
+            var template = (SmpStorageArrayTestTemplate)engine.Template;
+            var controller = new SMPStorageArrayTemplateController(engine);
+            var array = new NetworkCredential("RalnezoAdmin", Password);
+            controller.SetConfiguration(null, "smp1", new NetworkCredential("administrator", Password), address, array);
+
+            var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.StartsWith("Step Execution Failure\nConnect to the storage array: ", stopped.Message);
+
+            var service = new StorageServicesStandIn("ssv1", array);
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                controller.SetContinue();
+                await controller.Deploy();
+            }
+            Assert.Equal(new[] { "ValidateNode smp1" }, template.Ran);
+            Assert.Equal("smp1", Assert.Single(service.Clients).HostName);
+            Assert.Equal(new[] { service.Servers[0].Id }, service.ClientServers[service.Clients[0].Id]);
             engine.Exit();
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using System.Threading;
@@ -63,7 +64,15 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
             });
             SetHostWork("Certificate", host =>
             {
-                var certificate = X509Certificate.CreateFromSignedFile(Configuration.InstallerPath);
+                X509Certificate certificate;
+                try
+                {
+                    certificate = X509Certificate.CreateFromSignedFile(Configuration.InstallerPath);
+                }
+                catch (CryptographicException)
+                {
+                    return "The installer is not signed.";
+                }
                 var file = Path.Combine(Path.GetTempPath(), "EvveVex.HostIntegration.cer");
                 File.WriteAllBytes(file, certificate.Export(X509ContentType.Cert));
                 DeploymentSteps.Run(host.Host, host.Credential, $"certutil.exe -f -addstore TrustedPublisher \"{DeploymentSteps.Distribute(host.Host, host.Credential, file)}\"");
@@ -105,21 +114,10 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
                 _portals[key] = portals;
                 return string.Join(", ", portals);
             }));
-            SetGroupWork("iSCSIInitiator", (host, group, key) =>
-            {
-                using (var service = new HostService(host.Host, host.Credential))
-                {
-                    service.ChangeWinServiceStartMode("MSiSCSI", ServiceStartMode.Automatic);
-                    service.StartWinService("MSiSCSI", TimeSpan.FromMinutes(1));
-                    return _initiators[host.Host] = service.iSCSINodeName;
-                }
-            });
+            SetGroupWork("iSCSIInitiator", (host, group, key) => _initiators[host.Host] = StartInitiator(host));
             SetGroupWork("iSCSIConnect", (host, group, key) =>
             {
-                using (var service = new HostService(host.Host, host.Credential))
-                {
-                    Array.ForEach(_portals[key], service.QuikIscsiConnect);
-                }
+                ConnectTargets(host, _portals[key]);
                 return $"Logged in to {string.Join(", ", _portals[key])}.";
             });
             SetGroupWork("Rediscovery", (host, group, key) => OnStorageService(group, service =>
@@ -148,6 +146,30 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
         }
 
         /// <summary>
+        /// Starts the host's iSCSI initiator service, for good; returns the initiator's node name.
+        /// </summary>
+        protected virtual string StartInitiator(StorableHostIntegrationData host)
+        {
+            using (var service = new HostService(host.Host, host.Credential))
+            {
+                service.ChangeWinServiceStartMode("MSiSCSI", ServiceStartMode.Automatic);
+                service.StartWinService("MSiSCSI", TimeSpan.FromMinutes(1));
+                return service.iSCSINodeName;
+            }
+        }
+
+        /// <summary>
+        /// Logs the host's initiator in to the targets of each portal.
+        /// </summary>
+        protected virtual void ConnectTargets(StorableHostIntegrationData host, string[] portals)
+        {
+            using (var service = new HostService(host.Host, host.Credential))
+            {
+                Array.ForEach(portals, service.QuikIscsiConnect);
+            }
+        }
+
+        /// <summary>
         /// Adds the page of each host and the work of DeferredExecution.
         /// </summary>
         private string Plan(Action action)
@@ -168,7 +190,9 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
                 {
                     var tag = host.Host + "\0" + group;
                     var owner = AddStep(page, group, new Step { Caption = $"Registration of {host.Host} with the group of {group}", Tag = tag, NoPage = true });
-                    AddWork(owner, AddAction(owner, branch, new Action { Name = group, Title = group, Tag = tag }), deferred, ServerGroupActions);
+                    var registration = AddAction(owner, branch, new Action { Name = group, Title = group, Tag = tag });
+                    StepActionMap.Add(Tuple.Create(deferred, registration));
+                    AddWork(owner, registration, deferred, ServerGroupActions);
                 }
             }
             return $"{Configuration.Hosts.Count(h => !h.Skip)} hosts.";
@@ -200,7 +224,10 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
             return Configuration.Hosts.First(h => string.Equals(h.Host, name, StringComparison.OrdinalIgnoreCase));
         }
 
-        private void SetHostWork(string name, Func<StorableHostIntegrationData, string> work)
+        /// <summary>
+        /// Registers the method of a host's action, which passes a skipped host.
+        /// </summary>
+        protected void SetHostWork(string name, Func<StorableHostIntegrationData, string> work)
         {
             SetDeferredWork(name, action => HostOf(action).Skip ? Skipped : work(HostOf(action)));
         }
