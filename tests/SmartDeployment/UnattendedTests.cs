@@ -95,6 +95,18 @@ namespace EvveVex.Tests.SmartDeployment
         }
 
         [Fact]
+        public async Task SsvNetworking_RefusesAFileThatLeavesAServerAdapterOut_NamingTheServer()
+        {
+            var engine = UnattendedDepot.Select<HAPairAddTestTemplate>();
+            var controller = new HAPairAddTemplateController(engine);
+            controller.SetConfiguration(UnattendedDepot.File($@"<HAPairAdd InstallerPath=""{UnattendedDepot.Installer}"" SANsymphonyServerName=""ssv1""><SsvServer Name=""localhost"" /></HAPairAdd>"), Password);
+
+            var refused = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.Equal("XML configuration error. 'localhost'. Failed to find Network Adapter with PhysicalName=Ethernet 2", refused.Message);
+            engine.Exit();
+        }
+
+        [Fact]
         public async Task HostIntegration_LoadsItsFile_RefusesABrokenOne_StopsAtTheFirstWindowsAction()
         {
             var engine = UnattendedDepot.Select<HostIntegrationTemplate>();

@@ -10,5 +10,13 @@ namespace EvveVex.SmartDeployment.Templates.Config
         public string Host { get; set; }
 
         public NetworkCredential Credential { get; set; }
+
+        /// <summary>
+        /// The host, as the unattended controllers name a server in their messages (F30).
+        /// </summary>
+        public override string ToString()
+        {
+            return Host;
+        }
     }
 }

@@ -27,7 +27,9 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
         public event ActionCompletedDelegate OnActionCompleted;
 
         /// <summary>
-        /// Runs the branches side by side, each in order until one of its actions fails.
+        /// Runs the branches side by side, each in order until one of its actions fails. Each branch
+        /// has a thread of its own: its actions wait for long on remote machines and services, whose
+        /// replies a starved thread pool would never hand back.
         /// </summary>
         internal ActionBlockRunResult Run(TemplateBase template, List<List<NTree<Action>>> branches, ActionResultArguments e)
         {
@@ -35,7 +37,7 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
             OnActionBlockStarted?.Invoke(all);
             var results = branches.Count == 1
                 ? new[] { RunBranch(template, branches[0], e) }
-                : Task.WhenAll(branches.Select(b => Task.Run(() => RunBranch(template, b, e)))).Result;
+                : Task.WhenAll(branches.Select(b => Task.Factory.StartNew(() => RunBranch(template, b, e), TaskCreationOptions.LongRunning))).Result;
             var result = results.Contains(ActionBlockRunResult.Aborted) ? ActionBlockRunResult.Aborted
                 : results.Contains(ActionBlockRunResult.Failed) ? ActionBlockRunResult.Failed
                 : ActionBlockRunResult.Successful;
