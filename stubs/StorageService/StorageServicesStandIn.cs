@@ -364,8 +364,8 @@ namespace StorageService
         }
 
         /// <summary>
-        /// Registers the vCenter and lists its hosts (VimHosts) as clients; a vCenter the stand-in
-        /// has no hosts for can't be reached.
+        /// Registers the vCenter and lists its hosts (VimHosts) as clients, taking over those already
+        /// registered under the same name; a vCenter the stand-in has no hosts for can't be reached.
         /// </summary>
         public void RegisterVimConnector(ConnectionBinding binding, bool replaceExisting, bool configurePaths, bool vvolEnabled)
         {
@@ -384,6 +384,12 @@ namespace StorageService
                     Clients.Add(new VimClientHostData { Id = NewId(), HostName = hostName, Type = ClientMachineType.Other, ConnectorId = connector.Id });
                 else if (client is VimClientHostData vimClient)
                     vimClient.ConnectorId = connector.Id;
+                else // a host registered by hand becomes the connector's hypervisor, keeping its id, ports and servers
+                    Clients[Clients.IndexOf(client)] = new VimClientHostData
+                    {
+                        Id = client.Id, HostName = client.HostName, Description = client.Description, Type = client.Type,
+                        PathPolicy = client.PathPolicy, AluaSupport = client.AluaSupport, MpioCapable = client.MpioCapable, ConnectorId = connector.Id
+                    };
             }
         }
 
