@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using EvveVex.SmartDeployment.DiscUtilsManaged;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Telemetry.Common;

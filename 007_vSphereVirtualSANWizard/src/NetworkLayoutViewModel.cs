@@ -46,7 +46,7 @@ namespace vSphereVirtualSANWizard {
         /// <summary>
         /// Gets a list of selectable network port group types.
         /// </summary>
-        public PortGroupType[] NetworkTypes => Enum.GetValues( typeof( EvveVex.SmartDeployment.PortGroupType ) ).Cast<EvveVex.SmartDeployment.PortGroupType>().Where( t => t != PortGroupType.None ).ToArray();
+        public PortGroupType[] NetworkTypes => Enum.GetValues( typeof( PortGroupType ) ).Cast<PortGroupType>().Where( t => t != PortGroupType.None ).ToArray();
 
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace vSphereVirtualSANWizard {
 
             string portGroupName = VirtualNetwork.GetNextPortGroupName( Hosts, Network.PortGroups.ToArray(), "New Network" );
             var portgroup = new VmPortGroup() {
-                Name = portGroupName, GroupType = EvveVex.SmartDeployment.PortGroupType.Management, UseDhcp = false
+                Name = portGroupName, GroupType = PortGroupType.Management, UseDhcp = false
             };
             // Only deployment-target hosts get expert mode on, matching what a switch to
             // Management sets.

@@ -68,7 +68,7 @@ namespace vSphereVirtualSANWizard {
         /// <summary>
         /// Gets or sets the port group type.
         /// </summary>
-        public EvveVex.SmartDeployment.PortGroupType NetworkType {
+        public PortGroupType NetworkType {
             get => _portGroup.GroupType;
             set {
                 // This may replace _portGroup, so the resets below must run after it to land on

@@ -18,6 +18,18 @@ namespace vSphereVirtualSANWizard
             InitializeComponent();
         }
 
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            // A PasswordBox does not bind; each change goes to the view model, which holds plain text.
+            if (!(DataContext is RalnezoAdminConfigurationViewModel vm))
+                return;
+
+            if (ReferenceEquals(sender, PasswordBox))
+                vm.Password = PasswordBox.Password;
+            else
+                vm.RepeatePassword = RepeatPasswordBox.Password;
+        }
+
         private void OkButton_Click(object sender, RoutedEventArgs e)
         {
             // Without a matching view model, OK does nothing and the dialog stays open.

@@ -5,8 +5,9 @@ namespace vSphereVirtualSANWizard
     /// </summary>
     public enum NetValidationResult
     {
-        OK,
         Passed,
+        // The layout's checks return Passed; the network section compares with OK.
+        OK = Passed,
         InvalidName,
         InvalidType,
         InvalidNetwork,

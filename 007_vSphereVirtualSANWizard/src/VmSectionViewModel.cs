@@ -1,7 +1,5 @@
-using EvveVex.Executive.PublicContracts.Helpers;
 using EvveVex.Integrations.Common.Core;
 using EvveVex.SmartDeployment.Engine.Common;
-using EvveVex.SmartDeployment.Engine.Common.Helpers;
 using EvveVex.SmartDeployment.Telemetry.Common;
 using static EvveVex.SmartDeployment.Telemetry.Common.Clients.Tools;
 using System;
