@@ -1,0 +1,32 @@
+namespace EvveVex.Tests.Wizard
+{
+    using System;
+
+    /// <summary>
+    /// Test helper, not program code: the program's App derives from WPF's Application, which Mono lacks, so code that
+    /// reads App's flags (App.InstallVasaProvider, App.IsWizardMode) cannot load under Mono. Once registered, a request
+    /// for PresentationFramework gets this assembly, whose System.Windows.Application below lets App's type load; its
+    /// static flags then run as written. Nothing of WPF itself runs.
+    /// </summary>
+    internal static class WpfApplicationStandIn
+    {
+        private static bool _registered;
+
+        public static void Register()
+        {
+            if (_registered)
+                return;
+            _registered = true;
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+                e.Name.StartsWith("PresentationFramework,", StringComparison.Ordinal) ? typeof(System.Windows.Application).Assembly : null;
+        }
+    }
+}
+
+namespace System.Windows
+{
+    /// <summary>The base type App names; see WpfApplicationStandIn.</summary>
+    public class Application
+    {
+    }
+}
