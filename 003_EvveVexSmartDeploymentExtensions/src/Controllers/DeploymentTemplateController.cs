@@ -32,6 +32,14 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
             };
         }
 
+        /// <summary>
+        /// Editing is allowed only while the engine still permits the Deploy step (F2).
+        /// </summary>
+        public bool CanEditConfiguration()
+        {
+            return EngineController.IsStepEnabled( GetStep( DeployStepName ) );
+        }
+
         public async Task<StepRunResult> ValidateEnvironment()
         {
             var steps = new[] { ValidateEnvironmentStepName };

@@ -43,7 +43,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
 				DiscoverStepName
 			};
 
-			OnCommandStarting("DiscoverStepName", stepsInSequence);
+			OnCommandStarting(DiscoverStepName, stepsInSequence);
 			StepRunResult result = await RunStepSequence(stepsInSequence);
 			OnCommandCompleted();
 			return result;

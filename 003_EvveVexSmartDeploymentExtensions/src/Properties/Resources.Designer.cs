@@ -201,6 +201,15 @@ namespace EvveVex.SmartDeployment.Extensions.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Proxmox Selection.
+        /// </summary>
+        public static string ProxmoxSelection {
+            get {
+                return ResourceManager.GetString("ProxmoxSelection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Select one of the available templates..
         /// </summary>
         public static string InvalidTemplateMessage {

@@ -14,7 +14,7 @@ namespace EvveVex.SmartDeployment.Extensions.Selection
     /// </summary>
     public class ProxmoxSelectionTemplate : SimpleSelectionTemplate<ProxmoxSelectionConfiguration>
     {
-        public override string[] Meta => new[] { Resources.HypervSelection };
+        public override string[] Meta => new[] { Resources.ProxmoxSelection };
 
         /// <inheritdoc />
         public override void SetMethods()
