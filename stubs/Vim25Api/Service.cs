@@ -25,6 +25,7 @@ namespace Vim25Api
     {
         public string name;
         public string version;
+        public string apiType;
         public string apiVersion;
     }
 
