@@ -1,5 +1,4 @@
 using EvveVex.SmartDeployment.Engine.Common;
-using EvveVex.SmartDeployment.Engine.Templates;
 using EvveVex.SmartDeployment.Extensions.Properties;
 using EvveVex.SmartDeployment.Templates.GuestOs;
 
