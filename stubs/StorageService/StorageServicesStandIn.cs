@@ -422,6 +422,40 @@ namespace StorageService
         }
 
         /// <summary>
+        /// The pools each virtual disk's sources are in, the first being the one it was created in.
+        /// </summary>
+        public Dictionary<string, List<string>> VirtualDiskPools { get; } = new Dictionary<string, List<string>>();
+
+        /// <summary>
+        /// Makes the disk online at once: the stand-in stores no data to bring up to date.
+        /// </summary>
+        public VirtualDiskData CreateVirtualDisk(string alias, DataSize size, string poolId)
+        {
+            Authorize();
+            Find(Pools, p => p.Id, poolId, "disk pool");
+            if (string.IsNullOrWhiteSpace(alias) || size.Value == 0)
+                throw Refusal("A virtual disk needs a name and a size.");
+            var id = Guid.NewGuid().ToString("N").ToUpperInvariant();
+            var disk = new VirtualDiskData { Id = "{" + id + "}", Alias = alias, Size = size, ScsiDeviceIdString = "60030D90" + id.Substring(0, 24), Online = true };
+            VirtualDisks.Add(disk);
+            VirtualDiskPools[disk.Id] = new List<string> { poolId };
+            return disk;
+        }
+
+        public VirtualDiskData AddVirtualDiskMirror(string virtualDiskId, string poolId)
+        {
+            Authorize();
+            var disk = Find(VirtualDisks, d => d.Id, virtualDiskId, "virtual disk");
+            var pool = Find(Pools, p => p.Id, poolId, "disk pool");
+            if (!VirtualDiskPools.TryGetValue(disk.Id, out var pools))
+                VirtualDiskPools[disk.Id] = pools = new List<string>();
+            if (Pools.Any(p => pools.Contains(p.Id) && p.ServerId == pool.ServerId))
+                throw Refusal($"Server '{pool.ServerId}' already holds a source of virtual disk '{disk.Id}'.");
+            pools.Add(pool.Id);
+            return disk;
+        }
+
+        /// <summary>
         /// Lets a call through only with the administrator's credential: the one in the credential
         /// headers, or else the caller's Windows identity. Calls made in process have no operation
         /// context and go through.

@@ -159,5 +159,17 @@ namespace EvveVex.Executive
 
         [OperationContract]
         void AssignRole(string userId, string roleId);
+
+        /// <summary>
+        /// Creates a virtual disk of the size, its data in the pool.
+        /// </summary>
+        [OperationContract]
+        VirtualDiskData CreateVirtualDisk(string alias, DataSize size, string poolId);
+
+        /// <summary>
+        /// Mirrors the virtual disk into the pool, which is on a server that holds no other source of it.
+        /// </summary>
+        [OperationContract]
+        VirtualDiskData AddVirtualDiskMirror(string virtualDiskId, string poolId);
     }
 }

@@ -357,6 +357,24 @@ namespace EvveVex.Executive
     {
         [DataMember]
         public string Id { get; set; }
+
+        [DataMember]
+        public string Alias { get; set; }
+
+        [DataMember]
+        public DataSize Size { get; set; }
+
+        /// <summary>
+        /// The disk's SCSI device id (NAA), as hex digits; hosts name the disk "naa." and these.
+        /// </summary>
+        [DataMember]
+        public string ScsiDeviceIdString { get; set; }
+
+        /// <summary>
+        /// Whether the servers serve the disk's data; a new source is brought up to date first.
+        /// </summary>
+        [DataMember]
+        public bool Online { get; set; }
     }
 
     /// <summary>
