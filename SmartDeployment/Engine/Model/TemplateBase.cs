@@ -58,6 +58,13 @@ namespace EvveVex.SmartDeployment.Engine.Model
             _methods[name] = method;
         }
 
+        /// <summary>
+        /// Called on the engine's worker as the step starts, before any of its actions.
+        /// </summary>
+        protected internal virtual void OnStepStarting(NTree<Step> step)
+        {
+        }
+
         internal ActionMethod GetMethod(string name)
         {
             _methods.TryGetValue(name, out var method);

@@ -60,6 +60,7 @@ namespace EvveVex.SmartDeployment.Engine.Workflow.Drivers
                 action.Details = null;
             }
             Log.LogInfo($"Step '{step.NameKey}' started.");
+            template.OnStepStarting(step);
             OnStepStarted?.Invoke(step);
             OnStepsBlockStarted?.Invoke(steps);
             OnStepInBlockStarted?.Invoke(step, branches.SelectMany(b => b).ToList());
