@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvveVex.SmartDeployment.Engine.Common.Collections;
-using EvveVex.SmartDeployment.Templates;
 using EvveVex.SmartDeployment.Templates.VasaProvider;
 using EvveVex.SmartDeployment.Templates.vCenterPlugin;
 
@@ -79,7 +78,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         {
             var steps = new string[] { InstallerStepKey };
 
-            OnCommandStarting( "Connect", steps );
+            OnCommandStarting( "PreInstall", steps );
 
             var result = await RunStepSequence( steps );
 
@@ -92,7 +91,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         {
             var steps = new string[] { DeferredExecutionStepKey };
 
-            OnCommandStarting( "Connect", steps );
+            OnCommandStarting( "Install", steps );
 
             var result = await RunStepSequence( steps );
 

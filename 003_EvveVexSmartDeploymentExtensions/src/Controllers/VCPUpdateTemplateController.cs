@@ -77,7 +77,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         {
             var steps = new string[] { InstallerStepKey };
 
-            OnCommandStarting( "Connect", steps );
+            OnCommandStarting( "PreUpdate", steps );
 
             var result = await RunStepSequence( steps );
 
@@ -90,7 +90,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         {
             var steps = new string[] { DeferredExecutionStepKey };
 
-            OnCommandStarting( "Connect", steps );
+            OnCommandStarting( "Update", steps );
 
             var result = await RunStepSequence( steps );
 

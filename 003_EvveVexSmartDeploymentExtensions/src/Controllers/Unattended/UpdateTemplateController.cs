@@ -48,7 +48,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
         {
             ValidationTags = new Dictionary<string, string[]>
             {
-                { EulaStepKey, new[] { EulaStepKey } },
+                { UpdateEulaStepKey, new[] { EulaStepKey } },
                 { ServerGroupStepKey, new[] { InitialServerTag, UserTag } },
                 { ExecutionStepKey, new[] { "InstallerPath" } },
                 { AdditionalServicesStepKey, new[] { "RalnezoAdminPassword" } }
