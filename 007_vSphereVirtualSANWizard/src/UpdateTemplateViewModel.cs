@@ -328,7 +328,7 @@ namespace vSphereVirtualSANWizard
                 _progressController.CommandCount = 3 + Servers.Count;
 
                 // Preapre deployment.
-                var result = await _controller.PreUpdatePart1();
+                var result = await _controller.__PreUpdate_1();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));
@@ -351,7 +351,7 @@ namespace vSphereVirtualSANWizard
                     Log.LogError("An exception occured in receiving System Managed Mirroring Enabled.");
                 }
 
-                result = await _controller.PreUpdatePart2();
+                result = await _controller.__PreUpdate_2();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));
