@@ -1,13 +1,13 @@
 using System;
-using System.CodeDom.Compiler;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using EvveVex.Executive;
 using EvveVex.SmartDeployment.Actions.Installation;
 using EvveVex.SmartDeployment.Actions.Validation;
 using EvveVex.SmartDeployment.Common.Entity;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace EvveVex.Tests.SmartDeployment
@@ -85,14 +85,7 @@ namespace EvveVex.Tests.SmartDeployment
             Directory.CreateDirectory(directory);
             try
             {
-                var installer = Path.Combine(directory, "setup.exe");
-                var compiled = new CSharpCodeProvider().CompileAssemblyFromSource(
-                    new CompilerParameters { OutputAssembly = installer, GenerateExecutable = true },
-                    "[assembly: System.Reflection.AssemblyFileVersion(\"1.0.0.0\")]" +
-                    "[assembly: System.Reflection.AssemblyInformationalVersion(\"10.0.7.2\")]" +
-                    "class Setup { static void Main() { } }");
-                Assert.False(compiled.Errors.HasErrors);
-
+                var installer = TemplateTests.MakeInstaller(directory, "10.0.7.2");
                 var result = new ProductVersionInstallAction { Installer = installer, InstallPath = directory }.Execute();
                 Assert.Equal(ResultState.Success, result.State);
                 Assert.Equal(new Version(10, 0, 7, 2), result.Version);
@@ -106,6 +99,35 @@ namespace EvveVex.Tests.SmartDeployment
             finally
             {
                 Directory.Delete(directory, true);
+            }
+        }
+
+        /// <summary>
+        /// A disk is made in the pool of the server named (short or qualified), mirrored once into a
+        /// pool of another server, and checked online, through the storage service of the server reached.
+        /// </summary>
+        [Fact]
+        public void DiskActions_CreateMirrorAndCheckAVirtualDiskThroughTheStorageService()
+        {
+            var address = TemplateTests.StartGroup(out var service, out var host, "ssv1", "ssv2");
+            using (host)
+            {
+                service.Pools.AddRange(service.Servers.Select(s => new DiskPoolData { Id = "pool-" + s.HostName, ServerId = s.Id }));
+                var created = new DiskInstallAction { ComputerName = address, Credential = TemplateTests.Administrator, Name = "vd1", Size = new DataSize("20GB"), ServerName = "ssv1.example.local" }.Execute();
+                Assert.Equal(ResultState.Passed, created.State);
+                Assert.Equal("vd1", created.DiskName);
+                Assert.Matches("^60030D90[0-9A-F]{24}$", created.ScsiDeviceIdString);
+
+                DiskAddMirrorResult Mirror(string server) => new DiskAddMirrorInstallAction { ComputerName = address, Credential = TemplateTests.Administrator, DiskId = created.DiskId, ServerName = server }.Execute();
+                Assert.Equal(ResultState.Passed, Mirror("ssv2").State);
+                Assert.Contains("already holds", Mirror("ssv2").FailReason);
+                Assert.Contains("not a server", Mirror("ssv9").FailReason);
+                Assert.Equal(new[] { "pool-ssv1", "pool-ssv2" }, service.VirtualDiskPools[created.DiskId]);
+
+                VirtualDiskOnlineResult Online() => new VirtualDiskOnlinePrerequisite { ComputerName = address, Credential = TemplateTests.Administrator, DiskId = created.DiskId }.Execute();
+                Assert.Equal(ResultState.Passed, Online().State);
+                service.VirtualDisks.Single().Online = false;
+                Assert.Equal("Virtual disk 'vd1' is not online.", Online().FailReason);
             }
         }
     }

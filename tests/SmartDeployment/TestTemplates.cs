@@ -115,7 +115,14 @@ namespace EvveVex.Tests.SmartDeployment
         /// </summary>
         public static EngineController SelectTestTemplate(int index = 0)
         {
-            var depot = new TestDepot();
+            return Select(new TestDepot(), index);
+        }
+
+        /// <summary>
+        /// A started engine switched to the depot's template at the index, as 007's scenarios do.
+        /// </summary>
+        public static EngineController Select(TemplateDepot depot, int index)
+        {
             var engine = new EngineController(new WinEngine(depot));
             engine.Start();
             var selection = new VimTemplateSelectionController(engine);

@@ -96,6 +96,14 @@ namespace EvveVex.SmartDeployment.Engine.Model
         {
             return new ActionDetails { Text = text, Type = ActionDetailsType.Text };
         }
+
+        /// <summary>
+        /// The text, where the program shows a server's details.
+        /// </summary>
+        public static implicit operator string(ActionDetails details)
+        {
+            return details?.Text;
+        }
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Templates.Config;
@@ -70,21 +70,11 @@ namespace EvveVex.SmartDeployment.Templates.Update
 
         public IEnumerable<ValidationResult> Validate()
         {
-            if (string.IsNullOrWhiteSpace(InitialServer?.Host))
+            foreach (var result in ConfigurationChecks.Connection(InitialServer, "InitialServerHost", "InitialServerUserName", "server")
+                .Concat(ConfigurationChecks.Installer(InstallerPath))
+                .Concat(ConfigurationChecks.Eula(EulaAccepted)))
             {
-                yield return new ValidationResult("InitialServerHost", "Enter the server to connect to.");
-            }
-            if (InitialServer?.Credential != null && string.IsNullOrWhiteSpace(InitialServer.Credential.UserName))
-            {
-                yield return new ValidationResult("InitialServerUserName", "Enter the user name.");
-            }
-            if (string.IsNullOrWhiteSpace(InstallerPath) || !File.Exists(InstallerPath))
-            {
-                yield return new ValidationResult("InstallerPath", $"The installer '{InstallerPath}' does not exist.");
-            }
-            if (!EulaAccepted)
-            {
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
+                yield return result;
             }
             if (SkipRalnezoAdminConfiguration && !CanSkipRalnezoAdminConfiguration)
             {

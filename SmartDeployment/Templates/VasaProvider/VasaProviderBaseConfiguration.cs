@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Templates.Config;
@@ -29,29 +29,16 @@ namespace EvveVex.SmartDeployment.Templates.VasaProvider
         /// </summary>
         public IEnumerable<ValidationResult> Validate()
         {
-            if (!EulaAccepted)
+            foreach (var result in ConfigurationChecks.Eula(EulaAccepted)
+                .Concat(ConfigurationChecks.Connection(VimConnection, "VimHost", "VimUserName", "vCenter"))
+                .Concat(ConfigurationChecks.Connection(NodeConnection, "NodeHost", "NodeUserName", "storage server"))
+                .Concat(ConfigurationChecks.Installer(InstallerPath)))
             {
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
+                yield return result;
             }
-            if (string.IsNullOrWhiteSpace(VimConnection?.Host))
-            {
-                yield return new ValidationResult("VimHost", "Enter the vCenter to connect to.");
-            }
-            if (string.IsNullOrWhiteSpace(VimConnection?.Credential?.UserName))
+            if (VimConnection?.Credential == null)
             {
                 yield return new ValidationResult("VimUserName", "Enter the vCenter user name.");
-            }
-            if (string.IsNullOrWhiteSpace(NodeConnection?.Host))
-            {
-                yield return new ValidationResult("NodeHost", "Enter the storage server to connect to.");
-            }
-            if (NodeConnection?.Credential != null && string.IsNullOrWhiteSpace(NodeConnection.Credential.UserName))
-            {
-                yield return new ValidationResult("NodeUserName", "Enter the user name.");
-            }
-            if (string.IsNullOrWhiteSpace(InstallerPath) || !File.Exists(InstallerPath))
-            {
-                yield return new ValidationResult("InstallerPath", $"The installer '{InstallerPath}' does not exist.");
             }
             if (string.IsNullOrEmpty(RalnezoVasaPassword))
             {

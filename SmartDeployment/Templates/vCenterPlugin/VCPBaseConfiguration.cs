@@ -1,8 +1,9 @@
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Templates.Config;
+using EvveVex.SmartDeployment.Templates.Helpers;
 
 namespace EvveVex.SmartDeployment.Templates.vCenterPlugin
 {
@@ -20,22 +21,9 @@ namespace EvveVex.SmartDeployment.Templates.vCenterPlugin
 
         public IEnumerable<ValidationResult> Validate()
         {
-            if (!EulaAccepted)
-            {
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
-            }
-            if (string.IsNullOrWhiteSpace(NodeConnection?.Host))
-            {
-                yield return new ValidationResult("NodeHost", "Enter the storage server to connect to.");
-            }
-            if (NodeConnection?.Credential != null && string.IsNullOrWhiteSpace(NodeConnection.Credential.UserName))
-            {
-                yield return new ValidationResult("NodeUserName", "Enter the user name.");
-            }
-            if (string.IsNullOrWhiteSpace(InstallerPath) || !File.Exists(InstallerPath))
-            {
-                yield return new ValidationResult("InstallerPath", $"The installer '{InstallerPath}' does not exist.");
-            }
+            return ConfigurationChecks.Eula(EulaAccepted)
+                .Concat(ConfigurationChecks.Connection(NodeConnection, "NodeHost", "NodeUserName", "storage server"))
+                .Concat(ConfigurationChecks.Installer(InstallerPath));
         }
     }
 }
