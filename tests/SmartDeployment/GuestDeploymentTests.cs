@@ -21,27 +21,6 @@ using Xunit;
 namespace EvveVex.Tests.SmartDeployment
 {
     /// <summary>
-    /// HypervTestTemplateDepot without the update test template it also lists, which comes with the update template.
-    /// </summary>
-    public class HypervTestDepot : TemplateDepot
-    {
-        private readonly TemplateMetadata[] _templates =
-        {
-            new TemplateMetadata { Type = typeof(HypervGuestOsDeploymentTestTemplate) },
-            new TemplateMetadata { Type = typeof(HypervGuestOsScalabilityTestTemplate) }
-        };
-
-        public override TemplateMetadata[] Templates => _templates;
-
-        public override TemplateMetadata SelectionTemplate => new TemplateMetadata { Type = typeof(HypervSelectionTemplate) };
-
-        public override void ResetAvailability()
-        {
-            foreach (var t in _templates) t.Enabled = true;
-        }
-    }
-
-    /// <summary>
     /// The Hyper-V, Proxmox and TIN deployments through 003's selection and template controllers.
     /// </summary>
     [Collection("Log")]
@@ -56,7 +35,7 @@ namespace EvveVex.Tests.SmartDeployment
 
         public static IEnumerable<object[]> Selections => new[]
         {
-            new object[] { new HypervTestDepot(), (Func<EngineController, object>)(e => new HypervTemplateSelectionController(e)), typeof(HypervGuestOsScalabilityTestTemplate), "Hyper-V Selection" },
+            new object[] { new HypervTestTemplateDepot(), (Func<EngineController, object>)(e => new HypervTemplateSelectionController(e)), typeof(HypervGuestOsScalabilityTestTemplate), "Hyper-V Selection" },
             new object[] { new ProxmoxTemplateDepot(), (Func<EngineController, object>)(e => new ProxmoxTemplateSelectionController(e)), typeof(ProxmoxGuestOsDeploymentTemplate), "Proxmox Selection" },
             new object[] { new TinTestTemplateDepot(), (Func<EngineController, object>)(e => new TinTemplateSelectionController(e)), typeof(TinHypervDeploymentTestTemplate), "TIN Selection" }
         };
@@ -109,7 +88,7 @@ namespace EvveVex.Tests.SmartDeployment
         [Fact]
         public async Task HypervDeployment_RunsQueryXmlBuildAndDeploy_WithTheXmlsHostsAndSizes()
         {
-            var engine = await Select(new HypervTestDepot(), e => new HypervTemplateSelectionController(e), typeof(HypervGuestOsDeploymentTestTemplate));
+            var engine = await Select(new HypervTestTemplateDepot(), e => new HypervTemplateSelectionController(e), typeof(HypervGuestOsDeploymentTestTemplate));
             var controller = new HypervGuestOsDeploymentTemplateController(engine);
             var template = (HypervGuestOsDeploymentTestTemplate)controller.Template;
             var iso = TempFile("image");
@@ -145,7 +124,7 @@ namespace EvveVex.Tests.SmartDeployment
         [Fact]
         public async Task HypervScalability_DiscoversTheDeployment_AndAddsVmsOnlyOnOtherHypervisors()
         {
-            var engine = await Select(new HypervTestDepot(), e => new HypervTemplateSelectionController(e), typeof(HypervGuestOsScalabilityTestTemplate));
+            var engine = await Select(new HypervTestTemplateDepot(), e => new HypervTemplateSelectionController(e), typeof(HypervGuestOsScalabilityTestTemplate));
             var controller = new HypervGuestOsScalabilityTemplateController(engine);
             var template = (HypervGuestOsScalabilityTestTemplate)controller.Template;
             var iso = TempFile("image");
