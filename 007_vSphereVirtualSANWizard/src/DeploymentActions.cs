@@ -1,7 +1,6 @@
 using EvveVex.SmartDeployment.Actions;
 using EvveVex.SmartDeployment.Actions.GuestOs;
 using EvveVex.SmartDeployment.Actions.Installation;
-using EvveVex.SmartDeployment.Actions.VirtMachine;
 using System;
 using System.IO;
 

@@ -655,10 +655,11 @@ namespace vSphereVirtualSANWizard
                             using (var runspace = RunspaceFactory.CreateRunspace(iss))
                             {
                                 runspace.Open();
-                                Pipeline pipeline = runspace.CreatePipeline();
-                                Command scriptCommand = new Command(File.ReadAllText(file), isScript: true);
-                                pipeline.Commands.Add(scriptCommand);
-                                Collection<PSObject> _ = pipeline.Invoke();
+                                using (var powerShell = PowerShell.Create())
+                                {
+                                    powerShell.Runspace = runspace;
+                                    Collection<PSObject> _ = powerShell.AddScript(File.ReadAllText(file)).Invoke();
+                                }
                             }
                             Log.LogInfo($"Custom script '{fileName}' ran successfully.");
                         }

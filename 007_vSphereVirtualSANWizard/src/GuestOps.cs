@@ -16,6 +16,7 @@ using EvveVex.SmartDeployment.Actions.Installation;
 using EvveVex.SmartDeployment.Actions.Validation;
 using EvveVex.SmartDeployment.Engine.Common;
 using Vim25Api;
+using FileInfo = System.IO.FileInfo;
 
 namespace vSphereVirtualSANWizard
 {

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using EvveVex.Integrations.Common.Core;
-using EvveVex.SmartDeployment.Clients.Common.Telemetry;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Common.Collections;
 using EvveVex.SmartDeployment.Engine.Model;

@@ -476,7 +476,7 @@ namespace vSphereVirtualSANWizard
         {
             if (!_controller.CanEditEulaAcceptance()) return;
             var accepted = AcceptEulaAutomaticaly ? true : DialogService.ShowDialog(null, Resources.EulaTitle, Resources.Eula);
-            _controller.Configuration.EulaAccepted = accepted;
+            _controller.Configuration.EulaAccepted = accepted == true;
         }
 
         private void _progressController_ProgressChanged(double commandProgress)
