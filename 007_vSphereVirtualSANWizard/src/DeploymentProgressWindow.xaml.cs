@@ -66,6 +66,9 @@ namespace vSphereVirtualSANWizard
 
         public bool CloseWindowOnDone { get; set; } = false;
 
+        /// <summary>True once the deployment has stopped on an error.</summary>
+        public bool DeploymentFailed => mDeploymentTaskError;
+
 
         public ObservableCollectionThreadSafe<DeploymentTask> mDeploymentTasks;
 

@@ -476,6 +476,8 @@ namespace vSphereVirtualSANWizard
             // button, which now reads Finish; unattended runs and failures close at once.
             if (!App.IsWizardMode || !passed)
             {
+                // The download verb ends with this result as its exit code.
+                Environment.ExitCode = passed ? 0 : -1;
                 this.CloseAction.Invoke();
             }
         }

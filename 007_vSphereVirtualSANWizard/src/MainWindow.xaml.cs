@@ -187,8 +187,9 @@ namespace vSphereVirtualSANWizard
             if (!_isConnected)
             {
                 // The process exits when no connection is made, including when the user cancels
-                // the login in wizard mode.
-                Environment.Exit(-1);
+                // the login in wizard mode. The download verb, which never connects, exits with
+                // its download's result.
+                Environment.Exit(wizard.WizardType == WizardType.UnattendedDownload ? Environment.ExitCode : -1);
             }
 
             // Downloads start straight after connecting, so the installers are already being
@@ -431,6 +432,14 @@ namespace vSphereVirtualSANWizard
                 var vimLoginWindow = new VimLoginWindow(vinfo =>
                 {
                     SelectDatacenter(vinfo, existingdatacentername);
+                    // An unusable or empty choice fails the login here, so the inventory query never
+                    // runs over every datacenter and the choice is not asked for a second time.
+                    if (string.IsNullOrEmpty(_workingDatacenter))
+                    {
+                        var ex = new Exception("No usable datacenter selected.");
+                        ex.Data["status_bar_msg"] = "No Datacenter Selected";
+                        throw ex;
+                    }
                     return _workingDatacenter;
                 }, existingData)
                 {
@@ -597,8 +606,6 @@ namespace vSphereVirtualSANWizard
                         Log.LogInfo("VcenterInfo == null return false");
                         return false;
                     }
-
-                SelectDatacenter(vCenterInfo, existingdatacentername);
 
                 if (_workingDatacenterMor == null)
                 {
@@ -1932,11 +1939,11 @@ namespace vSphereVirtualSANWizard
                 }
 
                 // In unattended mode the app quits with exit code 0, or -1 when BeginDeployment
-                // did not start.
+                // did not start or the deployment stopped on an error.
                 if (!App.IsWizardMode)
                 {
                     Log.LogInfo("ShowDeploymentProgressWindow() AutoClose");
-                    QuitIfUnattended(started ? 0 : -1);
+                    QuitIfUnattended(started && !deploymentProgressWindow.DeploymentFailed ? 0 : -1);
                 }
             }
             finally
@@ -1967,8 +1974,8 @@ namespace vSphereVirtualSANWizard
             }
             catch
             {
-                MsgBoxHelper.ShowAlertWarning("Help file cannot be opened. Please open it manually from the installation folder.",
-                    "Help file cannot be opened", "Warning");
+                MsgBoxHelper.ShowAlertWarning(this, "Help file cannot be opened. Please open it manually from the installation folder.",
+                    "Help file cannot be opened");
             }
         }
 

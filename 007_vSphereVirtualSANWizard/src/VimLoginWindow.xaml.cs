@@ -30,6 +30,8 @@ namespace vSphereVirtualSANWizard
 
         public VimLoginWindow(  Func<VcenterInfoData, string> datacenterSelectorAction = null, VCenterLoginData existingData = null) : this()
         {            
+            // The selector is set before the login below starts, as its worker calls it.
+            this.mDatacenterSelectorAction = datacenterSelectorAction;
             // When existing data is given, the fields are filled from it and a login is started at
             // once.
             if (existingData!=null)
@@ -39,7 +41,6 @@ namespace vSphereVirtualSANWizard
                 passwordBox_vCenterPassword.Password = existingData.VCenterPassword;
                 this.button_vCenterLogin_Click(this, null);
             }
-            this.mDatacenterSelectorAction = datacenterSelectorAction;
         }
 
         public VimLoginWindow()

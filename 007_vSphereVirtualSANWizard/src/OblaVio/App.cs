@@ -35,7 +35,7 @@ namespace OblaVio
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(assembly.Location));
                 // Deletes the existing log only if it holds this exact startup line; a log from a
                 // run with another version string is kept and appended to.
-                ProcessLogFile(Log.LogFileName, "Application started, version 3.0.3");
+                ProcessLogFile(Log.LogFileName, $"Application started, version {assembly.GetName().Version}");
 
                 Log.LogInfo($"Application started, version {assembly.GetName().Version}");
 
