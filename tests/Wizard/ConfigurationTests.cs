@@ -53,7 +53,7 @@ namespace EvveVex.Tests.Wizard
         }
 
         /// <summary>A configuration as MainWindow.InitConfig leaves it: defaults, inventory, each host's first datastore, the network layout, a password.</summary>
-        private static DeploymentConfiguration Config()
+        internal static DeploymentConfiguration Config()
         {
             var config = DeploymentConfiguration.Load(TemplateOptions.VirtualSan);
             var datacenter = new DatacenterEntity(new ManagedObjectReference { type = "Datacenter", Value = "datacenter-2" }, "DC1");

@@ -6,7 +6,8 @@ namespace EvveVex.Tests.Wizard
     /// Test helper, not program code: the program's App derives from WPF's Application, which Mono lacks, so code that
     /// reads App's flags (App.InstallVasaProvider, App.IsWizardMode) cannot load under Mono. Once registered, a request
     /// for PresentationFramework gets this assembly, whose System.Windows.Application below lets App's type load; its
-    /// static flags then run as written. Nothing of WPF itself runs.
+    /// static flags then run as written. Window and the controls DeploymentProgressWindow holds let that window's type
+    /// load for its static members (the deployment's temporary folder). Nothing of WPF itself runs.
     /// </summary>
     internal static class WpfApplicationStandIn
     {
@@ -27,6 +28,27 @@ namespace System.Windows
 {
     /// <summary>The base type App names; see WpfApplicationStandIn.</summary>
     public class Application
+    {
+    }
+
+    /// <summary>The base type DeploymentProgressWindow names.</summary>
+    public class Window
+    {
+    }
+}
+
+// The types of DeploymentProgressWindow's named elements.
+namespace System.Windows.Controls
+{
+    public class Label
+    {
+    }
+
+    public class DataGrid
+    {
+    }
+
+    public class Button
     {
     }
 }
