@@ -66,6 +66,9 @@ namespace vSphereVirtualSANWizard
 
         public bool CloseWindowOnDone { get; set; } = false;
 
+        /// <summary>True once the deployment has stopped on an error.</summary>
+        public bool DeploymentFailed => mDeploymentTaskError;
+
 
         public ObservableCollectionThreadSafe<DeploymentTask> mDeploymentTasks;
 
@@ -655,10 +658,11 @@ namespace vSphereVirtualSANWizard
                             using (var runspace = RunspaceFactory.CreateRunspace(iss))
                             {
                                 runspace.Open();
-                                Pipeline pipeline = runspace.CreatePipeline();
-                                Command scriptCommand = new Command(File.ReadAllText(file), isScript: true);
-                                pipeline.Commands.Add(scriptCommand);
-                                Collection<PSObject> _ = pipeline.Invoke();
+                                using (var powerShell = PowerShell.Create())
+                                {
+                                    powerShell.Runspace = runspace;
+                                    Collection<PSObject> _ = powerShell.AddScript(File.ReadAllText(file)).Invoke();
+                                }
                             }
                             Log.LogInfo($"Custom script '{fileName}' ran successfully.");
                         }

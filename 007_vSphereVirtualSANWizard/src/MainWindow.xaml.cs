@@ -26,19 +26,15 @@ using EvveVex.SmartDeployment.Actions.Validation;
 using EvveVex.SmartDeployment.Common.Entity;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Model.Depot;
-using EvveVex.SmartDeployment.Engine.Templates;
 using EvveVex.SmartDeployment.Engine.Workflow;
 using EvveVex.SmartDeployment.Extensions.Controllers;
 using EvveVex.SmartDeployment.Extensions.Depot;
 using EvveVex.SmartDeployment.Extensions.Downloader;
-using EvveVex.SmartDeployment.Extensions.Packager;
 using EvveVex.SmartDeployment.Templates.Config;
-using EvveVex.SmartDeployment.Templates.Create;
 using EvveVex.SmartDeployment.Templates.Update;
 using EvveVex.SmartDeployment.Templates.vCenterPlugin;
 using EvveVex.SmartDeployment.Telemetry.Common;
 using EvveVex.SmartDeployment.Telemetry.Common.Clients;
-using EvveVex.SmartDeployment.Telemetry.Common.Extensions;
 using OblaVio;
 using Microsoft.Win32;
 using Vim25Api;
@@ -47,9 +43,7 @@ using vSphereVirtualSANWizard.Model;
 using vSphereVirtualSANWizard.Properties;
 using vSphereVirtualSANWizard.Telemetry;
 using vSphereVirtualSANWizard.ViewModel;
-using ConfigurationTemplate = EvveVex.SmartDeployment.Engine.Templates.Configuration;
 
-using ValidationResult = EvveVex.SmartDeployment.Extensions.Model.ValidationResult;
 using ExtensionResources = EvveVex.SmartDeployment.Extensions.Properties.Resources;
 using Event = EvveVex.SmartDeployment.Telemetry.Common.Event;
 using Action = System.Action;
@@ -193,8 +187,9 @@ namespace vSphereVirtualSANWizard
             if (!_isConnected)
             {
                 // The process exits when no connection is made, including when the user cancels
-                // the login in wizard mode.
-                Environment.Exit(-1);
+                // the login in wizard mode. The download verb, which never connects, exits with
+                // its download's result.
+                Environment.Exit(wizard.WizardType == WizardType.UnattendedDownload ? Environment.ExitCode : -1);
             }
 
             // Downloads start straight after connecting, so the installers are already being
@@ -437,6 +432,14 @@ namespace vSphereVirtualSANWizard
                 var vimLoginWindow = new VimLoginWindow(vinfo =>
                 {
                     SelectDatacenter(vinfo, existingdatacentername);
+                    // An unusable or empty choice fails the login here, so the inventory query never
+                    // runs over every datacenter and the choice is not asked for a second time.
+                    if (string.IsNullOrEmpty(_workingDatacenter))
+                    {
+                        var ex = new Exception("No usable datacenter selected.");
+                        ex.Data["status_bar_msg"] = "No Datacenter Selected";
+                        throw ex;
+                    }
                     return _workingDatacenter;
                 }, existingData)
                 {
@@ -603,8 +606,6 @@ namespace vSphereVirtualSANWizard
                         Log.LogInfo("VcenterInfo == null return false");
                         return false;
                     }
-
-                SelectDatacenter(vCenterInfo, existingdatacentername);
 
                 if (_workingDatacenterMor == null)
                 {
@@ -1938,11 +1939,11 @@ namespace vSphereVirtualSANWizard
                 }
 
                 // In unattended mode the app quits with exit code 0, or -1 when BeginDeployment
-                // did not start.
+                // did not start or the deployment stopped on an error.
                 if (!App.IsWizardMode)
                 {
                     Log.LogInfo("ShowDeploymentProgressWindow() AutoClose");
-                    QuitIfUnattended(started ? 0 : -1);
+                    QuitIfUnattended(started && !deploymentProgressWindow.DeploymentFailed ? 0 : -1);
                 }
             }
             finally
@@ -1973,8 +1974,8 @@ namespace vSphereVirtualSANWizard
             }
             catch
             {
-                MsgBoxHelper.ShowAlertWarning("Help file cannot be opened. Please open it manually from the installation folder.",
-                    "Help file cannot be opened", "Warning");
+                MsgBoxHelper.ShowAlertWarning(this, "Help file cannot be opened. Please open it manually from the installation folder.",
+                    "Help file cannot be opened");
             }
         }
 

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using EvveVex.Integrations.Common.Core;
-using EvveVex.SmartDeployment.Clients.Common.Telemetry;
 using EvveVex.SmartDeployment.Engine.Common;
 using EvveVex.SmartDeployment.Engine.Common.Collections;
 using EvveVex.SmartDeployment.Engine.Model;
@@ -328,7 +327,7 @@ namespace vSphereVirtualSANWizard
                 _progressController.CommandCount = 3 + Servers.Count;
 
                 // Preapre deployment.
-                var result = await _controller.PreUpdatePart1();
+                var result = await _controller.__PreUpdate_1();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));
@@ -351,7 +350,7 @@ namespace vSphereVirtualSANWizard
                     Log.LogError("An exception occured in receiving System Managed Mirroring Enabled.");
                 }
 
-                result = await _controller.PreUpdatePart2();
+                result = await _controller.__PreUpdate_2();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));

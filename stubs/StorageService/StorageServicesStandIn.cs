@@ -364,8 +364,8 @@ namespace StorageService
         }
 
         /// <summary>
-        /// Registers the vCenter and lists its hosts (VimHosts) as clients; a vCenter the stand-in
-        /// has no hosts for can't be reached.
+        /// Registers the vCenter and lists its hosts (VimHosts) as clients, taking over those already
+        /// registered under the same name; a vCenter the stand-in has no hosts for can't be reached.
         /// </summary>
         public void RegisterVimConnector(ConnectionBinding binding, bool replaceExisting, bool configurePaths, bool vvolEnabled)
         {
@@ -384,6 +384,12 @@ namespace StorageService
                     Clients.Add(new VimClientHostData { Id = NewId(), HostName = hostName, Type = ClientMachineType.Other, ConnectorId = connector.Id });
                 else if (client is VimClientHostData vimClient)
                     vimClient.ConnectorId = connector.Id;
+                else // a host registered by hand becomes the connector's hypervisor, keeping its id, ports and servers
+                    Clients[Clients.IndexOf(client)] = new VimClientHostData
+                    {
+                        Id = client.Id, HostName = client.HostName, Description = client.Description, Type = client.Type,
+                        PathPolicy = client.PathPolicy, AluaSupport = client.AluaSupport, MpioCapable = client.MpioCapable, ConnectorId = connector.Id
+                    };
             }
         }
 
@@ -429,6 +435,40 @@ namespace StorageService
         {
             Authorize();
             CacheSizes[FindServer(serverId).Id] = cacheSize;
+        }
+
+        /// <summary>
+        /// The pools each virtual disk's sources are in, the first being the one it was created in.
+        /// </summary>
+        public Dictionary<string, List<string>> VirtualDiskPools { get; } = new Dictionary<string, List<string>>();
+
+        /// <summary>
+        /// Makes the disk online at once: the stand-in stores no data to bring up to date.
+        /// </summary>
+        public VirtualDiskData CreateVirtualDisk(string alias, DataSize size, string poolId)
+        {
+            Authorize();
+            Find(Pools, p => p.Id, poolId, "disk pool");
+            if (string.IsNullOrWhiteSpace(alias) || size.Value == 0)
+                throw Refusal("A virtual disk needs a name and a size.");
+            var id = Guid.NewGuid().ToString("N").ToUpperInvariant();
+            var disk = new VirtualDiskData { Id = "{" + id + "}", Alias = alias, Size = size, ScsiDeviceIdString = "60030D90" + id.Substring(0, 24), Online = true };
+            VirtualDisks.Add(disk);
+            VirtualDiskPools[disk.Id] = new List<string> { poolId };
+            return disk;
+        }
+
+        public VirtualDiskData AddVirtualDiskMirror(string virtualDiskId, string poolId)
+        {
+            Authorize();
+            var disk = Find(VirtualDisks, d => d.Id, virtualDiskId, "virtual disk");
+            var pool = Find(Pools, p => p.Id, poolId, "disk pool");
+            if (!VirtualDiskPools.TryGetValue(disk.Id, out var pools))
+                VirtualDiskPools[disk.Id] = pools = new List<string>();
+            if (Pools.Any(p => pools.Contains(p.Id) && p.ServerId == pool.ServerId))
+                throw Refusal($"Server '{pool.ServerId}' already holds a source of virtual disk '{disk.Id}'.");
+            pools.Add(pool.Id);
+            return disk;
         }
 
         /// <summary>

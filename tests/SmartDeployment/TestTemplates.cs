@@ -119,7 +119,7 @@ namespace EvveVex.Tests.SmartDeployment
         }
 
         /// <summary>
-        /// A started engine switched from the selection template to the depot's template.
+        /// A started engine switched to the depot's template at the index, as 007's scenarios do.
         /// </summary>
         public static EngineController Select(TemplateDepot depot, int index)
         {

@@ -11,6 +11,7 @@ using EvveVex.SmartDeployment.Templates.Config;
 using EvveVex.SmartDeployment.Templates.HostIntegration;
 using EvveVex.SmartDeployment.Templates.SMP;
 using EvveVex.SmartDeployment.Templates.SSV.HAPairAdd;
+using EvveVex.SmartDeployment.Templates.VasaProvider;
 
 namespace EvveVex.Tests.SmartDeployment
 {
@@ -147,6 +148,27 @@ namespace EvveVex.Tests.SmartDeployment
         {
             base.SetMethods();
             Recorder.Replace(this, Ran, action => Configuration.NodeConnection.Host, "ValidateNode");
+        }
+    }
+
+    /// <summary>
+    /// One more node of the storage provider, with vCenter's answer (the provider registered at
+    /// ssv2) and the node's installation recorded; the group is read through the storage service.
+    /// </summary>
+    public class VasaProviderNodeTestTemplate : VasaProviderNodeTemplate
+    {
+        public readonly List<string> Ran = new List<string>();
+
+        public override void SetMethods()
+        {
+            base.SetMethods();
+            SetMethod("ConnectVim", (parent, e) =>
+            {
+                Ran.Add("ConnectVim " + Configuration.VimConnection.Host);
+                RegisteredProviders.Add(new EvveVex.Sms.VasaProviderInfo { uid = "vasa-1", url = "https://ssv2:8443/version.xml" });
+                return OperationActionResult.Success;
+            });
+            Recorder.Replace(this, Ran, action => NodeHost(action.Tag) + " " + string.Join(" ", InstallerProperties()), "Distribute", "Install");
         }
     }
 }

@@ -10,6 +10,9 @@ using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Extensions.Controllers.Unattended;
 using EvveVex.SmartDeployment.Templates.HostIntegration;
 using EvveVex.SmartDeployment.Templates.SMP;
+using EvveVex.SmartDeployment.Templates.Test;
+using EvveVex.SmartDeployment.Templates.Update;
+using EvveVex.SmartDeployment.Templates.VasaProvider;
 using EvveVex.SmartDeployment.Templates.SSV.HAPair;
 using EvveVex.Tests.StorageService;
 using global::StorageService;
@@ -207,6 +210,103 @@ namespace EvveVex.Tests.SmartDeployment
             Assert.Equal(new[] { "ValidateNode smp1" }, template.Ran);
             Assert.Equal("smp1", Assert.Single(service.Clients).HostName);
             Assert.Equal(new[] { service.Servers[0].Id }, service.ClientServers[service.Clients[0].Id]);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task VasaProvider_LoadsItsFile_RefusesAnotherKind_ReadsTheGroup_StopsAtVCenter()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var node = new NetworkCredential("RalnezoAdmin", Password);
+            var vCenter = new NetworkCredential("administrator@vsphere.local", Password);
+            var engine = UnattendedDepot.Select<VasaProviderTemplate>();
+            var controller = new VasaProviderTemplateController(engine);
+            var refused = Assert.Throws<InvalidOperationException>(() => controller.SetConfiguration(UnattendedDepot.File("<HAPair />"), address, node, Password, UnattendedDepot.Installer, "127.0.0.1:1", vCenter));
+            Assert.Contains("<HAPair xmlns=''> was not expected", refused.InnerException.Message);
+
+            var file = UnattendedDepot.File("<XmlConfigurationTemplate />");
+            controller.SetConfiguration(file, address, node, Password, UnattendedDepot.Installer, "127.0.0.1:1", vCenter);
+            Assert.Equal(new object[] { file, address, node, Password, UnattendedDepot.Installer, "127.0.0.1:1", vCenter, true },
+                new object[] { controller.Configuration.XmlConfigurationPath, controller.Configuration.NodeConnection.Host, controller.Configuration.NodeConnection.Credential, controller.Configuration.RalnezoVasaPassword,
+                    controller.Configuration.InstallerPath, controller.Configuration.VimConnection.Host, controller.Configuration.VimConnection.Credential, controller.Configuration.EulaAccepted });
+
+            var service = new StorageServicesStandIn("127.0.0.1", node);
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+                Assert.StartsWith("Step Execution Failure\nConnect to vCenter: ", stopped.Message);
+            }
+            Assert.Equal("Server group of 127.0.0.1.", engine.Template.StepActionMap.GetActions(controller.Template.Steps["StorageArray"]).Select(a => (OperationAction)a.Data).Single().Details.Text);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task VasaProviderNode_InstallsBesideTheRegisteredProvider_ResumingAtTheStepThatFailed()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var node = new NetworkCredential("RalnezoAdmin", Password);
+            var engine = UnattendedDepot.Select<VasaProviderNodeTestTemplate>();
+            var template = (VasaProviderNodeTestTemplate)engine.Template;
+            var controller = new VasaProviderAddTemplateController(engine);
+            controller.SetConfiguration(null, address, node, Password, UnattendedDepot.Installer, "vc", new NetworkCredential("administrator@vsphere.local", Password));
+
+            var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.StartsWith("Step Execution Failure\nFind the storage server in its group: ", stopped.Message);
+
+            var service = new StorageServicesStandIn("127.0.0.1", node);
+            service.AddServer("ssv2", true);
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                controller.SetContinue();
+                await controller.Deploy();
+            }
+            var properties = $"PASSWORD=\"{Password}\" VCENTER=\"vc\" VCENTERUSER=\"administrator@vsphere.local\" VCENTERPASSWORD=\"{Password}\" EXISTINGNODE=\"ssv2\"";
+            Assert.Equal(new[] { "ConnectVim vc", "Distribute 127.0.0.1 " + properties, "Install 127.0.0.1 " + properties }, template.Ran);
+            Assert.True(controller.TemplateCompleted);
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task Update_ReadsTheGroupThroughTheStorageService_StopsAtTheFirstWindowsAction()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var administrator = new NetworkCredential("administrator", Password);
+            var engine = UnattendedDepot.Select<UpdateTemplate>();
+            var controller = new EvveVex.SmartDeployment.Extensions.Controllers.Unattended.UpdateTemplateController(engine);
+            var file = UnattendedDepot.File("<XmlConfigurationTemplate />");
+            controller.SetConfiguration(file, "Standard", address, administrator, UnattendedDepot.Installer, Password, 60u, 120u);
+            Assert.Equal(new object[] { file, "Standard", address, administrator, UnattendedDepot.Installer, Password, 60, 120 },
+                new object[] { controller.Configuration.XmlConfigurationPath, controller.Configuration.ProductType, controller.Configuration.InitialServer.Host, controller.Configuration.InitialServer.Credential,
+                    controller.Configuration.InstallerPath, controller.Configuration.RalnezoAdminPassword, controller.Configuration.WaitHostsDelay, controller.Configuration.WaitVirtualDisksDelay });
+
+            var service = new StorageServicesStandIn("ssv1", administrator);
+            service.AddServer("ssv2", true);
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                var stopped = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+                Assert.StartsWith("Step Execution Failure\nConfigure the RalnezoAdmin account: ssv1: ", stopped.Message);
+            }
+            Assert.Equal(new[] { "ssv1", "ssv2" }, controller.Configuration.Servers.Select(s => s.Host));
+            Assert.NotNull(controller.Template.Steps.TryFindByNameKey(UpdateTemplate.ExecutionStepName + "^ssv2\0" + UpdateTemplate.ExecutionPostfix));
+            engine.Exit();
+        }
+
+        [Fact]
+        public async Task Update_ResumesAtTheStepWhoseCheckFailed()
+        {
+            var engine = UnattendedDepot.Select<UpdateTestTemplate>();
+            var template = (UpdateTestTemplate)engine.Template;
+            var controller = new EvveVex.SmartDeployment.Extensions.Controllers.Unattended.UpdateTemplateController(engine);
+            controller.SetConfiguration(null, "Standard", "ssv1", null, null, Password, 60u, 120u);
+
+            var refused = await Assert.ThrowsAsync<Exception>(() => controller.Deploy());
+            Assert.Equal("The installer '' does not exist.", refused.Message);
+
+            controller.Configuration.InstallerPath = UnattendedDepot.Installer;
+            controller.SetContinue();
+            await controller.Deploy();
+            Assert.Equal(new[] { "Connect ssv1", "ConfigureRalnezoAdmin", "Distribute ssv1", "Run ssv1", "Reboot ssv1", "WaitServer ssv1", "WaitVirtualDisks ssv1", "UpdateVCP ssv1", "WriteTmyLog ssv1" }, template.Requests);
+            Assert.True(controller.TemplateCompleted);
             engine.Exit();
         }
     }

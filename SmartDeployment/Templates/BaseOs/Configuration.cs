@@ -83,8 +83,8 @@ namespace EvveVex.SmartDeployment.Templates.BaseOs
                 yield return new ValidationResult("Server2", "Enter the name of the second server.");
             else if (string.Equals(Server1?.Host, Server2.Host, System.StringComparison.OrdinalIgnoreCase))
                 yield return new ValidationResult("Server2", $"The second server must not be '{Server2.Host}' again.");
-            if (!EulaAccepted)
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
+            foreach (var result in ConfigurationChecks.Eula(EulaAccepted))
+                yield return result;
             if (!Validator.CheckPassword(RalnezoAdminPassword, out var message))
                 yield return new ValidationResult("Password", message);
 

@@ -17,11 +17,6 @@ namespace EvveVex.SmartDeployment.Templates.Helpers
     public static class DeploymentSteps
     {
         /// <summary>
-        /// Where installers are copied to on a machine.
-        /// </summary>
-        public const string RemoteFolder = @"C:\Windows\Temp\EvveVex";
-
-        /// <summary>
         /// Windows Installer's "succeeded, a reboot is required".
         /// </summary>
         public const int RebootRequired = 3010;
@@ -59,20 +54,12 @@ namespace EvveVex.SmartDeployment.Templates.Helpers
         }
 
         /// <summary>
-        /// Where Distribute puts a local file on a machine.
-        /// </summary>
-        public static string RemotePath(string path)
-        {
-            return RemoteFolder + "\\" + Path.GetFileName(path);
-        }
-
-        /// <summary>
-        /// Copies a local file to the machine's RemoteFolder, replacing an older copy; returns its path there.
+        /// Copies a local file to the machine's installer folder (RemoteInstaller.Folder), replacing an older copy; returns its path there.
         /// </summary>
         public static string Distribute(string host, NetworkCredential credential, string path)
         {
-            Succeeded(new DistributeFileInstallAction { ComputerName = host, Credential = credential, SourcePath = path, DestinationPath = RemotePath(path), Overwrite = true }.Execute());
-            return RemotePath(path);
+            Succeeded(new DistributeFileInstallAction { ComputerName = host, Credential = credential, SourcePath = path, DestinationPath = RemoteInstaller.RemotePath(path), Overwrite = true }.Execute());
+            return RemoteInstaller.RemotePath(path);
         }
 
         /// <summary>
@@ -84,17 +71,12 @@ namespace EvveVex.SmartDeployment.Templates.Helpers
         }
 
         /// <summary>
-        /// Runs an installer on the machine without a user interface, with the Windows Installer
-        /// properties given ("NAME=value"): an .msi through msiexec, a setup program with its
-        /// package's options after /v. True when the machine must restart.
+        /// Runs an installer on the machine as RemoteInstaller.CommandLine has it, with the Windows
+        /// Installer properties given (RemoteInstaller.Property); true when the machine must restart.
         /// </summary>
         public static bool RunInstaller(string host, NetworkCredential credential, string remotePath, params string[] properties)
         {
-            var options = string.Join(" ", new[] { "/qn", "REBOOT=ReallySuppress" }.Concat(properties));
-            var commandLine = remotePath.EndsWith(".msi", StringComparison.OrdinalIgnoreCase)
-                ? $"msiexec.exe /i \"{remotePath}\" {options}"
-                : $"\"{remotePath}\" /s /v\"{options.Replace("\"", "\\\"")}\"";
-            return Run(host, credential, commandLine) == RebootRequired;
+            return Run(host, credential, RemoteInstaller.CommandLine(remotePath, properties)) == RebootRequired;
         }
 
         /// <summary>

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Templates.Config;
+using EvveVex.SmartDeployment.Templates.Helpers;
 
 namespace EvveVex.SmartDeployment.Templates.HostIntegration
 {
@@ -39,8 +39,8 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
 
         public IEnumerable<ValidationResult> Validate()
         {
-            if (!EulaAccepted)
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
+            foreach (var result in ConfigurationChecks.Eula(EulaAccepted).Concat(ConfigurationChecks.Installer(InstallerPath)))
+                yield return result;
             if (!Hosts.Any() || Hosts.Any(h => string.IsNullOrWhiteSpace(h.Host)))
                 yield return new ValidationResult("Hosts", "Enter the name of each host.");
             if (Hosts.GroupBy(h => h.Host, StringComparer.OrdinalIgnoreCase).Any(g => g.Count() > 1))
@@ -49,8 +49,6 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
                 yield return new ValidationResult("ServerGroups", "Enter a server of each server group.");
             if (ServerGroups.GroupBy(g => g.Host, StringComparer.OrdinalIgnoreCase).Any(g => g.Count() > 1))
                 yield return new ValidationResult("ServerGroupsUnique", "A server group is listed twice.");
-            if (string.IsNullOrWhiteSpace(InstallerPath) || !File.Exists(InstallerPath))
-                yield return new ValidationResult("InstallerPath", $"The installer '{InstallerPath}' does not exist.");
             foreach (var host in Hosts.Where(h => !h.InstallMpio && !h.InstallProvider))
                 yield return new ValidationResult($"{host.GetHashCode()}.Component", $"Choose the multipath I/O, the VSS hardware provider or both for {host.Host}.");
         }

@@ -79,8 +79,8 @@ namespace EvveVex.SmartDeployment.Templates.HostIntegration
                 return $"{certificate.Subject} trusted.";
             });
             SetHostWork("Distribute", host => DeploymentSteps.Distribute(host.Host, host.Credential, Configuration.InstallerPath));
-            SetHostWork("Run", host => DeploymentSteps.RunInstaller(host.Host, host.Credential, DeploymentSteps.RemotePath(Configuration.InstallerPath),
-                $"MPIO={(host.InstallMpio ? 1 : 0)}", $"VSSPROVIDER={(host.InstallProvider ? 1 : 0)}") ? "Installed; a restart completes it." : "Installed.");
+            SetHostWork("Run", host => DeploymentSteps.RunInstaller(host.Host, host.Credential, RemoteInstaller.RemotePath(Configuration.InstallerPath),
+                RemoteInstaller.Property("MPIO", host.InstallMpio ? 1 : 0), RemoteInstaller.Property("VSSPROVIDER", host.InstallProvider ? 1 : 0)) ? "Installed; a restart completes it." : "Installed.");
             SetHostWork("Hotfixes", host =>
             {
                 var folder = Path.Combine(Path.GetDirectoryName(Configuration.InstallerPath), "Hotfixes");

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using EvveVex.SmartDeployment.Engine.Common.Validation;
 using EvveVex.SmartDeployment.Engine.Model.Config;
 using EvveVex.SmartDeployment.Templates.Config;
+using EvveVex.SmartDeployment.Templates.Helpers;
 
 namespace EvveVex.SmartDeployment.Templates.SMP
 {
@@ -19,14 +21,8 @@ namespace EvveVex.SmartDeployment.Templates.SMP
 
         public virtual IEnumerable<ValidationResult> Validate()
         {
-            if (string.IsNullOrWhiteSpace(NodeConnection?.Host))
-                yield return new ValidationResult("NodeHost", "Enter the name of the provider's node.");
-            if (string.IsNullOrWhiteSpace(NodeConnection?.Credential?.UserName))
-                yield return new ValidationResult("NodeUserName", "Enter the user name for the provider's node.");
-            if (!Skip && string.IsNullOrWhiteSpace(StorageArrayConnection?.Host))
-                yield return new ValidationResult("StorageArrayHost", "Enter a server of the storage array.");
-            if (!Skip && string.IsNullOrWhiteSpace(StorageArrayConnection?.Credential?.UserName))
-                yield return new ValidationResult("StorageArrayUserName", "Enter the user name for the storage array.");
+            return ConfigurationChecks.Connection(NodeConnection, "NodeHost", "NodeUserName", "provider's node")
+                .Concat(Skip ? new ValidationResult[0] : ConfigurationChecks.Connection(StorageArrayConnection, "StorageArrayHost", "StorageArrayUserName", "server of the storage array"));
         }
     }
 
@@ -44,12 +40,7 @@ namespace EvveVex.SmartDeployment.Templates.SMP
 
         public override IEnumerable<ValidationResult> Validate()
         {
-            foreach (var result in base.Validate())
-                yield return result;
-            if (!EulaAccepted)
-                yield return new ValidationResult("Eula", "Accept the license agreement.");
-            if (string.IsNullOrWhiteSpace(InstallerPath) || !System.IO.File.Exists(InstallerPath))
-                yield return new ValidationResult("InstallerPath", $"The installer '{InstallerPath}' does not exist.");
+            return base.Validate().Concat(ConfigurationChecks.Eula(EulaAccepted)).Concat(ConfigurationChecks.Installer(InstallerPath));
         }
     }
 }

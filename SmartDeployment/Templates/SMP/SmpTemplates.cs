@@ -60,8 +60,8 @@ namespace EvveVex.SmartDeployment.Templates.SMP
                 : Directory.Exists(Configuration.SharedFolder) ? $"{Configuration.SharedFolder} is reachable." : throw new DirectoryNotFoundException($"The shared folder '{Configuration.SharedFolder}' cannot be reached."));
             SetWork("CheckInstaller", action => $"Version {DeploymentSteps.InstallerVersion(Configuration.InstallerPath)}.");
             SetDeferredWork("Distribute", action => DeploymentSteps.Distribute(Configuration.NodeConnection.Host, Configuration.NodeConnection.Credential, Configuration.InstallerPath));
-            SetDeferredWork("Run", action => DeploymentSteps.RunInstaller(Configuration.NodeConnection.Host, Configuration.NodeConnection.Credential, DeploymentSteps.RemotePath(Configuration.InstallerPath),
-                string.IsNullOrEmpty(Configuration.SharedFolder) ? new string[0] : new[] { $"SHAREDFOLDER=\"{Configuration.SharedFolder}\"" }) ? "Installed; a restart completes it." : "Installed.");
+            SetDeferredWork("Run", action => DeploymentSteps.RunInstaller(Configuration.NodeConnection.Host, Configuration.NodeConnection.Credential, RemoteInstaller.RemotePath(Configuration.InstallerPath),
+                string.IsNullOrEmpty(Configuration.SharedFolder) ? new string[0] : new[] { RemoteInstaller.Property("SHAREDFOLDER", Configuration.SharedFolder) }) ? "Installed; a restart completes it." : "Installed.");
         }
     }
 
@@ -90,7 +90,7 @@ namespace EvveVex.SmartDeployment.Templates.SMP
             SetWork("CheckInstaller", action => $"Version {DeploymentSteps.InstallerVersion(Configuration.InstallerPath)}.");
             SetDeferredWork("Distribute", action => string.Join(", ", Configuration.Providers.Select(p => DeploymentSteps.Distribute(p.Host, p.Credential, Configuration.InstallerPath) + " on " + p.Host)));
             SetDeferredWork("Run", action => string.Join(" ", Configuration.Providers.Select(p =>
-                DeploymentSteps.RunInstaller(p.Host, p.Credential, DeploymentSteps.RemotePath(Configuration.InstallerPath)) ? $"{p.Host} updated; a restart completes it." : $"{p.Host} updated.")));
+                DeploymentSteps.RunInstaller(p.Host, p.Credential, RemoteInstaller.RemotePath(Configuration.InstallerPath)) ? $"{p.Host} updated; a restart completes it." : $"{p.Host} updated.")));
         }
     }
 }

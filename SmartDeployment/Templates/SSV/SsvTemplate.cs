@@ -54,7 +54,7 @@ namespace EvveVex.SmartDeployment.Templates.SSV
                 .Concat(Configuration.FcConfiguration[Index(action)].Select(f => $"{f.PhysicalName}: {Roles(f.IsMirror, f.IsFrontEnd)}"))));
             SetWork("PlanVirtualDisk", action => $"{Configuration.VD.StorageDiskName}, {Configuration.VD.StorageDiskSize} GB{(Configuration.VD.EnableDedupe ? ", deduplicated" : "")}.");
             SetDeferredWork("ConfigureNetwork", ConfigureNetwork);
-            SetDeferredWork("Install", action => DeploymentSteps.Install(Host(action), null, Configuration.SSVPath[Index(action)], Configuration.VirtualizationOnly[Index(action)] ? new[] { "VIRTUALIZATIONONLY=1" } : new string[0])
+            SetDeferredWork("Install", action => DeploymentSteps.Install(Host(action), null, Configuration.SSVPath[Index(action)], Configuration.VirtualizationOnly[Index(action)] ? new[] { RemoteInstaller.Property("VIRTUALIZATIONONLY", 1) } : new string[0])
                 ? Restart(Host(action)) : "Installed.");
             SetDeferredWork("SetPassword", SetPassword);
             SetDeferredWork("SetPortRoles", SetPortRoles);

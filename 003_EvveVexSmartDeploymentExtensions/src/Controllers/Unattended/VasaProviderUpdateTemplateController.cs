@@ -24,7 +24,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers.Unattended
         /// <param name="engineController"></param>
         public VasaProviderUpdateTemplateController(EngineController engineController) : base(engineController)
         {
-            ((ICollection<KeyValuePair<string, string[]>>)ValidationTags).Add(new KeyValuePair<string, string[]>(InstallerStepKey, new[] { "InstallerPath", "RalnezoVasaPasswordCreate" }));
+            ((ICollection<KeyValuePair<string, string[]>>)ValidationTags).Add(new KeyValuePair<string, string[]>(InstallerStepKey, new[] { "InstallerPath", "RalnezoVasaPassword" }));
             ((ICollection<KeyValuePair<string, string[]>>)ValidationTags).Add(new KeyValuePair<string, string[]>(StorageProviderStepKey, new[] { NodeHostTag, NodeUserNameTag }));
         }
 
