@@ -110,6 +110,30 @@ namespace EvveVex.Tests.SmartDeployment
         }
 
         [Fact]
+        public async Task VDiskAdd_MakesAPoolOfTheFreeDisksAndTheVirtualDiskThroughTheStorageService()
+        {
+            var address = ServiceAgentTests.FreeAddress();
+            var engine = UnattendedDepot.Select<EvveVex.SmartDeployment.Templates.SSV.VDiskAdd.VDiskAddTemplate>();
+            var controller = new VDiskAddTemplateController(engine);
+            controller.SetConfiguration(null, "vd1", 100, true);
+            controller.Configuration.Server1 = new EvveVex.SmartDeployment.Templates.Config.StorableConnectionData { Host = address };
+            controller.Configuration.RalnezoAdminPassword = Password;
+
+            var service = new StorageServicesStandIn("127.0.0.1", new NetworkCredential("RalnezoAdmin", Password));
+            service.PhysicalDisks.Add(new PhysicalDiskData { Id = "{D1}", HostId = service.Servers[0].Id, Size = new DataSize("200GB") });
+            using (service.Start(int.Parse(address.Split(':')[1])))
+            {
+                await controller.Deploy();
+            }
+            var pool = Assert.Single(service.Pools);
+            Assert.Equal(new[] { "{D1}" }, service.PoolDisks[pool.Id]);
+            var disk = Assert.Single(service.VirtualDisks);
+            Assert.Equal(new object[] { "vd1", new DataSize("100GB") }, new object[] { disk.Alias, disk.Size });
+            Assert.True(controller.TemplateCompleted);
+            engine.Exit();
+        }
+
+        [Fact]
         public async Task HostIntegration_LoadsItsFile_RefusesABrokenOne_StopsAtTheFirstWindowsAction()
         {
             var engine = UnattendedDepot.Select<HostIntegrationTemplate>();

@@ -8,6 +8,7 @@ using EvveVex.Executive.iSCSI;
 using EvveVex.Executive.Scsi;
 using EvveVex.Integrations.Common.Management;
 using EvveVex.Integrations.Common.Management.root.CIMV2;
+using EvveVex.SmartDeployment.Actions.Installation;
 using EvveVex.SmartDeployment.Engine.Model;
 using EvveVex.SmartDeployment.Templates.BaseOs;
 using EvveVex.SmartDeployment.Templates.Helpers;
@@ -111,8 +112,13 @@ namespace EvveVex.SmartDeployment.Templates.SSV
         /// </summary>
         protected string OnStorageService(string host, Func<IStorageServices, string> work)
         {
-            return DeploymentSteps.OnStorageService(host, Configuration.RalnezoAdminPassword == null ? null : Configuration.RalnezoAdminCredential, work);
+            return DeploymentSteps.OnStorageService(host, RalnezoAdmin, work);
         }
+
+        /// <summary>
+        /// The account of the servers' storage service: RalnezoAdmin once a password is set, else the caller.
+        /// </summary>
+        private NetworkCredential RalnezoAdmin => Configuration.RalnezoAdminPassword == null ? null : Configuration.RalnezoAdminCredential;
 
         protected static ServerHostData ServerOf(IStorageServices service, string host)
         {
@@ -324,18 +330,27 @@ namespace EvveVex.SmartDeployment.Templates.SSV
         /// </summary>
         private string CreateVirtualDisk(Action action)
         {
-            return OnStorageService(GroupHost, service =>
+            var server = OnStorageService(GroupHost, service =>
             {
-                var server = ServerOf(service, DiskHost);
-                if (!service.GetDiskPools().Any(p => p.ServerId == server.Id))
+                var host = ServerOf(service, DiskHost);
+                if (!service.GetDiskPools().Any(p => p.ServerId == host.Id))
                 {
-                    var disks = FreeDisks(service, server.Id);
-                    var operation = service.StartCreatePoolEx(server.Id, BlockSize, ChunkSize / BlockSize, service.GetNextPoolAlias(server.Id), null,
+                    var disks = FreeDisks(service, host.Id);
+                    var operation = service.StartCreatePoolEx(host.Id, BlockSize, ChunkSize / BlockSize, service.GetNextPoolAlias(host.Id), null,
                         disks, disks.Select(d => 1).ToArray(), 1, 0, Configuration.VD.EnableDedupe);
                     service.CompleteCreatePoolEx(operation.Id);
                 }
-                return $"{Configuration.VD.StorageDiskName} made on {server.HostName}.";
+                return host.HostName;
             });
+            var disk = DeploymentSteps.Succeeded(new DiskInstallAction
+            {
+                ComputerName = GroupHost,
+                Credential = RalnezoAdmin,
+                Name = Configuration.VD.StorageDiskName,
+                Size = new DataSize(Configuration.VD.StorageDiskSize + "GB"),
+                ServerName = server
+            }.Execute());
+            return $"{disk.DiskName} made on {server}.";
         }
 
         /// <summary>
