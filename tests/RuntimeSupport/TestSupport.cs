@@ -1,3 +1,7 @@
+// Under Mono, tests run in parallel now and then crash the runtime (a fault in its class loader while
+// another test's domain or channel works) or lose a WCF connection: they run one class at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EvveVex.Tests.RuntimeSupport
 {
     using System;

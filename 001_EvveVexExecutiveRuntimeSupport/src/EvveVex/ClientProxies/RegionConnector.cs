@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Runtime.ExceptionServices;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using System.Threading.Tasks;
 
 namespace EvveVex.ClientProxies
 {
@@ -114,23 +116,50 @@ namespace EvveVex.ClientProxies
             }
         }
 
+        /// <remarks>
+        /// Mono's net.tcp listener now and then loses a connection it has accepted, and Mono's client then waits for
+        /// the answer to the channel's opening for ever: under Mono an opening that is not answered in 5 s, or whose
+        /// connection is reset, is tried again on a new connection, three times in all.
+        /// </remarks>
         public TService CreateChannel<TService>(object callback) where TService : class
         {
             if (mAddress == null)
                 throw new InvalidOperationException("The connector is not connected.");
 
-            var factory = new DuplexChannelFactory<TService>(new InstanceContext(callback), CreateBinding(),
-                new EndpointAddress(ServiceAddress(mAddress, typeof(TService))));
-            if (mCredential != null)
-                factory.Credentials.Windows.ClientCredential = mCredential;
-            if (mCustomAuthentication || !WindowsCredentialCarried)
-                factory.Endpoint.Behaviors.Add(new CredentialHeaders(mCredential));
-            lock (mFactories)
-                mFactories.Add(factory);
+            for (var attempt = 1; ; attempt++)
+            {
+                var factory = new DuplexChannelFactory<TService>(new InstanceContext(callback), CreateBinding(),
+                    new EndpointAddress(ServiceAddress(mAddress, typeof(TService))));
+                if (mCredential != null)
+                    factory.Credentials.Windows.ClientCredential = mCredential;
+                if (mCustomAuthentication || !WindowsCredentialCarried)
+                    factory.Endpoint.Behaviors.Add(new CredentialHeaders(mCredential));
+                lock (mFactories)
+                    mFactories.Add(factory);
 
-            var channel = factory.CreateChannel();
-            ((ICommunicationObject)channel).Open();
-            return channel;
+                var channel = factory.CreateChannel();
+                if (WindowsCredentialCarried)
+                {
+                    ((ICommunicationObject)channel).Open();
+                    return channel;
+                }
+                var opening = Task.Run(() => ((ICommunicationObject)channel).Open());
+                try
+                {
+                    if (opening.Wait(TimeSpan.FromSeconds(5)))
+                        return channel;
+                }
+                catch (AggregateException e) when (attempt == 3)
+                {
+                    ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+                catch (AggregateException)
+                {
+                }
+                factory.Abort();
+                if (attempt == 3)
+                    throw new TimeoutException($"The service at {factory.Endpoint.Address} did not answer.");
+            }
         }
 
         /// <summary>
