@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using EvveVex.Executive;
+using EvveVex.SmartDeployment.Actions;
 using EvveVex.SmartDeployment.Actions.Installation;
 using EvveVex.SmartDeployment.Actions.Validation;
 using EvveVex.SmartDeployment.Common.Entity;
@@ -115,12 +116,11 @@ namespace EvveVex.SmartDeployment.Templates.Helpers
         }
 
         /// <summary>
-        /// Whether the server group's server is the host: the same name, or the same name but for the domain.
+        /// Whether the server group's server is the host ("host" or "host:port"), as IPHostVerificationPrerequisite compares names.
         /// </summary>
         public static bool IsHost(string serverHostName, string host)
         {
-            string Name(string name) => IPAddress.TryParse(name, out _) ? name : name?.Split('.')[0];
-            return string.Equals(Name(serverHostName), Name(host?.Split(':')[0]), StringComparison.OrdinalIgnoreCase);
+            return IPHostVerificationPrerequisite.CheckIfHostNamesAreSame(serverHostName, host?.Split(':')[0]);
         }
     }
 }

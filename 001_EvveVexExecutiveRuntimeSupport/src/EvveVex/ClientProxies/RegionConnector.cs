@@ -155,6 +155,7 @@ namespace EvveVex.ClientProxies
                 }
                 catch (AggregateException)
                 {
+                    // The connection was reset: tried again.
                 }
                 factory.Abort();
                 if (attempt == 3)
