@@ -475,10 +475,9 @@ namespace EvveVex.Executive.RuntimeSupport
         if(mIsPaused)
           throw new LoggingStoragePausedException("Cannot write to paused storage.");
 
-        // A failed backup returns an empty array, so callers see no unsuccessful messages even
-        // though none were added.
+        // A failed backup returns all messages as unsuccessful, since none were added.
         if(!EnsureSize(messages))
-          return new LogMessage[0];
+          return messages;
 
         var messagesUnsuccessfull = new List<LogMessage>(messages.Length);
 
