@@ -1437,6 +1437,12 @@ namespace EvveVex.Executive.RuntimeSupport
 
             try
             {
+                if (GetInsertLogMessageCommand() == null)
+                {
+                    // No command has been obtained
+                    return LogErrors.Unknown;
+                }
+
                 AddLogMessageUnsafe( message);
             }
             catch (SqlCeException ex)
@@ -2932,7 +2938,7 @@ namespace EvveVex.Executive.RuntimeSupport
             nSize += 8; // Machine Id
             nSize += 16; // Sequence number
 
-            for (int i = 0; i < msg.Sources.Length; ++i)
+            for (int i = 0; (msg.Sources != null) && (i < msg.Sources.Length); ++i)
             {
                 LogSource currSource = msg.Sources[ i];
                 if (currSource != null)
