@@ -455,10 +455,9 @@ namespace EvveVex.Executive.RuntimeSupport
             //First check source types (don't perform any string comparisons or arrays searches.)
             if (mIncludeSourceTypes != null)
             {
-                // Type filters are tested against sources without a null check, so a null sources
-                // array throws here when a type filter is set. An empty sources array fails any
+                // A null sources array is treated like an empty one. An empty sources array fails any
                 // include type list and passes any exclude type list.
-                if (!mIncludeSourceTypes.Any(lst => sources.Any(src => src.SourceType == lst)))
+                if (sources == null || !mIncludeSourceTypes.Any(lst => sources.Any(src => src.SourceType == lst)))
                 {
                     // The include check passes when at least one source matches any listed type.
                     return false;
@@ -468,7 +467,7 @@ namespace EvveVex.Executive.RuntimeSupport
             // sources were included.
             if (mExcludeSourceTypes != null)
             {
-                if (mExcludeSourceTypes.Any(lst => sources.Any(src => src.SourceType == lst)))
+                if (sources != null && mExcludeSourceTypes.Any(lst => sources.Any(src => src.SourceType == lst)))
                 {
                     return false;
                 }
