@@ -135,7 +135,7 @@ namespace EvveVex.Executive.RuntimeSupport
 
   public override int GetHashCode ( )
    {
-   return this.BaseFolder.GetHashCode ( ) ^ this.StorageName.GetHashCode ( );
+   return ( this.BaseFolder != null ? this.BaseFolder.GetHashCode ( ) : 0 ) ^ ( this.StorageName != null ? this.StorageName.GetHashCode ( ) : 0 );
    }
 
   public LogDataStoreConfiguration ( string storageName, LogDataStoreType storageType )
