@@ -4,11 +4,11 @@ using System.Runtime.Serialization;
 namespace EvveVex.Integrations.Common.Management
 {
 	/// <summary>
-	/// Shares its contract name with ElementEnabledState, but the numbers mean different things
-	/// from 5 upward.
+	/// Has a contract name of its own, apart from ElementEnabledState, because the numbers mean
+	/// different things from 5 upward.
 	/// </summary>
 	[Serializable]
-	[DataContract(Name = "CIM_EnabledLogicalElement_EnabledState_Values")]
+	[DataContract(Name = "CIM_EnabledLogicalElement_RequestedState_Values")]
 	public enum ElementRequestedState
 	{
 		/// <summary>
