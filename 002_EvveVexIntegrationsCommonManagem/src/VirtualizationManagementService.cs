@@ -557,9 +557,9 @@ public class VirtualizationManagementService : HostService, IVirtualizationManag
 
         var cpuSetting = GetDefaultObjectFromPool<Msvm_ProcessorSettingData>($@"{MsPrefix}Hyper-V:Processor");
         cpuSetting.VirtualQuantity = (ulong)cpuCount;
-        // Reservation is expressed in thousandths of a percent, so 100000 reserves 10% of the
+        // Reservation is expressed in thousandths of a percent, so 10000 reserves 10% of the
         // allocated processor capacity.
-        cpuSetting.Reservation = 100000; // Allocate 10% guaranteed CPU power for this virtual machine
+        cpuSetting.Reservation = 10000; // Allocate 10% guaranteed CPU power for this virtual machine
 
         var ramSetting = GetDefaultObjectFromPool<Msvm_MemorySettingData>($@"{MsPrefix}Hyper-V:Memory");
         // VirtualQuantity for memory is in megabytes, so ramSizeMb is passed unchanged; for
