@@ -11,6 +11,6 @@ namespace EvveVex.Integrations.Common.Management.root.CIMV2
     /// <summary>
     /// Name of the user.
     /// </summary>
-    public string Name { get { return (string)DataItem ["Name"]; } }
+    public string Name { get { return (string)new ManagementObject(((ManagementObject)DataItem).Scope, new ManagementPath((string)DataItem ["PartComponent"]), null) ["Name"]; } }
   }
 }
