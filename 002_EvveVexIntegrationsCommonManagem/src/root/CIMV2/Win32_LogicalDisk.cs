@@ -15,6 +15,6 @@ namespace EvveVex.Integrations.Common.Management.root.CIMV2
 
         public string DeviceID => (string)DataItem["DeviceID"];
 
-        public ulong FreeSpace => (ulong)DataItem["FreeSpace"];
+        public ulong FreeSpace => (ulong?)DataItem["FreeSpace"] ?? 0UL;
     }
 }
