@@ -127,7 +127,7 @@ namespace EvveVex.SmartDeployment.Telemetry.Common.Clients
         /// </summary>
         private static TmyEventParam ComputeIsChanged(TmyEventParam tmyEventParam, TmyEventParam newParam)
         {
-            switch (tmyEventParam.Name)
+            switch (newParam == null ? null : tmyEventParam.Name)
             {
                 case NETWORKS:
                     return ComputeIsChangedForNetworks(tmyEventParam, newParam);
