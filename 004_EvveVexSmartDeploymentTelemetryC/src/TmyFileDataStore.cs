@@ -103,16 +103,25 @@ namespace EvveVex.SmartDeployment.Telemetry.Common
 
         public override void Write(TmyEventData unit)
         {
-            // The read happens outside the lock, so another process may write between this read
-            // and the write below and its event would be overwritten.
-            var eventList = this.Read().ToList();
-            eventList.Add(unit);
-            var jsonEvents = JsonConvert.SerializeObject(eventList);
-
+            // The read happens inside the lock, and a file that cannot be read or parsed makes the
+            // write fail rather than replace the stored events.
             this.AcquireMutex();
 
             try
             {
+                var eventList = new List<TmyEventData>();
+                if (File.Exists(Path))
+                {
+                    var stored = JsonConvert.DeserializeObject<List<TmyEventData>>(File.ReadAllText(Path));
+                    if (stored != null)
+                    {
+                        eventList = stored;
+                    }
+                }
+
+                eventList.Add(unit);
+                var jsonEvents = JsonConvert.SerializeObject(eventList);
+
                 if (!File.Exists(Path))
                 {
                     var dir = System.IO.Path.GetDirectoryName(Path);
