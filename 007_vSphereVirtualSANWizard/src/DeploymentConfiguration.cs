@@ -422,7 +422,7 @@ namespace vSphereVirtualSANWizard
                                 .Where(pa => string.Equals(s.Host, host.HostName, StringComparison.OrdinalIgnoreCase))
                                 .Select(ps => new { PhysicalAdapterName = ps.Name, SwitchName = s.Name }))
                         .GroupBy(p => p.PhysicalAdapterName).Select(p => new PhysicalNic { Name = p.Key, Switch = p.First().SwitchName }).ToList(),
-                    SwitchBindings = xmlTemplate.Network.VirtualSwitches.Select(s => new VirtualSwitchBinding { SwitchName = s.Name, PhysicalNics = xmlTemplate.Network.VirtualSwitches.Where(sw => string.Equals(sw.Name, s.Name, StringComparison.OrdinalIgnoreCase)).SelectMany(sw => sw.PhysicalAdapters).Select(pa => pa.Name).Distinct().ToList(), PortGroups = xmlTemplate.Network.Networks.Where(n => n.HostBindings.Any(hb => string.Equals(hb.Host, host.HostName, StringComparison.OrdinalIgnoreCase)
+                    SwitchBindings = xmlTemplate.Network.VirtualSwitches.Where(s => string.Equals(s.Host, host.HostName, StringComparison.OrdinalIgnoreCase)).Select(s => new VirtualSwitchBinding { SwitchName = s.Name, PhysicalNics = xmlTemplate.Network.VirtualSwitches.Where(sw => string.Equals(sw.Name, s.Name, StringComparison.OrdinalIgnoreCase) && string.Equals(sw.Host, host.HostName, StringComparison.OrdinalIgnoreCase)).SelectMany(sw => sw.PhysicalAdapters).Select(pa => pa.Name).Distinct().ToList(), PortGroups = xmlTemplate.Network.Networks.Where(n => n.HostBindings.Any(hb => string.Equals(hb.Host, host.HostName, StringComparison.OrdinalIgnoreCase)
                     && string.Equals(hb.VirtualSwitch, s.Name, StringComparison.OrdinalIgnoreCase))).Select(n => n.Name).ToList() }).ToList()
                 };
 
