@@ -439,7 +439,7 @@ namespace vSphereVirtualSANWizard
                 var client = new __WebClient((int)TimeSpan.FromMinutes(60).TotalMilliseconds);
                 client.Headers.Add(HttpRequestHeader.Cookie, mVimSupportLib.VimSessionId);
 
-                client.UploadFile(puturl, "PUT", localfilepath);
+                client.UploadData(puturl, "PUT", File.ReadAllBytes(localfilepath));
 
                 Log.LogInfo("VIMUploadFileToGuest " + localfilepath + "->" + mDeploymentTask.Server + " " + remotefilepath + " DONE");
                 return true;
