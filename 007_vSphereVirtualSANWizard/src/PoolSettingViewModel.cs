@@ -357,6 +357,11 @@ namespace vSphereVirtualSANWizard
                     }
                 }
 
+                if (deviceItem.Tier > this.SelectedTier)
+                {
+                    deviceItem.Tier = this.SelectedTier;
+                }
+
                 if(this.SelectedTier > 0)
                     deviceItem.MaxTier = Enumerable.Range(1, this.SelectedTier).ToArray();
                 
