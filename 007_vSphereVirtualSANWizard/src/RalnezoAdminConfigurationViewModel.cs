@@ -20,7 +20,7 @@ namespace vSphereVirtualSANWizard
             {
                 throw new ArgumentNullException("configuration");
             }
-            this.RequiresConfirmation = false;
+            this.RequiresConfirmation = true;
 
             this._configuration = configuration;
             // The confirmation starts equal to the stored password, so an untouched form never
@@ -67,8 +67,7 @@ namespace vSphereVirtualSANWizard
         }
 
         /// <summary>
-        /// Only set to false here with a private setter, so the mismatch check below never runs
-        /// unless this class sets it elsewhere.
+        /// Set to true in the constructor with a private setter, so the mismatch check below runs.
         /// </summary>
         public bool RequiresConfirmation { get; private set; }
 
