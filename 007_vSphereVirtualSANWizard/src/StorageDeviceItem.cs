@@ -45,6 +45,7 @@ namespace vSphereVirtualSANWizard
             {
                 _tier = value;
                 OnPropertyChanged();
+                OnTierChanged(EventArgs.Empty);
 
                 DeviceChanged?.Invoke(this, EventArgs.Empty);
             }
