@@ -422,8 +422,8 @@ namespace vSphereVirtualSANWizard
         }
 
         /// <summary>
-        /// On completion the per-node status is always set to Failed with the action's details; the
-        /// last argument is false only when the action was cancelled.
+        /// On completion the per-node status is set from the action's result with the action's
+        /// details; the last argument is false only when the action was cancelled.
         /// </summary>
         private void EngineController_ActionCompleted(NTree<Action> action, OperationActionResult result)
         {
@@ -446,7 +446,8 @@ namespace vSphereVirtualSANWizard
                 UpdateVCPServerViewModel server = Servers.FirstOrDefault(s => string.Equals(s.HostName, provider, StringComparison.OrdinalIgnoreCase));
                 ActionDetails details = (action.Data as OperationAction)?.Details;
 
-                server?.SetStatus(StepStatus.Failed, details, !(action.Data is OperationAction ba && ba.Result == OperationActionResult.Cancelled));
+                StepStatus status = result == OperationActionResult.Failed || result == OperationActionResult.Cancelled ? StepStatus.Failed : StepStatus.Passed;
+                server?.SetStatus(status, details, !(action.Data is OperationAction ba && ba.Result == OperationActionResult.Cancelled));
             }
         }
 
@@ -459,9 +460,9 @@ namespace vSphereVirtualSANWizard
             string tag = action.Parent?.Data?.Tag;
             if (!string.IsNullOrEmpty(tag))
             {
-                // Throws if the node mapping is null, which is the case while a connect is in
+                // Null if the node mapping is null, which is the case while a connect is in
                 // progress after TestConnection cleared it.
-                var hostNames = _controller.Configuration.UpdateVCPServersMapping.Select(x => x.Hostname).ToArray();
+                var hostNames = _controller.Configuration.UpdateVCPServersMapping?.Select(x => x.Hostname).ToArray();
                 if (hostNames != null)
                 {
                     string provider = hostNames.FirstOrDefault(t => t.Equals(tag));
