@@ -338,6 +338,8 @@ namespace vSphereVirtualSANWizard
 		            Log.LogError("Datastore " + this.mDeploymentJob.VmDatastoreName + " is not accessible");
 		            throw new Exception("Datastore " + this.mDeploymentJob.VmDatastoreName + " is not accessible");
 		        }
+                Log.LogError("Datastore " + this.mDeploymentJob.VmDatastoreName + " is not found");
+                throw new Exception("Datastore " + this.mDeploymentJob.VmDatastoreName + " is not found");
             }
 
             int sasCtrlKey = ++scsiCtrlKey;
