@@ -30,6 +30,10 @@ namespace vSphereVirtualSANWizard
     private bool _connected;
     private bool _testConnectionEnabled = true;
     private double _progressValue;
+    private string _server;
+    private string _userName;
+    private SecureString _password;
+    private bool _useDefaultCredentials;
 
     /// <summary>
     /// Invoked when the update operation stopped.
@@ -80,15 +84,31 @@ namespace vSphereVirtualSANWizard
       PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
-    public string Server { get; set; }
+    public string Server
+    {
+      get { return _server; }
+      set { _server = value; _connected = false; }
+    }
 
-    public string UserName { get; set; }
+    public string UserName
+    {
+      get { return _userName; }
+      set { _userName = value; _connected = false; }
+    }
 
-    public SecureString Password { get; set; }
+    public SecureString Password
+    {
+      get { return _password; }
+      set { _password = value; _connected = false; }
+    }
 
     public SecureString RalnezoVasaPassword { get; set; }
 
-    public bool UseDefaultCredentials { get; set; }
+    public bool UseDefaultCredentials
+    {
+      get { return _useDefaultCredentials; }
+      set { _useDefaultCredentials = value; _connected = false; }
+    }
 
     public string InstallerPath { get; set; }
 
