@@ -233,7 +233,7 @@ namespace vSphereVirtualSANWizard
                 foreach (var vSwitch in host.Switches.Where(h => !h.ReadOnly))
                 {
                     if (!host.SwitchBindings.Any(
-                        b => b.SwitchName.Equals(vSwitch.Name, StringComparison.OrdinalIgnoreCase) && b.PhysicalNics.Any()))
+                        b => b.SwitchName != null && b.SwitchName.Equals(vSwitch.Name, StringComparison.OrdinalIgnoreCase) && b.PhysicalNics.Any()))
                     {
                         invalidObject = new object[] { vSwitch, host };
                         return NetValidationResult.__SwitchNicNotFound;
@@ -507,7 +507,7 @@ namespace vSphereVirtualSANWizard
 
         private static void ComputeGroup(VmPortGroup portGroup, int hostCount, HostEntity[] targetHosts)
         {
-            int expertCount = portGroup.ExpertModeBindings.Where(x => x.UseExpertMode).Count();
+            int expertCount = targetHosts.Count(h => portGroup.ExpertModeBindings.Any(x => x.UseExpertMode && x.HostName.Equals(h.Name, StringComparison.OrdinalIgnoreCase)));
             // Expert-mode hosts bring their own static addresses, so only the remaining hosts draw
             // from the pool; the clamp keeps the count from going negative when there are more
             // expert bindings than hosts.
@@ -534,15 +534,15 @@ namespace vSphereVirtualSANWizard
             List<IPAddress> ports = new List<IPAddress>();
             foreach (var host in targetHosts)
             {
-                // Host names are matched case-sensitively here, while Validate matches them
-                // ignoring case, so a binding that passed validation can be missed here and the
-                // host falls back to the pool.
-                var useExpert = portGroup.ExpertModeBindings.FirstOrDefault(x => x.HostName.Equals(host.Name))?.UseExpertMode ?? false;
+                // Host names are matched ignoring case here, as Validate matches them.
+                var useExpert = portGroup.ExpertModeBindings.Any(x => x.UseExpertMode && x.HostName.Equals(host.Name, StringComparison.OrdinalIgnoreCase));
                 if (useExpert)
                 {
-                    // If a host is in expert mode but has no static binding, FirstOrDefault
-                    // returns null and reading StaticIp throws NullReferenceException.
-                    ports.Add(portGroup.StaticIpBindings.FirstOrDefault(x => x.HostName.Equals(host.Name)).StaticIp);
+                    // A host in expert mode without a static address stops the computation.
+                    var staticIp = portGroup.StaticIpBindings.FirstOrDefault(x => x.HostName.Equals(host.Name, StringComparison.OrdinalIgnoreCase))?.StaticIp;
+                    if (staticIp == null)
+                        throw new InvalidOperationException($"{portGroup.Name} - {NetValidationResult.StaticIpNotFound}");
+                    ports.Add(staticIp);
                 }
                 else
                 {
@@ -572,10 +572,13 @@ namespace vSphereVirtualSANWizard
                 List<IPAddress> hostPortInitator = new List<IPAddress>();
                 foreach (var host in targetHosts)
                 {
-                    var useExpert = extendedPortGroup.ExpertModeBindings.FirstOrDefault(x => x.HostName.Equals(host.Name))?.UseExpertMode ?? false;
+                    var useExpert = extendedPortGroup.ExpertModeBindings.Any(x => x.UseExpertMode && x.HostName.Equals(host.Name, StringComparison.OrdinalIgnoreCase));
                     if (useExpert)
                     {
-                        hostPortInitator.Add(extendedPortGroup.InitiatorIPs.FirstOrDefault(x => x.HostName.Equals(host.Name)).StaticIp);
+                        var initiatorIp = extendedPortGroup.InitiatorIPs.FirstOrDefault(x => x.HostName.Equals(host.Name, StringComparison.OrdinalIgnoreCase))?.StaticIp;
+                        if (initiatorIp == null)
+                            throw new InvalidOperationException($"{extendedPortGroup.Name} - {NetValidationResult.InitiatorIpNotFound}");
+                        hostPortInitator.Add(initiatorIp);
                     }
                     else
                     {
