@@ -48,6 +48,9 @@ namespace EvveVex.Tests.Telemetry
             var path = Path.GetTempFileName();
             File.WriteAllText(path, "{ not json");
             Assert.Empty(new TmyFileDataStore(path).Read());
+            // A file it cannot read is left as it is, not replaced by the new event alone.
+            Assert.False(new TmyFileDataStore(path).TryWrite(NewEvent("New", DateTime.UtcNow)));
+            Assert.Equal("{ not json", File.ReadAllText(path));
             File.Delete(path);
             Assert.Empty(new TmyFileDataStore(path).Read());
         }

@@ -41,6 +41,14 @@ namespace EvveVex.Tests.Vim
             var target = (ExtendedVmPortGroup)network.GetPortGroup("Target");
             Assert.Equal(new[] { "10.2.0.1", "10.2.0.2" }, target.Ports.Select(p => p.ToString()));
             Assert.Equal(new[] { "10.2.0.3", "10.2.0.4" }, target.HostPorts.Select(p => p.ToString()));
+
+            // An expert host named in another case keeps its address, as Validate matches names ignoring case.
+            network = Layout();
+            management = network.GetPortGroup("Management");
+            management.ExpertModeBindings.Add(new ExpertModeBinding { HostName = "ESX1", UseExpertMode = true });
+            management.StaticIpBindings.Add(new StaticIpBinding { HostName = "ESX1", StaticIp = IPAddress.Parse("10.0.0.50") });
+            network.Compute(2, hosts);
+            Assert.Equal(new[] { "10.0.0.50", "10.0.0.1" }, management.Ports.Select(p => p.ToString()));
         }
 
         [Fact]

@@ -203,6 +203,8 @@ namespace EvveVex.Tests.Wizard
                 Assert.Equal("esx1;ds-esx1;DCS-esx1,esx2;ds-esx2;DCS-esx2", loaded.TargetHosts_XML);
                 Assert.Equal(new[] { "Management", "Mirror", "Target" }, loaded.GetSection<NetConfigurationSection>().VirtualNetwork.PortGroups.Select(g => g.Name));
                 Assert.Equal(new[] { "esx1", "esx2" }, loaded.hostNetworkingXML.Select(h => h.name));
+                // Each host is bound to its own switch only, not to every host's switch of that name.
+                Assert.All(loaded.hostNetworkingXML, h => Assert.Equal("vSwitch0", Assert.Single(h.hostNetworking.SwitchBindings).SwitchName));
 
                 File.WriteAllText(file, File.ReadAllText(file).Replace("<VM ", "<VM Cores=\"8\" "));
                 Assert.Throws<XmlSchemaException>(() => DeploymentConfiguration.LoadFromXmlTemplate(file, TemplateOptions.VirtualSan, config.GetSection<NetConfigurationSection>()));
@@ -228,6 +230,16 @@ namespace EvveVex.Tests.Wizard
             model.Options[0].IsChecked = false;
             Assert.Equal(TemplateOptions.InstallVCP, model.SelectedOption);
             Assert.Throws<ArgumentException>(() => new TemplateSelectionViewModel(new[] { TemplateOptions.VirtualSanNode }));
+        }
+
+        /// <summary>The update's admin password dialog, as UpdateTemplateViewModel fills it.</summary>
+        [Fact]
+        public void AdminPasswordDialogRefusesAConfirmationThatDiffers()
+        {
+            var dialog = new RalnezoAdminConfigurationViewModel(new RalnezoAdminConfiguration()) { Password = "Passw0rd!y", RepeatePassword = "Passw0rd!z" };
+            Assert.Equal("Passwords do not match", Assert.Single(dialog.Validate()).Message);
+            dialog.RepeatePassword = "Passw0rd!y";
+            Assert.Empty(dialog.Validate());
         }
     }
 }
