@@ -327,7 +327,7 @@ namespace vSphereVirtualSANWizard
                 _progressController.CommandCount = 3 + Servers.Count;
 
                 // Preapre deployment.
-                var result = await _controller.__PreUpdate_1();
+                var result = await _controller.PrepareUpdate();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));
@@ -350,7 +350,7 @@ namespace vSphereVirtualSANWizard
                     Log.LogError("An exception occured in receiving System Managed Mirroring Enabled.");
                 }
 
-                result = await _controller.__PreUpdate_2();
+                result = await _controller.ConfigureAdditionalServices();
                 if (result.IsFaulted)
                 {
                     Exception exception = new Exception(this.ConstructMessage(result));

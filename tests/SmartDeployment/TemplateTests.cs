@@ -98,7 +98,7 @@ namespace EvveVex.Tests.SmartDeployment
             // The user moves the last server first, as the view model's Reorder does.
             var servers = controller.Configuration.Servers;
             (servers[0], servers[2]) = (servers[2], servers[0]);
-            var result = await controller.__PreUpdate_1();
+            var result = await controller.PrepareUpdate();
 
             Assert.False(result.IsFaulted);
             Assert.Equal(OperationActionResult.Warning, result.Actions.Single(a => a.Name == "CheckSMMCompatibility").Result);
@@ -121,7 +121,7 @@ namespace EvveVex.Tests.SmartDeployment
             Assert.False((await controller.Connect()).IsFaulted);
             Assert.True(controller.Configuration.Servers[1].IsLocal);
 
-            var refused = await Assert.ThrowsAsync<Exception>(() => controller.__PreUpdate_1());
+            var refused = await Assert.ThrowsAsync<Exception>(() => controller.PrepareUpdate());
             Assert.Equal("The engine update command is not supported by this type of deployment package.", refused.Message);
             Assert.Empty(ServerSteps(engine));
             Assert.Equal("Generate", engine.SelectedStep.NameKey);
@@ -143,10 +143,10 @@ namespace EvveVex.Tests.SmartDeployment
             controller.UpdateCompleted += () => completed = true;
 
             Assert.False((await controller.Connect()).IsFaulted);
-            Assert.False((await controller.__PreUpdate_1()).IsFaulted);
-            Assert.Equal("The password must have at least 8 characters.", (await Assert.ThrowsAsync<Exception>(() => controller.__PreUpdate_2())).Message);
+            Assert.False((await controller.PrepareUpdate()).IsFaulted);
+            Assert.Equal("The password must have at least 8 characters.", (await Assert.ThrowsAsync<Exception>(() => controller.ConfigureAdditionalServices())).Message);
             password = "Passw0rd!";
-            Assert.False((await controller.__PreUpdate_2()).IsFaulted);
+            Assert.False((await controller.ConfigureAdditionalServices()).IsFaulted);
             var server = Assert.Single(controller.Configuration.Servers);
             Assert.False((await controller.UpdateServer(server)).IsFaulted);
             Assert.True(controller.IsServerRebooted(server));

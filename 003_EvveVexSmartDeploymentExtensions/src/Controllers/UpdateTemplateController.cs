@@ -8,7 +8,7 @@ using EvveVex.SmartDeployment.Templates.Update;
 namespace EvveVex.SmartDeployment.Extensions.Controllers
 {
     /// <summary>
-    /// Drives an update through its commands: Connect, __PreUpdate_1, __PreUpdate_2, UpdateServer
+    /// Drives an update through its commands: Connect, PrepareUpdate, ConfigureAdditionalServices, UpdateServer
     /// for each server, then PostUpdate. Child steps are addressed as "parent^child".
     /// </summary>
     public class UpdateTemplateController : TemplateController<UpdateTemplate, UpdateConfiguration>
@@ -75,13 +75,13 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
             return result;
         }
 
-        public async Task<StepRunResult> __PreUpdate_1()
+        public async Task<StepRunResult> PrepareUpdate()
         {
             // Generate runs before Execution. ValidateConfiguration rejects a local server at
             // Generate, so nothing executes for such a configuration.
             var steps = new[] { GenerateStepName, ExecutionStepName };
 
-            OnCommandStarting( "__PreUpdate_1", steps.ToArray() );
+            OnCommandStarting( "PrepareUpdate", steps.ToArray() );
 
             var result = await RunStepSequence( steps );
 
@@ -94,7 +94,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         /// The Eula and AdditionalServices steps are optional in the template; DeferredExecution is
         /// always included.
         /// </summary>
-        public async Task<StepRunResult> __PreUpdate_2()
+        public async Task<StepRunResult> ConfigureAdditionalServices()
         {
             var eula = EngineController.Template.Steps.TryFindByNameKey( EulaStepKey );
             var addServices = EngineController.Template.Steps.TryFindByNameKey( AdditionalServicesStepKey );
@@ -113,7 +113,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
 
             steps.Add( DeferredExecutionStepKey );
 
-            OnCommandStarting( "__PreUpdate_2", steps.ToArray() );
+            OnCommandStarting( "ConfigureAdditionalServices", steps.ToArray() );
 
             // Requests are raised after the command is announced and before the steps run. This
             // lets handlers supply the acceptance and password that those steps' validation tags
