@@ -16,8 +16,8 @@ namespace vSphereVirtualSANWizard
 
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(StorableConfiguration));
 
-        public CustomFieldsManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib, ManagedObjectReference datacenter, EvveVex.Sms.SmsPortTypeClient smsService)
-            : base(vimService, __vimSupportLib, smsService)
+        public CustomFieldsManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib, ManagedObjectReference datacenter, EvveVex.Sms.SmsPortTypeClient smsService)
+            : base(vimService, vimSupportLib, smsService)
         {
             Datacenter = datacenter ?? throw new ArgumentNullException(nameof(datacenter));
         }
@@ -67,7 +67,7 @@ namespace vSphereVirtualSANWizard
 
         private CustomFieldDef GetField()
         {
-            var fields = (CustomFieldDef[])__VimSupportLib.GetDynamicProperty(ServiceContent.customFieldsManager, "field");
+            var fields = (CustomFieldDef[])VimSupportLib.GetDynamicProperty(ServiceContent.customFieldsManager, "field");
             return fields?.FirstOrDefault(f => f.name == FieldName);
         }
 
@@ -79,7 +79,7 @@ namespace vSphereVirtualSANWizard
                 return null;
             }
 
-            var values = (CustomFieldValue[])__VimSupportLib.GetDynamicProperty(Datacenter, "customValue");
+            var values = (CustomFieldValue[])VimSupportLib.GetDynamicProperty(Datacenter, "customValue");
             return values?.OfType<CustomFieldStringValue>().FirstOrDefault(v => v.key == field.key)?.value;
         }
     }

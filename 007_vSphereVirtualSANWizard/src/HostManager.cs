@@ -14,9 +14,9 @@ namespace vSphereVirtualSANWizard
 
 		protected HostManager(
 			VimPortTypeClient vimService,
-			VimSupportLib __vimSupportLib,
+			VimSupportLib vimSupportLib,
 			ManagedObjectReference host,
-			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, __vimSupportLib, smsService)
+			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, vimSupportLib, smsService)
 		{
 			if (host == null)
 				throw new ArgumentNullException(nameof(host));
@@ -35,7 +35,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_product == null)
-					_product = (AboutInfo)__VimSupportLib.GetDynamicProperty(Host, "summary.config.product");
+					_product = (AboutInfo)VimSupportLib.GetDynamicProperty(Host, "summary.config.product");
 
 				return _product;
 			}
@@ -46,7 +46,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_name == null)
-					_name = (string)__VimSupportLib.GetDynamicProperty(Host, "name");
+					_name = (string)VimSupportLib.GetDynamicProperty(Host, "name");
 
 				return _name;
 			}

@@ -13,9 +13,9 @@ namespace vSphereVirtualSANWizard
 
 		public HostNetworkManager(
 			VimPortTypeClient vimService,
-			VimSupportLib __vimSupportLib, 
+			VimSupportLib vimSupportLib, 
 			ManagedObjectReference host,
-			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, __vimSupportLib, host, smsService)
+			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, vimSupportLib, host, smsService)
 		{
 		}
 
@@ -24,7 +24,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_networkSystem == null)
-					_networkSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.networkSystem");
+					_networkSystem = VimSupportLib.GetMoRefProp(Host, "configManager.networkSystem");
 
 				return _networkSystem;
 			}
@@ -35,7 +35,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_virtualNicManager == null)
-					_virtualNicManager = __VimSupportLib.GetMoRefProp(Host, "configManager.virtualNicManager");
+					_virtualNicManager = VimSupportLib.GetMoRefProp(Host, "configManager.virtualNicManager");
 
 				return _virtualNicManager;
 			}
@@ -94,7 +94,7 @@ namespace vSphereVirtualSANWizard
 			var nics = GetMgmtNics();
 
 			var groupNames = nics.Select(n => n.portgroup);
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 			var keys = networkInfo
 				.portgroup
 				.Where(g => groupNames.Contains(g.spec.name))
@@ -113,7 +113,7 @@ namespace vSphereVirtualSANWizard
 
 		public IEnumerable<PhysicalNic> GetPhysicalNics()
 		{
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 
 			if (networkInfo.pnic != null)
 				foreach (var pNic in networkInfo.pnic)
@@ -136,7 +136,7 @@ namespace vSphereVirtualSANWizard
 
 		public IEnumerable<HostPortGroup> GetHostPortGroups()
 		{
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 			if(networkInfo.portgroup != null)
 			foreach(var group in networkInfo.portgroup)
 				{
@@ -181,7 +181,7 @@ namespace vSphereVirtualSANWizard
 			if (nicDevices == null)
 				throw new ArgumentNullException(nameof(nicDevices));
 
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 
 			var switches = networkInfo.vswitch;
 			var vSwitch = switches?.SingleOrDefault(s => switchName.Equals(s.name));
@@ -276,7 +276,7 @@ namespace vSphereVirtualSANWizard
 			var nics = GetMgmtNics();
 
 			var groupNames = nics.Select(n => n.portgroup);
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 			var keys = networkInfo
 				.portgroup
 				.Where(g => groupNames.Contains(g.spec.name))
@@ -295,13 +295,13 @@ namespace vSphereVirtualSANWizard
 		/// </summary>
 		private HostVirtualNic[] GetMgmtNics()
 		{
-			var virtualNicManagerInfo = (HostVirtualNicManagerInfo)__VimSupportLib.GetDynamicProperty(VirtualNicManager, "info");
+			var virtualNicManagerInfo = (HostVirtualNicManagerInfo)VimSupportLib.GetDynamicProperty(VirtualNicManager, "info");
 			var mgmtConfigs = virtualNicManagerInfo
 				.netConfig
 				.Where(c => "management".Equals(c.nicType) && (c.selectedVnic != null));
 			var keys = mgmtConfigs.SelectMany(c => c.selectedVnic.Select(k => k.Substring(c.nicType.Length + 1)));
 
-			var networkInfo = (HostNetworkInfo)__VimSupportLib.GetDynamicProperty(Host, "config.network");
+			var networkInfo = (HostNetworkInfo)VimSupportLib.GetDynamicProperty(Host, "config.network");
 
 			return networkInfo.vnic.Where(n => keys.Contains(n.key)).ToArray();
 		}

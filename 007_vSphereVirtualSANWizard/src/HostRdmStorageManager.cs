@@ -12,8 +12,8 @@ namespace vSphereVirtualSANWizard
     /// </summary>
     public class HostRdmStorageManager : HostStorageManager
     {
-        public HostRdmStorageManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib, ManagedObjectReference datacenter, ManagedObjectReference host, RdmMode mode, SmsPortTypeClient smsService)
-            : base(vimService, __vimSupportLib, datacenter, host, smsService)
+        public HostRdmStorageManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib, ManagedObjectReference datacenter, ManagedObjectReference host, RdmMode mode, SmsPortTypeClient smsService)
+            : base(vimService, vimSupportLib, datacenter, host, smsService)
         {
             this.Mode = mode;
         }
@@ -119,7 +119,7 @@ namespace vSphereVirtualSANWizard
 
                 try
                 {
-                    string result = this.__VimSupportLib.WaitForTask(task);
+                    string result = this.VimSupportLib.WaitForTask(task);
 
                     if (!"success".Equals(result))
                     {
@@ -171,7 +171,7 @@ namespace vSphereVirtualSANWizard
                 throw new InvalidOperationException(string.Format(Properties.Resources.MSG_DATASTORE_NOT_FOUND, this.__DsName));
             }
 
-            DatastoreSummary dsSummary = (DatastoreSummary)this.__VimSupportLib.GetDynamicProperty(rdmDs.datastore.datastore, "summary");
+            DatastoreSummary dsSummary = (DatastoreSummary)this.VimSupportLib.GetDynamicProperty(rdmDs.datastore.datastore, "summary");
             if (!dsSummary.accessible)
             {
                 throw new InvalidOperationException(String.Format(Properties.Resources.MSG_DATASTORE_INACCESSIBLE, dsSummary.name));
@@ -184,7 +184,7 @@ namespace vSphereVirtualSANWizard
         {
             // Folders are searched through the datastore browser because the file manager offers
             // no existence check.
-            ManagedObjectReference browser = this.__VimSupportLib.GetMoRefProp(ds.datastore, "browser");
+            ManagedObjectReference browser = this.VimSupportLib.GetMoRefProp(ds.datastore, "browser");
 
             HostDatastoreBrowserSearchSpec spec = new HostDatastoreBrowserSearchSpec
             {
@@ -194,7 +194,7 @@ namespace vSphereVirtualSANWizard
             };
 
             ManagedObjectReference task = this.VimService.SearchDatastore_Task(browser, "[" + ds.name + "]", spec);
-            string result = this.__VimSupportLib.WaitForTask(task);
+            string result = this.VimSupportLib.WaitForTask(task);
 
             if (!"success".Equals(result))
             {
@@ -204,7 +204,7 @@ namespace vSphereVirtualSANWizard
             // Sleeping after the search task has completed, so that the task result is available when it is read.
             System.Threading.Thread.Sleep(TimeSpan.FromSeconds(1));
 
-            var searchResults = (HostDatastoreBrowserSearchResults)this.__VimSupportLib.GetDynamicProperty(task, "info.result");
+            var searchResults = (HostDatastoreBrowserSearchResults)this.VimSupportLib.GetDynamicProperty(task, "info.result");
 
             // Any folder matching the pattern counts as existing, so the directory is made at most
             // once per run.

@@ -22,7 +22,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_computeResource == null)
                 {
-                    _computeResource = __VimSupportLib.GetMoRefProp(Host, "parent");
+                    _computeResource = VimSupportLib.GetMoRefProp(Host, "parent");
                 }
                 return _computeResource;
             }
@@ -35,7 +35,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_resourcePool == null)
                 {
-                    _resourcePool = __VimSupportLib.GetMoRefProp(ComputeResource, "resourcePool");
+                    _resourcePool = VimSupportLib.GetMoRefProp(ComputeResource, "resourcePool");
                 }
                 return _resourcePool;
             }
@@ -84,12 +84,12 @@ namespace vSphereVirtualSANWizard
 
         public HostCpuInfo GetCpuInfo()
         {
-            return (HostCpuInfo)__VimSupportLib.GetDynamicProperty(Host, "hardware.cpuInfo");
+            return (HostCpuInfo)VimSupportLib.GetDynamicProperty(Host, "hardware.cpuInfo");
         }
 
         private ResourcePoolRuntimeInfo GetRuntimeInfo()
         {
-            return (ResourcePoolRuntimeInfo)__VimSupportLib.GetDynamicProperty(ResourcePool, "runtime");
+            return (ResourcePoolRuntimeInfo)VimSupportLib.GetDynamicProperty(ResourcePool, "runtime");
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace vSphereVirtualSANWizard
         {
             get
             {
-                return (bool)__VimSupportLib.GetDynamicProperty(Host, "config.hyperThread.active");
+                return (bool)VimSupportLib.GetDynamicProperty(Host, "config.hyperThread.active");
             }
         }
     }

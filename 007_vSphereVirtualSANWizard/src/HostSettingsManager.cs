@@ -19,8 +19,8 @@ namespace vSphereVirtualSANWizard
         public const long DiskMaxIOSize_Value = 512;
         public const string DisableAtsHeartbeat_Key = "VMFS3.UseATSForHBOnVMFS5";
 
-        public HostSettingsManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib,
-            ManagedObjectReference host, VimSoapService vimSoapService, EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, __vimSupportLib, host, smsService)
+        public HostSettingsManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib,
+            ManagedObjectReference host, VimSoapService vimSoapService, EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, vimSupportLib, host, smsService)
         {
             VimSoapService = vimSoapService;
         }
@@ -36,7 +36,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_advancedOption == null)
                 {
-                    _advancedOption = __VimSupportLib.GetMoRefProp(Host, "configManager.advancedOption");
+                    _advancedOption = VimSupportLib.GetMoRefProp(Host, "configManager.advancedOption");
                 }
                 return _advancedOption;
             }
@@ -49,7 +49,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_kernelModuleSystem == null)
                 {
-                    _kernelModuleSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.kernelModuleSystem");
+                    _kernelModuleSystem = VimSupportLib.GetMoRefProp(Host, "configManager.kernelModuleSystem");
                 }
                 return _kernelModuleSystem;
             }
@@ -62,7 +62,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_dateTimeSystem == null)
                 {
-                    _dateTimeSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.dateTimeSystem");
+                    _dateTimeSystem = VimSupportLib.GetMoRefProp(Host, "configManager.dateTimeSystem");
                 }
                 return _dateTimeSystem;
             }
@@ -75,7 +75,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_serviceSystem == null)
                 {
-                    _serviceSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.serviceSystem");
+                    _serviceSystem = VimSupportLib.GetMoRefProp(Host, "configManager.serviceSystem");
                 }
                 return _serviceSystem;
             }
@@ -88,7 +88,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_firewallSystem == null)
                 {
-                    _firewallSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.firewallSystem");
+                    _firewallSystem = VimSupportLib.GetMoRefProp(Host, "configManager.firewallSystem");
                 }
                 return _firewallSystem;
             }
@@ -125,11 +125,11 @@ namespace vSphereVirtualSANWizard
 
         public void SetHighPerformancePowerPolicy()
         {
-            ManagedObjectReference powerSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.powerSystem");
+            ManagedObjectReference powerSystem = VimSupportLib.GetMoRefProp(Host, "configManager.powerSystem");
 
             // The high performance policy is matched by its short name "static"; the numeric key
             // differs between hosts, so it is looked up each time.
-            HostPowerPolicy p = ((HostPowerPolicy[])__VimSupportLib.GetDynamicProperty(Host, "config.powerSystemCapability.availablePolicy"))
+            HostPowerPolicy p = ((HostPowerPolicy[])VimSupportLib.GetDynamicProperty(Host, "config.powerSystemCapability.availablePolicy"))
                 .FirstOrDefault(pInner => pInner.shortName == "static");
 
             if (p == null) throw new InvalidOperationException("High performance power policy not found");
@@ -188,7 +188,7 @@ namespace vSphereVirtualSANWizard
                 return true;
             }
 
-            string product = (string)__VimSupportLib.GetDynamicProperty(Host, "config.product.name");
+            string product = (string)VimSupportLib.GetDynamicProperty(Host, "config.product.name");
             if (product != "VMware ESXi")
             {
                 Log.LogWarning("Cannot reboot " + Name + " because it is product " + product + ". Can only reboot product VMware ESXi. Reboot skipped.");
@@ -203,7 +203,7 @@ namespace vSphereVirtualSANWizard
                 return false;
             }
 
-            bool rebootSupported = (bool)__VimSupportLib.GetDynamicProperty(Host, "capability.rebootSupported");
+            bool rebootSupported = (bool)VimSupportLib.GetDynamicProperty(Host, "capability.rebootSupported");
             if (!rebootSupported) throw new Exception("Host " + Name + " does not support reboot");
 
             EnterMaintenanceMode();
@@ -211,7 +211,7 @@ namespace vSphereVirtualSANWizard
             Log.LogInfo("Reboot of host " + Name + " initiated");
             ManagedObjectReference task = VimService.RebootHost_Task(Host, false);
 
-            string rebootTaskResult = __VimSupportLib.WaitForTask(task);
+            string rebootTaskResult = VimSupportLib.WaitForTask(task);
             // The reboot task reports success when the request is accepted, not when the host is
             // back, hence the two waits below.
             if (!"success".Equals(rebootTaskResult)) throw new Exception("Cannot shutdown host " + Name + ": " + rebootTaskResult);
@@ -244,7 +244,7 @@ namespace vSphereVirtualSANWizard
 
         private bool HasVirtualMachines()
         {
-            var virtualMachines = __VimSupportLib.getEntitiesInContainerByType(Host, "VirtualMachine", new[] { "name" });
+            var virtualMachines = VimSupportLib.getEntitiesInContainerByType(Host, "VirtualMachine", new[] { "name" });
             return virtualMachines.Count > 0;
         }
 
@@ -271,11 +271,11 @@ namespace vSphereVirtualSANWizard
         /// </summary>
         public void EnterMaintenanceMode()
         {
-            HostRuntimeInfo runtimeinfo = (HostRuntimeInfo)__VimSupportLib.GetDynamicProperty(Host, "runtime");
+            HostRuntimeInfo runtimeinfo = (HostRuntimeInfo)VimSupportLib.GetDynamicProperty(Host, "runtime");
             if (runtimeinfo.inMaintenanceMode) return;
             Log.LogInfo("Host " + Name + " entering maintenance mode");
             ManagedObjectReference task = VimService.EnterMaintenanceMode_Task(Host, 600, false, new HostMaintenanceSpec {vsanMode = new VsanHostDecommissionMode {objectAction = "evacuateAllData"}});
-            string enterMaintenanceModeTaskResult = __VimSupportLib.WaitForTask(task);
+            string enterMaintenanceModeTaskResult = VimSupportLib.WaitForTask(task);
             if (!"success".Equals(enterMaintenanceModeTaskResult))
                 throw new Exception("Host " + Name + " cannot enter maintenance mode: " +
                                     enterMaintenanceModeTaskResult);
@@ -287,11 +287,11 @@ namespace vSphereVirtualSANWizard
         /// </summary>
         public void ExitMaintenanceMode()
         {
-            HostRuntimeInfo runtimeinfo = (HostRuntimeInfo)__VimSupportLib.GetDynamicProperty(Host, "runtime");
+            HostRuntimeInfo runtimeinfo = (HostRuntimeInfo)VimSupportLib.GetDynamicProperty(Host, "runtime");
             if (!runtimeinfo.inMaintenanceMode) return;
             Log.LogInfo("Host " + Name + " exiting maintenance mode");
             ManagedObjectReference task = VimService.ExitMaintenanceMode_Task(Host, 600);
-            string exitMaintenanceModeTaskResult = __VimSupportLib.WaitForTask(task);
+            string exitMaintenanceModeTaskResult = VimSupportLib.WaitForTask(task);
             if (!"success".Equals(exitMaintenanceModeTaskResult))
                 throw new Exception("Host " + Name + " cannot exit maintenance mode: " + exitMaintenanceModeTaskResult);
             Log.LogInfo("Host " + Name + " exited maintenance mode");
@@ -304,12 +304,12 @@ namespace vSphereVirtualSANWizard
         /// </summary>
         public void ConfigureTimeSync(string server)
         {
-            HostServiceInfo servicesInfo = (HostServiceInfo)__VimSupportLib.GetDynamicProperty(ServiceSystem, "serviceInfo");
+            HostServiceInfo servicesInfo = (HostServiceInfo)VimSupportLib.GetDynamicProperty(ServiceSystem, "serviceInfo");
             // Throws unless exactly one service has the key "ntpd", compared case-insensitively.
             HostService ntpService = servicesInfo.service.Single(s => "ntpd".Equals(s.key, StringComparison.OrdinalIgnoreCase));
             Logging.PrintObject("'" + ntpService.key + "' service on " + Name + ":", ntpService);
 
-            HostDateTimeInfo dateTimeInfo = (HostDateTimeInfo)__VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
+            HostDateTimeInfo dateTimeInfo = (HostDateTimeInfo)VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
             string[] servers = dateTimeInfo.ntpConfig.server;
             Logging.PrintArray("NTP servers on " + Name, servers);
 
@@ -345,7 +345,7 @@ namespace vSphereVirtualSANWizard
 
             // The server list is read again after the restart, because the earlier copy predates
             // the update.
-            dateTimeInfo = (HostDateTimeInfo)__VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
+            dateTimeInfo = (HostDateTimeInfo)VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
             servers = dateTimeInfo.ntpConfig.server;
             Logging.PrintArray("NTP servers on " + Name + " after restarting '" + ntpService.key + "' service", servers);
 
@@ -374,7 +374,7 @@ namespace vSphereVirtualSANWizard
 
         public HostSettings GetHostSettings()
         {
-            HostDateTimeInfo dateTimeInfo = (HostDateTimeInfo)__VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
+            HostDateTimeInfo dateTimeInfo = (HostDateTimeInfo)VimSupportLib.GetDynamicProperty(DateTimeSystem, "dateTimeInfo");
             return new HostSettings
             {
                 NtpServers = dateTimeInfo.ntpConfig.server

@@ -21,10 +21,10 @@ namespace vSphereVirtualSANWizard
 
 		protected HostStorageManager(
 			VimPortTypeClient vimService,
-			VimSupportLib __vimSupportLib,
+			VimSupportLib vimSupportLib,
 			ManagedObjectReference datacenter,
 			ManagedObjectReference host,
-			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, __vimSupportLib, host, smsService)
+			EvveVex.Sms.SmsPortTypeClient smsService) : base(vimService, vimSupportLib, host, smsService)
 		{
 			if (datacenter == null)
 				throw new ArgumentNullException(nameof(datacenter));
@@ -39,7 +39,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_datastoreSystem == null)
-					_datastoreSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.datastoreSystem");
+					_datastoreSystem = VimSupportLib.GetMoRefProp(Host, "configManager.datastoreSystem");
 
 				return _datastoreSystem;
 			}
@@ -50,7 +50,7 @@ namespace vSphereVirtualSANWizard
 			get
 			{
 				if (_storageSystem == null)
-					_storageSystem = __VimSupportLib.GetMoRefProp(Host, "configManager.storageSystem");
+					_storageSystem = VimSupportLib.GetMoRefProp(Host, "configManager.storageSystem");
 
 				return _storageSystem;
 			}
@@ -86,7 +86,7 @@ namespace vSphereVirtualSANWizard
 
 			VimService.RefreshStorageSystem(StorageSystem);
 
-			var storageDeviceInfo = (HostStorageDeviceInfo)__VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
+			var storageDeviceInfo = (HostStorageDeviceInfo)VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
 			var hba = storageDeviceInfo
 				.hostBusAdapter
 				.OfType<HostInternetScsiHba>()
@@ -103,7 +103,7 @@ namespace vSphereVirtualSANWizard
 
 		public string[] GetiScsiHbaName()
 		{
-			var storageDeviceInfo = (HostStorageDeviceInfo)__VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
+			var storageDeviceInfo = (HostStorageDeviceInfo)VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
 			var iScsiHbAs = storageDeviceInfo.hostBusAdapter.OfType<HostInternetScsiHba>();
 
 			// The Fibre Channel list is always empty here, so only iSCSI names are returned.
@@ -121,7 +121,7 @@ namespace vSphereVirtualSANWizard
 				throw new ArgumentNullException(nameof(targets));
 
 			Log.LogInfo("Adding iSCSI targets (" + string.Join(", ", targets.AsEnumerable()) + ") to host '" + Host.Value + "'.");
-			var storageDeviceInfo = (HostStorageDeviceInfo)__VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
+			var storageDeviceInfo = (HostStorageDeviceInfo)VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
 			var iScsiHbAs = storageDeviceInfo.hostBusAdapter.OfType<HostInternetScsiHba>();
 
 			// Every iSCSI adapter on the host receives the whole target list, not just the
@@ -140,7 +140,7 @@ namespace vSphereVirtualSANWizard
 		public void RescaniScsiHba()
 		{
 			Log.LogInfo("Rescan iSCSI HBA.");
-			var storageDeviceInfo = (HostStorageDeviceInfo)__VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
+			var storageDeviceInfo = (HostStorageDeviceInfo)VimSupportLib.GetDynamicProperty(StorageSystem, "storageDeviceInfo");
 			var iScsiHbAs = storageDeviceInfo.hostBusAdapter.OfType<HostInternetScsiHba>();
 
 			// Rescans run in parallel; WaitAll rethrows any failure as an AggregateException after
@@ -179,7 +179,7 @@ namespace vSphereVirtualSANWizard
 			try
 			{
 				Log.LogInfo("CreateDatastoreForVvol() ourGroupId:" + ourGroupId);
-				var vimSessionId = __VimSupportLib.VimSessionId;
+				var vimSessionId = VimSupportLib.VimSessionId;
 				SmsProxy smsProxy = new SmsProxy(SMSService, vimSessionId);
 
 				var storageManager = smsProxy.QueryStorageManager();
@@ -236,8 +236,8 @@ namespace vSphereVirtualSANWizard
 		{
 			// The host's parent compute resource owns the environment browser that answers config
 			// target queries.
-			ManagedObjectReference computeResource = __VimSupportLib.GetMoRefProp(Host, "parent");
-			ManagedObjectReference environmentBrowser = __VimSupportLib.GetMoRefProp(computeResource, "environmentBrowser");
+			ManagedObjectReference computeResource = VimSupportLib.GetMoRefProp(Host, "parent");
+			ManagedObjectReference environmentBrowser = VimSupportLib.GetMoRefProp(computeResource, "environmentBrowser");
 			ConfigTarget configTarget = VimService.QueryConfigTarget(environmentBrowser, Host);
 			return configTarget;
 		}

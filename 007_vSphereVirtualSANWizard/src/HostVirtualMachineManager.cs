@@ -7,9 +7,9 @@ namespace vSphereVirtualSANWizard
 {
     public class HostVirtualMachineManager : HostManager
     {
-        public HostVirtualMachineManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib,
+        public HostVirtualMachineManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib,
             ManagedObjectReference host, EvveVex.Sms.SmsPortTypeClient smsService)
-            : base(vimService, __vimSupportLib, host, smsService)
+            : base(vimService, vimSupportLib, host, smsService)
         { }
 
         private ManagedObjectReference _autoStartManager;
@@ -19,7 +19,7 @@ namespace vSphereVirtualSANWizard
             {
                 if (_autoStartManager == null)
                 {
-                    _autoStartManager = __VimSupportLib.GetMoRefProp(Host, "configManager.autoStartManager");
+                    _autoStartManager = VimSupportLib.GetMoRefProp(Host, "configManager.autoStartManager");
                 }
                 return _autoStartManager;
             }
@@ -99,12 +99,12 @@ namespace vSphereVirtualSANWizard
                 throw new ArgumentException("Prefix can contain only letters or digits.", nameof(prefix));
             }
 
-            var config = (HostConfigInfo)__VimSupportLib.GetDynamicProperty(Host, "config");
+            var config = (HostConfigInfo)VimSupportLib.GetDynamicProperty(Host, "config");
             string hostName = config?.network?.dnsConfig?.hostName;
             // A DNS name of "localhost" is not useful, so the inventory name is used instead.
             if (string.IsNullOrWhiteSpace(hostName) || "localhost".Equals(hostName, StringComparison.OrdinalIgnoreCase))
             {
-                hostName = (string)__VimSupportLib.GetDynamicProperty(Host, "name");
+                hostName = (string)VimSupportLib.GetDynamicProperty(Host, "name");
             }
 
             // strip domain name
@@ -160,7 +160,7 @@ namespace vSphereVirtualSANWizard
                 throw new ArgumentNullException(nameof(dc));
             }
 
-            var entities = __VimSupportLib.getEntitiesInContainerByType(
+            var entities = VimSupportLib.getEntitiesInContainerByType(
                 dc,
                 "VirtualMachine",
                 new[] { "name" });

@@ -12,8 +12,8 @@ namespace vSphereVirtualSANWizard
     {
         private static readonly object CreationSync = new object();
 
-        public HostVmfsStorageManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib, ManagedObjectReference datacenter, ManagedObjectReference host, SmsPortTypeClient smsService)
-            : base(vimService, __vimSupportLib, datacenter, host, smsService)
+        public HostVmfsStorageManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib, ManagedObjectReference datacenter, ManagedObjectReference host, SmsPortTypeClient smsService)
+            : base(vimService, vimSupportLib, datacenter, host, smsService)
         {
         }
 
@@ -64,7 +64,7 @@ namespace vSphereVirtualSANWizard
             for (int attempt = 0; attempt < 10; attempt++)
             {
                 // Determine the maximal allowed disk size for the virtual disk.
-                DatastoreSummary dsSummary = (DatastoreSummary)this.__VimSupportLib.GetDynamicProperty(datastore, "summary");
+                DatastoreSummary dsSummary = (DatastoreSummary)this.VimSupportLib.GetDynamicProperty(datastore, "summary");
 
                 // An inaccessible datastore is not retried; the loop ends with this exception on
                 // the first check.
@@ -73,7 +73,7 @@ namespace vSphereVirtualSANWizard
                     throw new InvalidOperationException(String.Format(Properties.Resources.MSG_DATASTORE_INACCESSIBLE, dsSummary.name));
                 }
 
-                VmfsDatastoreInfo vmfsDsInfo = (VmfsDatastoreInfo)this.__VimSupportLib.GetDynamicProperty(datastore, "info");
+                VmfsDatastoreInfo vmfsDsInfo = (VmfsDatastoreInfo)this.VimSupportLib.GetDynamicProperty(datastore, "info");
 
                 // Both values are bytes, so the smaller is divided down to KB; e.g. 100 GiB free
                 // gives 104857600 KB before the 5% cut.
@@ -127,7 +127,7 @@ namespace vSphereVirtualSANWizard
                     // "fault" entry and so is never retried.
                     try
                     {
-                        string result = this.__VimSupportLib.WaitForTask(task);
+                        string result = this.VimSupportLib.WaitForTask(task);
 
                         if (!"success".Equals(result))
                         {
@@ -210,7 +210,7 @@ namespace vSphereVirtualSANWizard
             Log.LogInfo(string.Format("{0} available disks found on {1}.", disks.Length, this.Host.Value));
 
             // Get maximum VMFS major version supported by this host.
-            HostCapability caps = (HostCapability)this.__VimSupportLib.GetDynamicProperty(this.Host, "capability");
+            HostCapability caps = (HostCapability)this.VimSupportLib.GetDynamicProperty(this.Host, "capability");
             // Max throws if the host reports no supported VMFS versions.
             int vmfsMajorVersion = caps.supportedVmfsMajorVersion.Max();
 

@@ -5,14 +5,14 @@ namespace vSphereVirtualSANWizard
 {
     public abstract class VimManager
     {
-        protected readonly VimSupportLib __VimSupportLib;
+        protected readonly VimSupportLib VimSupportLib;
 
         /// <summary>
         /// vimService is required; the support library and SMS client may be null here.
         /// </summary>
-        protected VimManager(VimPortTypeClient vimService, VimSupportLib __vimSupportLib, EvveVex.Sms.SmsPortTypeClient smsService)
+        protected VimManager(VimPortTypeClient vimService, VimSupportLib vimSupportLib, EvveVex.Sms.SmsPortTypeClient smsService)
         {
-            __VimSupportLib = __vimSupportLib;
+            VimSupportLib = vimSupportLib;
             if (vimService == null)
             {
                 throw new ArgumentNullException(nameof(vimService));
