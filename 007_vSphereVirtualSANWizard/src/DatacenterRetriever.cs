@@ -357,7 +357,7 @@ namespace vSphereVirtualSANWizard {
 					var netInfoSummary = new NetworkDiscovery(hosts);
 					// The largest value across all datacenters is kept so every datacenter shares
 					// one set of defaults.
-					int hpc = netInfoSummary.__GetNetLayout(out _);
+					int hpc = netInfoSummary.GetNetLayout(out _);
 					if (hpc > maxHPC) {
 						maxHPC = hpc;
 					}

@@ -727,7 +727,7 @@ namespace vSphereVirtualSANWizard
 
                 //add etc\hosts for all new machine set new ips
                 var netSection = _config.GetSection<NetConfigurationSection>();
-                var mgmtPortGroup = netSection.VirtualNetwork.__GetMgmtGroup();
+                var mgmtPortGroup = netSection.VirtualNetwork.GetMgmtGroup();
                 if (!mgmtPortGroup.UseDhcp && _prevConfig != null)
                 {
                     var postDeploymentTasks = CreatePostDeploymentTasks();
@@ -1374,7 +1374,7 @@ namespace vSphereVirtualSANWizard
             Log.LogInfo("Creating deployment tasks.");
 
             NetConfigurationSection netSection = _config.GetSection<NetConfigurationSection>();
-            VmPortGroup mgmtPortGroup = netSection.VirtualNetwork.__GetMgmtGroup();
+            VmPortGroup mgmtPortGroup = netSection.VirtualNetwork.GetMgmtGroup();
             List<KeyValuePair<string, string>> mgmtNetHostIPs = null;
             if (!mgmtPortGroup.UseDhcp)
             {                
@@ -1388,7 +1388,7 @@ namespace vSphereVirtualSANWizard
                 if (_prevConfig != null)
                 {
                     var prevNetSection = _prevConfig.GetSection<NetConfigurationSection>();
-                    VmPortGroup prevMgmtPortGroup = prevNetSection.VirtualNetwork.__GetMgmtGroup();
+                    VmPortGroup prevMgmtPortGroup = prevNetSection.VirtualNetwork.GetMgmtGroup();
                     foreach (var host in _prevConfig.TargetHosts)
                     {
                         var ipIndex = host.PortIndex;
@@ -2245,7 +2245,7 @@ namespace vSphereVirtualSANWizard
                             .Select(b => b.StaticIp));
                     }
                     var ips = orderedIps.Any() ? orderedIps : null;
-                    virtualNetwork.__AdaptPortGroup(mgmt.Name, numberOfHosts, ips);
+                    virtualNetwork.AdaptPortGroup(mgmt.Name, numberOfHosts, ips);
 
                     if (ips != null)
                     {

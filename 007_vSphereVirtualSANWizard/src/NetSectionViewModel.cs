@@ -169,14 +169,14 @@ namespace vSphereVirtualSANWizard
                         message = string.Format(Resources.NetConfigNetworkSwitchNotFound, group?.Name, host?.Parent.Name);
                         break;
                     }
-                    case NetValidationResult.__SwitchNicNotFound:
+                    case NetValidationResult.SwitchNicNotFound:
                     {
                         // Switch/adapter results report the switch from extra[0], not a port
                         // group.
                         message = string.Format(Resources.NetConfigSwitchNicNotFound, virtualSwitch?.Name, host?.Parent.Name);
                         break;
                     }
-                    case NetValidationResult.__SwitchNicAmbiguous:
+                    case NetValidationResult.SwitchNicAmbiguous:
                     {
                         message = string.Format(Resources.NetConfigSwitchNicAmbiguous, virtualSwitch?.Name, host?.Parent.Name);
                         break;

@@ -24,7 +24,7 @@ namespace vSphereVirtualSANWizard
 		/// <summary>
 		/// Number of virtual networks and of switches to create
 		/// </summary>
-		public int __GetNetLayout(out int switchCount)
+		public int GetNetLayout(out int switchCount)
 		{
 			// Only NICs that every host has count, so the host with the fewest free, linked-up
 			// NICs sets the layout for all.
@@ -45,7 +45,7 @@ namespace vSphereVirtualSANWizard
 			var targetGroups = new List<ExtendedVmPortGroup>();
 
 			int switchCount;
-			int networkCount = __GetNetLayout(out switchCount);
+			int networkCount = GetNetLayout(out switchCount);
 
 			// Each network needs two addresses, target first and then mirror, so 3 networks need
 			// at least 6 entries.
@@ -192,7 +192,7 @@ namespace vSphereVirtualSANWizard
 
 					// The network is derived from the addresses in use, host ports included.
 					// Entries equal to IPAddress.None are left out.
-					copy.Network = IPNetwork.__GetNext(ips.ToArray());
+					copy.Network = IPNetwork.GetNext(ips.ToArray());
 				}
 
 				if (copy.GroupType == PortGroupType.Management)
@@ -238,7 +238,7 @@ namespace vSphereVirtualSANWizard
 				// reduced host set can be mapped back onto the earlier groups.
 				var dis = new NetworkDiscovery(availableHosts);
 				int sc;
-				int netCount = dis.__GetNetLayout(out sc);
+				int netCount = dis.GetNetLayout(out sc);
 
 				// Placeholder addresses are passed only to meet the count check. The plan is used
 				// just for where groups are bound.

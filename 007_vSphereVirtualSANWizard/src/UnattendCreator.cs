@@ -110,7 +110,7 @@ namespace vSphereVirtualSANWizard
                 // This changes the shared network section, so later readers of the configuration
                 // see this port group.
                 networkConfig.VirtualNetwork.DeploymentPortGroupName = portName;
-                var mgmtPorts = networkConfig.VirtualNetwork.__GetMgmtGroup();
+                var mgmtPorts = networkConfig.VirtualNetwork.GetMgmtGroup();
 
                 xmlSupport.ModifyKeyValueByName(doc, "Identifier", "Interface", macAddress);
 

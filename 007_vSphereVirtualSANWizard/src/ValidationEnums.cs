@@ -28,8 +28,8 @@ namespace vSphereVirtualSANWizard
         InitiatorIpOutOfRange,
         VlanIdNotFound,
         ExpertModeNotEnabled,
-        __SwitchNicNotFound,
-        __SwitchNicAmbiguous
+        SwitchNicNotFound,
+        SwitchNicAmbiguous
     }
 
     /// <summary>

@@ -236,7 +236,7 @@ namespace vSphereVirtualSANWizard
                         b => b.SwitchName != null && b.SwitchName.Equals(vSwitch.Name, StringComparison.OrdinalIgnoreCase) && b.PhysicalNics.Any()))
                     {
                         invalidObject = new object[] { vSwitch, host };
-                        return NetValidationResult.__SwitchNicNotFound;
+                        return NetValidationResult.SwitchNicNotFound;
                     }
                 }
 
@@ -255,7 +255,7 @@ namespace vSphereVirtualSANWizard
                                                                  s.Name.Equals(host.SwitchBindings[i].SwitchName,
                                                                      StringComparison.OrdinalIgnoreCase));
                             invalidObject = new object[] { switch1, host };
-                            return NetValidationResult.__SwitchNicAmbiguous;
+                            return NetValidationResult.SwitchNicAmbiguous;
                         }
                     }
                 }
@@ -427,7 +427,7 @@ namespace vSphereVirtualSANWizard
             return $"{baseName} {max + 1}".Trim();
         }
 
-        public void __AdaptPortGroup(string name, int hostCount, IEnumerable<IPAddress> staticIps = null)
+        public void AdaptPortGroup(string name, int hostCount, IEnumerable<IPAddress> staticIps = null)
         {
             VmPortGroup portGroup = GetPortGroup(name);
             if (portGroup.UseDhcp)
@@ -491,7 +491,7 @@ namespace vSphereVirtualSANWizard
 
         public string DeploymentPortGroupName { get; set; }
 
-        public VmPortGroup __GetMgmtGroup()
+        public VmPortGroup GetMgmtGroup()
         {
             var mgmgtGroups = PortGroups.Where(g => g.GroupType == PortGroupType.Management).ToArray();
             if (!string.IsNullOrEmpty(DeploymentPortGroupName))

@@ -107,7 +107,7 @@ namespace EvveVex.Tests.Integrations
             Assert.Equal(IPAddress.Parse("255.255.255.0"), IPNetwork.ToNetmask(24));
             Assert.Equal(IPAddress.Parse("255.255.255.252"), IPNetwork.ToNetmask(30));
             Assert.Equal(IPAddress.Parse("0.0.0.0"), IPNetwork.ToNetmask(0));
-            Assert.Equal(IPAddress.Parse("10.1.2.9"), IPNetwork.__GetNext(new[] { IPAddress.Parse("10.1.2.30"), IPAddress.Parse("10.1.2.9") }));
+            Assert.Equal(IPAddress.Parse("10.1.2.9"), IPNetwork.GetNext(new[] { IPAddress.Parse("10.1.2.30"), IPAddress.Parse("10.1.2.9") }));
         }
     }
 }
