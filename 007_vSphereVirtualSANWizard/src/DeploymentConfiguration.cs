@@ -20,8 +20,8 @@ namespace vSphereVirtualSANWizard
 {
     public class DeploymentConfiguration
     {
-        private const string __AdminName = "Administrator";
-        private const string __RalnezoAdminName = "RalnezoAdmin";
+        private const string AdminName = "Administrator";
+        private const string RalnezoAdminName = "RalnezoAdmin";
         private static readonly Version _minSchemaVersion = new Version(3, 0, 4);
 
         public DeploymentConfiguration()
@@ -815,8 +815,8 @@ namespace vSphereVirtualSANWizard
             vmSection.ServerGroupName = Properties.Settings.Default.ServerGroupName;
             vmSection.HostStorageType = Properties.Settings.Default.StorageType;
             vmSection.RdmMode = Properties.Settings.Default.RdmMode;
-            vmSection.UserName = __AdminName;
-            vmSection.RalnezoUserName = __RalnezoAdminName;
+            vmSection.UserName = AdminName;
+            vmSection.RalnezoUserName = RalnezoAdminName;
             vmSection.StorageBackupFolder = Properties.Settings.Default.StorageBackupFolder;
             vmSection.RegisterVCenterAsHost = false;
             vmSection.AutoCreatePool = Properties.Settings.Default.ShowCreatePoolAutomaticallyOption;

@@ -2023,7 +2023,7 @@ namespace vSphereVirtualSANWizard
             // Use first host in list instead exists because source host are
             // added at end of the list.
             HostEntity host1 = _config.TargetHosts[0];
-            string[] vms = host1.HostVmManager.__GetDcVirtualMachines(host1.Datacenter.Reference);
+            string[] vms = host1.HostVmManager.GetDcVirtualMachines(host1.Datacenter.Reference);
             var targetVms = new List<string>();
             foreach (HostEntity host in _config.TargetHosts)
             {

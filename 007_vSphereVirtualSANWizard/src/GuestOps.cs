@@ -382,7 +382,7 @@ namespace vSphereVirtualSANWizard
 
                 Log.LogInfo($"VIMDownloadFileFromGuest {mDeploymentTask.Server} {remotefilepath}->{localfilepath} fsize:{ftinfo.size} {ftinfo.url}");
 
-                var client = new __WebClient((int)TimeSpan.FromMinutes(60).TotalMilliseconds);
+                var client = new TimeoutWebClient((int)TimeSpan.FromMinutes(60).TotalMilliseconds);
                 client.Headers.Add(HttpRequestHeader.Cookie, mVimSupportLib.VimSessionId);
 
                 client.DownloadFile(ftinfo.url, localfilepath);
@@ -436,7 +436,7 @@ namespace vSphereVirtualSANWizard
 
                 Log.LogInfo($"VIMUploadFileToGuest {localfilepath}-> {mDeploymentTask.Server} {remotefilepath} fsize:{FileToTransfer.Length} {puturl}");
 
-                var client = new __WebClient((int)TimeSpan.FromMinutes(60).TotalMilliseconds);
+                var client = new TimeoutWebClient((int)TimeSpan.FromMinutes(60).TotalMilliseconds);
                 client.Headers.Add(HttpRequestHeader.Cookie, mVimSupportLib.VimSessionId);
 
                 client.UploadData(puturl, "PUT", File.ReadAllBytes(localfilepath));

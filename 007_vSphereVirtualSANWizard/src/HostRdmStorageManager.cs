@@ -36,7 +36,7 @@ namespace vSphereVirtualSANWizard
         /// <summary>
         /// Target datastore name to store RDM pointers.
         /// </summary>
-        public string __DsName { get; set; }
+        public string DsName { get; set; }
 
         /// <summary>
         /// see base class.
@@ -65,7 +65,7 @@ namespace vSphereVirtualSANWizard
             }
 
             // The target datastore for the mapping files must be set before this call.
-            if (string.IsNullOrWhiteSpace(this.__DsName))
+            if (string.IsNullOrWhiteSpace(this.DsName))
             {
                 throw new InvalidOperationException(Properties.Resources.MSG_RDM_VIRTUAL_DISK_DATASTORE_NOT_SET);
             }
@@ -164,11 +164,11 @@ namespace vSphereVirtualSANWizard
             // ignoring case.
             VirtualMachineDatastoreInfo rdmDs = config.datastore == null
                 ? null
-                : config.datastore.SingleOrDefault(d => this.__DsName.Equals(d.name, StringComparison.OrdinalIgnoreCase));
+                : config.datastore.SingleOrDefault(d => this.DsName.Equals(d.name, StringComparison.OrdinalIgnoreCase));
 
             if (rdmDs == null)
             {
-                throw new InvalidOperationException(string.Format(Properties.Resources.MSG_DATASTORE_NOT_FOUND, this.__DsName));
+                throw new InvalidOperationException(string.Format(Properties.Resources.MSG_DATASTORE_NOT_FOUND, this.DsName));
             }
 
             DatastoreSummary dsSummary = (DatastoreSummary)this.VimSupportLib.GetDynamicProperty(rdmDs.datastore.datastore, "summary");

@@ -153,7 +153,7 @@ namespace vSphereVirtualSANWizard
             return vmName.Length > 15 ? vmName.Substring(0, 15) : vmName;
         }
 
-        public string[] __GetDcVirtualMachines(ManagedObjectReference dc)
+        public string[] GetDcVirtualMachines(ManagedObjectReference dc)
         {
             if (dc == null)
             {

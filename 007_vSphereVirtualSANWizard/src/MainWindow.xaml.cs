@@ -587,7 +587,7 @@ namespace vSphereVirtualSANWizard
             // Existing update and plugin engines are shut down before a new scenario is chosen.
             // The abort prompt inside can refuse, but the result is ignored here, so the
             // connection still continues.
-            __StopEngine(); // Clears deployment scenarios
+            StopEngine(); // Clears deployment scenarios
             StopKeepConnectionAlive();
 
             try
@@ -653,7 +653,7 @@ namespace vSphereVirtualSANWizard
                         prevConfig?.TargetHosts?.Select(h => h.VmNameOrAddress)
                             .ToArray() ?? selectedDatacenter?.VirtualMachineNames;
                     InitUpdateScenario(targetHost);
-                    __MainView.Content = new UpdateTemplateLayout { DataContext = _updateViewModel };
+                    MainView.Content = new UpdateTemplateLayout { DataContext = _updateViewModel };
                 }
                 else if (_currentTemplate == TemplateOptions.InstallVCP)
                 {
@@ -662,7 +662,7 @@ namespace vSphereVirtualSANWizard
                         prevConfig?.TargetHosts?.Select(h => h.VmNameOrAddress)
                             .ToArray() ?? selectedDatacenter?.VirtualMachineNames;
                     InitInstallVCPScenario(targetHost);
-                    __MainView.Content = new InstallVCPTemplateLayout { DataContext = _installVCPViewModel };
+                    MainView.Content = new InstallVCPTemplateLayout { DataContext = _installVCPViewModel };
                 }
                 else if (_currentTemplate == TemplateOptions.UpdateVCP)
                 {
@@ -671,7 +671,7 @@ namespace vSphereVirtualSANWizard
                         prevConfig?.TargetHosts?.Select(h => h.VmNameOrAddress)
                             .ToArray() ?? selectedDatacenter?.VirtualMachineNames;
                     InitUpdateVCPScenario(targetHost);
-                    __MainView.Content = new UpdateVCPTemplateLayout { DataContext = _updateVCPViewModel };
+                    MainView.Content = new UpdateVCPTemplateLayout { DataContext = _updateVCPViewModel };
                 }
                 else if (_currentTemplate == TemplateOptions.VasaUpdate)
                 {
@@ -680,7 +680,7 @@ namespace vSphereVirtualSANWizard
                         prevConfig?.TargetHosts?.Select(h => h.VmNameOrAddress)
                             .ToArray() ?? selectedDatacenter?.VirtualMachineNames;
                     InitVasaUpdateScenario(targetHost);
-                    __MainView.Content = new VasaProviderUpdateTemplateLayout { DataContext = _vasaUpdateViewModel };
+                    MainView.Content = new VasaProviderUpdateTemplateLayout { DataContext = _vasaUpdateViewModel };
                     StartKeepConnectionAlive();
                 }
                 else
@@ -698,7 +698,7 @@ namespace vSphereVirtualSANWizard
                     var net = vCenterInfo.Networks[_workingDatacenterMor];
                     InitConfig(hosts, net);
                     _configViewModel = new DeploymentConfigurationViewModel(_config);
-                    __MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
+                    MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
                     StartKeepConnectionAlive();
                 }
 
@@ -1180,7 +1180,7 @@ namespace vSphereVirtualSANWizard
             }
             CopyDimvLogsToVms();
 
-            __StopEngine(e);
+            StopEngine(e);
 
             await DownloadCancelAndWaitForFinish(true);
         }
@@ -1505,7 +1505,7 @@ namespace vSphereVirtualSANWizard
                         .ToArray();
 
                 _configViewModel = new DeploymentConfigurationViewModel(_config);
-                __MainView.Content = new ConfigurationLayout {DataContext = _configViewModel};
+                MainView.Content = new ConfigurationLayout {DataContext = _configViewModel};
 
                 Logging.PrintConfigInfo(_config);
 
@@ -1526,7 +1526,7 @@ namespace vSphereVirtualSANWizard
                 Log.LogWarning("LoadConfig Error. Restoring old config");
                 _config = oldConfig;
                 _configViewModel = new DeploymentConfigurationViewModel(_config);
-                __MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
+                MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
                 Log.LogWarning("LoadConfig Error. Restore done");
             }
 
@@ -1549,7 +1549,7 @@ namespace vSphereVirtualSANWizard
                 _config.Sections = _config.Sections.Where(x => !(x is PoolSettingConfigurationSection)).ToArray();
             }
             _configViewModel = new DeploymentConfigurationViewModel(_config);
-            __MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
+            MainView.Content = new ConfigurationLayout { DataContext = _configViewModel };
         }
 
         private async void LoadButton_Click(object sender, RoutedEventArgs e)
@@ -2214,7 +2214,7 @@ namespace vSphereVirtualSANWizard
             }
             else
             {
-                var vmNamesInDatacenter = dummyHostEntity.HostVmManager.__GetDcVirtualMachines(dummyHostEntity.Datacenter.Reference);
+                var vmNamesInDatacenter = dummyHostEntity.HostVmManager.GetDcVirtualMachines(dummyHostEntity.Datacenter.Reference);
                 var prevGeneratedVmNames = new List<string>();
 
                 foreach (var host in _config.TargetHosts)
@@ -2560,7 +2560,7 @@ namespace vSphereVirtualSANWizard
         /// closing window, when one is given, and returns false, leaving that engine and any after
         /// it untouched.
         /// </summary>
-        private bool __StopEngine(CancelEventArgs e = null)
+        private bool StopEngine(CancelEventArgs e = null)
         {
             if (_updateViewModel != null)
             {

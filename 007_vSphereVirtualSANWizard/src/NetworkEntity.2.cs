@@ -221,12 +221,12 @@ namespace vSphereVirtualSANWizard
 	/// <summary>
 	/// Extended WebClient with ability to override the connection timeout.
 	/// </summary>
-	public class __WebClient : System.Net.WebClient
+	public class TimeoutWebClient : System.Net.WebClient
 	{
 		/// <summary>
 		/// Initialise the web client using the default 60 secs connection timeout.
 		/// </summary>
-		public __WebClient()
+		public TimeoutWebClient()
 			: this(60 * 1000)
 		{
 		}
@@ -235,7 +235,7 @@ namespace vSphereVirtualSANWizard
 		/// Initialise the web client by specifying explicit timeout.
 		/// </summary>
 		/// <param name="timeout">The connection timeout (in milliseconds).</param>
-		public __WebClient(int timeout)
+		public TimeoutWebClient(int timeout)
 		{
 			Timeout = timeout;
 		}

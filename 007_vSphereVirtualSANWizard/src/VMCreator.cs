@@ -810,7 +810,7 @@ namespace vSphereVirtualSANWizard
 
                 var rdmStorageManager = hostStorage as HostRdmStorageManager;
                 if (rdmStorageManager != null)
-                    rdmStorageManager.__DsName = host.Storage.TargetDatastore.name;
+                    rdmStorageManager.DsName = host.Storage.TargetDatastore.name;
 
                 // If AutoCreatePool is off, _virtualDisks stays null and the VM gets no
                 // paravirtual controllers or extra disks.
