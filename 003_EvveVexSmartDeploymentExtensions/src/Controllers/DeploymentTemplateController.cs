@@ -33,7 +33,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
         }
 
         /// <summary>
-        /// Editing is allowed only while the engine still permits the Deploy step (F2).
+        /// Editing is allowed only while the engine still permits the Deploy step.
         /// </summary>
         public bool CanEditConfiguration()
         {

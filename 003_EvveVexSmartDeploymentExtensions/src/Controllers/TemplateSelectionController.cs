@@ -89,7 +89,7 @@ namespace EvveVex.SmartDeployment.Extensions.Controllers
                 var completed = Task.Run( () =>
                 {
                     // The engine loads the new template before it completes the step, so the wait
-                    // is for the completion, and the load is read after it (F15).
+                    // is for the completion, and the load is read after it.
                     if( !completedEvent.WaitOne( timeout ) )
                     {
                         throw new TimeoutException();

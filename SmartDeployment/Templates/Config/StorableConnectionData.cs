@@ -12,7 +12,7 @@ namespace EvveVex.SmartDeployment.Templates.Config
         public NetworkCredential Credential { get; set; }
 
         /// <summary>
-        /// The host, as the unattended controllers name a server in their messages (F30).
+        /// The host, as the unattended controllers name a server in their messages.
         /// </summary>
         public override string ToString()
         {
