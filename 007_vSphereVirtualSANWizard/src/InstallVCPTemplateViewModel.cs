@@ -36,6 +36,10 @@ namespace vSphereVirtualSANWizard
 
         private bool _commandRunning;
         private bool _connected;
+        private string _server;
+        private string _userName;
+        private SecureString _password;
+        private bool _useDefaultCredentials;
         private double _progressValue;
         #endregion
 
@@ -47,10 +51,30 @@ namespace vSphereVirtualSANWizard
         /// <summary>Gets or sets MessageBox service instance.</summary>
         public IMessageBoxService MessageBoxService { get; set; }
 
-        public string Server { get; set; }
-        public string UserName { get; set; }
-        public SecureString Password { get; set; }
-        public bool UseDefaultCredentials { get; set; }
+        public string Server
+        {
+            get { return _server; }
+            set { _server = value; _connected = false; }
+        }
+
+        public string UserName
+        {
+            get { return _userName; }
+            set { _userName = value; _connected = false; }
+        }
+
+        public SecureString Password
+        {
+            get { return _password; }
+            set { _password = value; _connected = false; }
+        }
+
+        public bool UseDefaultCredentials
+        {
+            get { return _useDefaultCredentials; }
+            set { _useDefaultCredentials = value; _connected = false; }
+        }
+
         public string InstallerPath { get; set; }
         public string _installerVersion { get; set; }
         public string[] PotentialServers { get; set; }

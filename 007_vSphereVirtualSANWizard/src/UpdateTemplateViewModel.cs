@@ -65,10 +65,30 @@ namespace vSphereVirtualSANWizard
 
         public StepStatusViewModel UpdateStatus { get; }
 
-        public string Server { get; set; }
-        public string UserName { get; set; }
-        public SecureString Password { get; set; }
-        public bool UseDefaultCredentials { get; set; }
+        public string Server
+        {
+            get { return _server; }
+            set { _server = value; _connected = false; }
+        }
+
+        public string UserName
+        {
+            get { return _userName; }
+            set { _userName = value; _connected = false; }
+        }
+
+        public SecureString Password
+        {
+            get { return _password; }
+            set { _password = value; _connected = false; }
+        }
+
+        public bool UseDefaultCredentials
+        {
+            get { return _useDefaultCredentials; }
+            set { _useDefaultCredentials = value; _connected = false; }
+        }
+
         public string InstallerPath { get; set; }
         public string VCPInstallerPath { get; set; }
         public string _vcpInstallerVersion { get; set; }
@@ -124,6 +144,10 @@ namespace vSphereVirtualSANWizard
 
         private bool _commandRunning;
         private bool _connected;
+        private string _server;
+        private string _userName;
+        private SecureString _password;
+        private bool _useDefaultCredentials;
         private ReportingType _reportingType;
         private const string TmyLogName = "WriteTmyLog";
 
