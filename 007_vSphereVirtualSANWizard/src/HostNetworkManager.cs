@@ -65,7 +65,7 @@ namespace vSphereVirtualSANWizard
 
 			// Takes the VLAN listed for this host name, or 0 when none matches; the one-argument
 			// overload passes an empty host name.
-			int vlanId = portGroup.VlanIds.FirstOrDefault(x => x.HostName.Equals(hostName))?.VlanId ?? 0;
+			int vlanId = portGroup.VlanIds.FirstOrDefault(x => x.HostName.Equals(hostName, StringComparison.OrdinalIgnoreCase))?.VlanId ?? 0;
 
 			if (VirtualNetwork.CheckVlanIdInvalidRange(vlanId))
 				throw new ArgumentException(null, nameof(portGroup));
