@@ -109,15 +109,7 @@ namespace EvveVex.SmartDeployment.Telemetry.Common
 
             try
             {
-                var eventList = new List<TmyEventData>();
-                if (File.Exists(Path))
-                {
-                    var stored = JsonConvert.DeserializeObject<List<TmyEventData>>(File.ReadAllText(Path));
-                    if (stored != null)
-                    {
-                        eventList = stored;
-                    }
-                }
+                var eventList = (File.Exists(Path) ? JsonConvert.DeserializeObject<List<TmyEventData>>(File.ReadAllText(Path)) : null) ?? new List<TmyEventData>();
 
                 eventList.Add(unit);
                 var jsonEvents = JsonConvert.SerializeObject(eventList);

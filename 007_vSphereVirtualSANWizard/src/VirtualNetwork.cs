@@ -233,7 +233,7 @@ namespace vSphereVirtualSANWizard
                 foreach (var vSwitch in host.Switches.Where(h => !h.ReadOnly))
                 {
                     if (!host.SwitchBindings.Any(
-                        b => b.SwitchName != null && b.SwitchName.Equals(vSwitch.Name, StringComparison.OrdinalIgnoreCase) && b.PhysicalNics.Any()))
+                        b => string.Equals(b.SwitchName, vSwitch.Name, StringComparison.OrdinalIgnoreCase) && b.PhysicalNics.Any()))
                     {
                         invalidObject = new object[] { vSwitch, host };
                         return NetValidationResult.SwitchNicNotFound;
