@@ -97,7 +97,7 @@ namespace vSphereVirtualSANWizard {
 				Log.LogInfo("FilterOutBySelectedDC filtered single DC: " + selectedDatacenter);
 
 				// remove any host from different datacenter
-				if (mHostInventory?.Count(a => selectedDatacenter == a.Datacenter.Name) > 0) {
+				if (mHostInventory != null) {
 					var hostsToRemove = mHostInventory.Where(a => a.Datacenter.Name != selectedDatacenter);
 
 					foreach (var wrongHost in hostsToRemove.ToList()) {

@@ -1,6 +1,7 @@
 namespace EvveVex.Tests.Vim
 {
     using System.Linq;
+    using System.Reflection;
     using vSphereVirtualSANWizard;
     using Vim25Api;
     using Xunit;
@@ -60,6 +61,28 @@ namespace EvveVex.Tests.Vim
                 Assert.Equal(new[] { "local1", "shared" }, retriever.HostInventory[0].PoolExpertConfig.Datastores.Select(d => d.name));
                 Assert.Empty(retriever.HostInventory[1].Storage.Datastores);
                 Assert.Equal("host-10", retriever.HostInventory[0].Reference.Value);
+            }
+        }
+
+        [Fact]
+        public void ChoosingADatacenterWithoutReachableHostsLeavesNoHostOfAnother()
+        {
+            using (var vc = new FakeVCenter())
+            {
+                vc.Add("Datacenter", "datacenter-2", null, ("name", Val("xsd:string", "DC1")));
+                vc.Add("Datacenter", "datacenter-3", null, ("name", Val("xsd:string", "DC2")));
+                vc.Add("HostSystem", "host-10", new[] { "group-d1", "datacenter-2" }, Host("esx1", "connected", false));
+                vc.Add("HostSystem", "host-11", new[] { "group-d1", "datacenter-3" }, Host("esx2", "disconnected", false));
+                var connection = vc.Connection();
+                var retriever = new DatacenterRetriever(connection.VimService, vc.SupportLib(connection), null, null);
+                retriever.QueryMasterDatacenterData();
+                Assert.Single(retriever.HostInventory);
+
+                // The datacenter filter QueryAdditionalInfo starts with.
+                typeof(DatacenterRetriever).GetMethod("FilterOutBySelectedDC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(retriever, new object[] { "DC2" });
+
+                Assert.Equal("DC2", Assert.Single(retriever.Datacenters.Values).Name);
+                Assert.Empty(retriever.HostInventory);
             }
         }
 
