@@ -336,8 +336,8 @@ namespace vSphereVirtualSANWizard
 		}
 
 		/// <summary>
-		/// Despite its name, this sends the same rule.remove call with the same arguments as
-		/// RemoveRoundRobinAluaRuleIops10.
+		/// Loads the claim rules from the host's configuration into the VMkernel, so that rules
+		/// added before take effect.
 		/// </summary>
 		public string LoadClaimRule(string moidManagedMethodExecuter)
 		{
@@ -346,45 +346,9 @@ namespace vSphereVirtualSANWizard
    <soap:Body>
       <ExecuteSoap xmlns=""urn:internalvim25"">
          <_this xmlns=""urn:internalreflect"" type=""ReflectManagedMethodExecuter"">{0}</_this>
-         <moid xmlns=""urn:internalreflect"">ha-cli-handler-storage-nmp-satp-rule</moid>
+         <moid xmlns=""urn:internalreflect"">ha-cli-handler-storage-core-claimrule</moid>
          <version xmlns=""urn:internalreflect"">vim25/5.0</version>
-         <method xmlns=""urn:internalreflect"">vim.EsxCLI.storage.nmp.satp.rule.remove</method>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>boot</name>
-			<val>&lt;boot xmlns=""urn:vim25""&gt;False&lt;/boot&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>claimoption</name>
-			<val>&lt;claimoption xmlns=""urn:vim25""&gt;tpgs_on&lt;/claimoption&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>description</name>
-			<val>&lt;description xmlns=""urn:vim25""&gt;EvveVex Virtual Disk&lt;/description&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>force</name>
-			<val>&lt;force xmlns=""urn:vim25""&gt;True&lt;/force&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>model</name>
-			<val>&lt;model xmlns=""urn:vim25""&gt;Virtual Disk&lt;/model&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>psp</name>
-			<val>&lt;psp xmlns=""urn:vim25""&gt;VMW_PSP_RR&lt;/psp&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>pspoption</name>
-			<val>&lt;pspoption xmlns=""urn:vim25""&gt;iops=10&lt;/pspoption&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>satp</name>
-			<val>&lt;satp xmlns=""urn:vim25""&gt;VMW_SATP_ALUA&lt;/satp&gt;</val>
-		  </argument>
-		  <argument xmlns=""urn:internalreflect"">
-			<name>vendor</name>
-			<val>&lt;vendor xmlns=""urn:vim25""&gt;EvveVex&lt;/vendor&gt;</val>
-		  </argument>
+         <method xmlns=""urn:internalreflect"">vim.EsxCLI.storage.core.claimrule.load</method>
       </ExecuteSoap>
    </soap:Body>
 </soap:Envelope>", moidManagedMethodExecuter);

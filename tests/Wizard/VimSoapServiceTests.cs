@@ -20,12 +20,13 @@ namespace EvveVex.Tests.Wizard
         public void SendsSessionCookieReadsReturnValueAndBothFaultForms()
         {
             var listener = SoapListener.Listen(out var url);
-            string cookie = null, action = null, request = null;
+            string cookie = null, action = null, request = null, last = null;
             var replies = new (int, string)[]
             {
                 (200, Envelope("<RetrieveManagedMethodExecuterResponse><returnval>ha-mme</returnval></RetrieveManagedMethodExecuterResponse>")),
                 (500, Envelope("<soap:Fault><faultstring>Session is not authenticated</faultstring></soap:Fault>")),
                 (200, Envelope("<ExecuteSoapResponse><returnval><faultDetail>&lt;d&gt;&lt;errMsg&gt;Duplicate rule&lt;/errMsg&gt;&lt;/d&gt;</faultDetail></returnval></ExecuteSoapResponse>")),
+                (200, Envelope("<ExecuteSoapResponse><returnval>true</returnval></ExecuteSoapResponse>")),
             };
             var server = Task.Run(() =>
             {
@@ -38,6 +39,8 @@ namespace EvveVex.Tests.Wizard
                         action = ctx.Request.Headers["SOAPAction"];
                         request = new StreamReader(ctx.Request.InputStream).ReadToEnd();
                     }
+                    else
+                        last = new StreamReader(ctx.Request.InputStream).ReadToEnd();
                     var bytes = Encoding.UTF8.GetBytes(body);
                     ctx.Response.StatusCode = status;
                     ctx.Response.ContentType = "text/xml";
@@ -59,6 +62,10 @@ namespace EvveVex.Tests.Wizard
                 Assert.IsType<WebException>(ex.InnerException);
 
                 Assert.Equal("Duplicate rule", Assert.Throws<InvalidOperationException>(() => service.AddRoundRobinAluaRuleIops10("ha-mme")).Message);
+
+                // Loading the claim rules sends the load command, not a rule's removal.
+                Assert.Equal("true", service.LoadClaimRule("ha-mme"));
+                Assert.Contains(">vim.EsxCLI.storage.core.claimrule.load</method>", last);
                 Assert.True(server.Wait(10000));
             }
             finally
