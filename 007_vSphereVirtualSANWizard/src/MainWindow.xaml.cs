@@ -687,10 +687,7 @@ namespace vSphereVirtualSANWizard
                 {
                     // _prevConfig is only kept for the add-node scenario. InitConfig and
                     // CopyDimvLogsToVms use it to mark existing nodes and to reach their VMs.
-                    if (_currentTemplate == TemplateOptions.VirtualSanNode)
-                    {
-                        _prevConfig = prevConfig;
-                    }
+                    _prevConfig = _currentTemplate == TemplateOptions.VirtualSanNode ? prevConfig : null;
 
                     var hosts = vCenterInfo.HostInventory.Where(a => a.Datacenter.Name == _workingDatacenter).ToArray();
                     // Throws KeyNotFoundException if no network was gathered for the working
