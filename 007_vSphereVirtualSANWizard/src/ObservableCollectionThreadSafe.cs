@@ -7,22 +7,14 @@ namespace vSphereVirtualSANWizard
 
     /// <summary>
     /// Raises change notifications on each subscriber's own dispatcher so worker threads can modify
-    /// a collection bound to the UI. A change and a posted handler's run hold one lock, so the UI
-    /// does not read the collection while a worker thread changes it.
+    /// a collection bound to the UI. An addition and a posted handler's run hold one lock, so the UI
+    /// does not read the collection while a worker thread adds to it.
     /// </summary>
     public class ObservableCollectionThreadSafe<T> : ObservableCollection<T>
     {
         private readonly object _sync = new object();
 
         protected override void InsertItem(int index, T item) { lock (_sync) base.InsertItem(index, item); }
-
-        protected override void RemoveItem(int index) { lock (_sync) base.RemoveItem(index); }
-
-        protected override void SetItem(int index, T item) { lock (_sync) base.SetItem(index, item); }
-
-        protected override void MoveItem(int oldIndex, int newIndex) { lock (_sync) base.MoveItem(oldIndex, newIndex); }
-
-        protected override void ClearItems() { lock (_sync) base.ClearItems(); }
 
         //  Replace CollectionChangedEvent with this delegate
         public override event NotifyCollectionChangedEventHandler CollectionChanged;
