@@ -14,7 +14,11 @@ namespace vSphereVirtualSANWizard
     {
         private readonly object _sync = new object();
 
-        protected override void InsertItem(int index, T item) { lock (_sync) base.InsertItem(index, item); }
+        protected override void InsertItem(int index, T item)
+        {
+            lock (_sync)
+                base.InsertItem(index, item);
+        }
 
         //  Replace CollectionChangedEvent with this delegate
         public override event NotifyCollectionChangedEventHandler CollectionChanged;
